@@ -1,0 +1,47 @@
+using TALRANIA.Net.Properties;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TALRANIA.Net.FormChild
+{
+    /// <summary>
+    /// Same as Form311 but with type 3 and its own layout file.
+    /// </summary>
+    public class Form313 : BaseFormTop20
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        public Form313()
+        {
+            this.InitializeComponent();
+            this.Name = "Form313";
+        }
+        protected override void loadFormTop20()
+        {
+            // Both fields are set before calling the base so that the base load sees this form's
+            // type and layout file.
+            lastType = 3;
+            gxlFileName = TALRANIA.Net.Properties.Settings.Default.Form313Top20ActRG_Stock;
+            base.loadFormTop20();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.ClientSize = new System.Drawing.Size(950, 460);
+            this.Margin = new System.Windows.Forms.Padding(48, 21, 48, 21);
+            this.Name = "Form313";
+            this.ResumeLayout(false);
+        }
+    }
+}

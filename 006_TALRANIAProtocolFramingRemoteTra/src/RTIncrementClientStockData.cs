@@ -1,0 +1,135 @@
+using System;
+using TALRANIA.ProtocolFraming;
+using System.Globalization;
+
+namespace TALRANIA.ProtocolFraming.RemoteTrading
+{
+    /// <summary>
+    /// Stock adjustment packet. It shares packet type "68" and the IncrementCashStock frame with
+    /// RTIncrementClientCashData, and differs only in index 2 holding a stock code.
+    /// </summary>
+    public class RTIncrementClientStockData : RTData
+    {
+        public RTIncrementClientStockData(RTData source)
+            : base(source)
+        {
+            // The type string "68" is shared with the cash adjustment class, so the receiver has
+            // to know which class to build.
+            PacketType = Convert.ToString(68, CultureInfo.InvariantCulture);
+            // Seven fields are expected because the highest index used below is 6.
+            AssertFieldCount(7);
+        }
+        public RTIncrementClientStockData()
+            : base(7, EnumRemoteTradingFrame.IncrementCashStock)
+        {
+        }
+        
+        /// <summary>
+        /// Index 0 holds the buy or sell indicator as raw text.
+        /// </summary>
+        public string BuySell 
+        { 
+            get 
+            { 
+                return Fields[0]; 
+            } 
+            set 
+            { 
+                Fields[0] = value; 
+            } 
+        }
+        
+        /// <summary>
+        /// Client ID
+        /// </summary>
+        public string ClientId 
+        { 
+            get 
+            { 
+                return Fields[1]; 
+            } 
+            set 
+            { 
+                Fields[1] = value; 
+            } 
+        }
+        
+        /// <summary>
+        /// Kode Saham
+        /// </summary>
+        public string StockId 
+        { 
+            // Index 2 holds a stock code. At the same position the cash adjustment carries a
+            // currency code.
+            get 
+            { 
+                return Fields[2]; 
+            } 
+            set 
+            { 
+                Fields[2] = value; 
+            } 
+        }
+        
+        /// <summary>
+        /// Harga Saham
+        /// </summary>
+        public string Price 
+        { 
+            get 
+            { 
+                return Fields[3]; 
+            } 
+            set 
+            { 
+                Fields[3] = value; 
+            } 
+        }
+        
+        /// <summary>
+        /// Volume
+        /// </summary>
+        public string Volume 
+        { 
+            get 
+            { 
+                return Fields[4]; 
+            } 
+            set 
+            { 
+                Fields[4] = value; 
+            } 
+        }
+        
+        /// <summary>
+        /// Index 5 holds the toggle code as raw text.
+        /// </summary>
+        public string ToggleCode 
+        { 
+            get 
+            { 
+                return Fields[5]; 
+            } 
+            set 
+            { 
+                Fields[5] = value; 
+            } 
+        }
+        
+        /// <summary>
+        /// User id
+        /// </summary>
+        public string UserId 
+        { 
+            get 
+            { 
+                return Fields[6]; 
+            } 
+            set 
+            { 
+                Fields[6] = value; 
+            } 
+        }
+    }
+    
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace TALRANIA.ProtocolFraming
+{
+    /// <summary>
+    /// Same XOR fold as the 8-bit version, but carried in a signed 16-bit value.
+    /// </summary>
+    public static class Crc16Calculator
+    {
+        public static Int16 Iterate(Int16 lastCrc, byte newData)
+        {
+            return (short)(lastCrc ^ newData);
+        }
+
+        public static Int16 IterateRange(Int16 lastCrc, byte[] newData)
+        {
+            // Only the first element is used, and an empty array throws.
+            return (short)(lastCrc ^ newData[0]);
+        }
+    }
+}
