@@ -10,7 +10,7 @@ namespace TALRANIA.ProtocolFraming.RemoteTrading
     /// Framing Packets :
     /// 
     /// --- pseudo
-    /// Packet start character       : TALRANIA
+    /// Packet start character       : S21
     /// Packet Sequence character    : <2>
     /// Sequence number              : {0...n}<2>
     /// Packet type                  : {0...n}<2>
@@ -24,14 +24,14 @@ namespace TALRANIA.ProtocolFraming.RemoteTrading
     /// 
     /// where <2> = StartOfText / 0x02h / \u0002,
     ///       <3> = EndOfText / 0x03h / \u0003,
-    ///       TALRANIA = Packet Start Character
+    ///       S21 = Packet Start Character
     /// </summary>
     public class RemoteTradingFraming : RemoteTradingCommonFraming, IFraming
     {
 
         #region payload_format
 
-        //"TALRANIA" <STX> SequenceNumber <STX> PacketType <STX> [DataField <STX>] <ETX>
+        //"S21" <STX> SequenceNumber <STX> PacketType <STX> [DataField <STX>] <ETX>
 
         #endregion
 
@@ -215,8 +215,8 @@ namespace TALRANIA.ProtocolFraming.RemoteTrading
 
             MemoryStream strm = new MemoryStream();
 
-            // Only the first 3 bytes of the encoded marker are written.
-            strm.Write(Encoding.UTF8.GetBytes("TALRANIA"), 0, 3);
+            // The marker "S21" that the parser hunts for.
+            strm.Write(Encoding.UTF8.GetBytes("S21"), 0, 3);
 
             strm.WriteByte(ConstStx);
 

@@ -54,7 +54,7 @@ namespace TALRANIA.ProtocolFraming.MIFrame
         private eMIFramingState mi_state;
 
         /// <summary>
-        /// Consumes one character. An incoming frame is "TALRANIA", STX, sequence number, STX,
+        /// Consumes one character. An incoming frame is "S21", STX, sequence number, STX,
         /// packet type, STX, then fields each closed by STX, then ETX. Always returns true.
         /// </summary>
         public bool ProcessStream(char dataByte)
@@ -182,8 +182,8 @@ namespace TALRANIA.ProtocolFraming.MIFrame
             // NullReferenceException on the next line.
             MIData data = frameData as MIData;
             MemoryStream memoryStream = new MemoryStream();
-            // Only the first three bytes of the literal are written, as the prefix.
-            memoryStream.Write(Encoding.UTF8.GetBytes("TALRANIA"), 0, 3);
+            // The marker "S21" that the parser hunts for.
+            memoryStream.Write(Encoding.UTF8.GetBytes("S21"), 0, 3);
             memoryStream.WriteByte(ConstStx);
             // Lengths are counted in UTF-8 bytes, not chars, so non-ASCII text is written whole. A
             // null sequence number, packet type or field makes GetBytes throw
@@ -352,5 +352,26 @@ namespace TALRANIA.ProtocolFraming.MIFrame
             SequenceNumber = "0";
             PacketType = Convert.ToString(2, CultureInfo.InvariantCulture);
         }
+    }
+
+    /// <summary>
+    /// MI log-on, packet type 20: the user and terminal of the RT log-on, without a password.
+    /// </summary>
+    public class MIDataLogOn : MIData
+    {
+        public MIDataLogOn(MIData source) : base(source)
+        {
+            SequenceNumber = "0";
+            PacketType = Convert.ToString(20, CultureInfo.InvariantCulture);
+        }
+
+        public MIDataLogOn() : base(2)
+        {
+            SequenceNumber = "0";
+            PacketType = Convert.ToString(20, CultureInfo.InvariantCulture);
+        }
+
+        public string UserId { get { return Fields[0]; } set { Fields[0] = value; } }
+        public string TerminalId { get { return Fields[1]; } set { Fields[1] = value; } }
     }
 }
