@@ -59,10 +59,11 @@ namespace GALRIVIO.JsonWebService
             cmd.Append(" ");
             cmd.Append(uri);
             cmd.Append(" ");
-            cmd.AppendLine(" HTTP/" + HTTPVersion);
+            cmd.Append("HTTP/" + HTTPVersion + "\r\n");
             cmd.Append("Keep-Alive: ");
-            cmd.AppendLine(KeepAlive ? "True" : "False");
-            cmd.AppendLine("");
+            cmd.Append((KeepAlive ? "True" : "False") + "\r\n");
+            if (!string.IsNullOrEmpty(Content)) cmd.Append("Content-Length: " + ASCIIEncoding.UTF8.GetByteCount(Content) + "\r\n");
+            cmd.Append("\r\n");
 
             //Add Contents
             if (!string.IsNullOrEmpty(Content))

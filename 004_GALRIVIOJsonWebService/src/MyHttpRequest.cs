@@ -201,17 +201,17 @@ namespace GALRIVIO.JsonWebService
             {
                 NetworkStream stream = Client.GetStream();
                 StringBuilder rHeader = new StringBuilder();
-                rHeader.AppendLine(VersionC + " 200 OK");
+                rHeader.Append(VersionC + " 200 OK\r\n");
                 if (!string.IsNullOrEmpty(RContentType))
                 {
-                    rHeader.AppendLine("Content-Type: " + RContentType);
+                    rHeader.Append("Content-Type: " + RContentType + "\r\n");
                 }
-                rHeader.AppendLine("Content-Length: " + ASCIIEncoding.UTF8.GetByteCount(toSent).ToString());
+                rHeader.Append("Content-Length: " + ASCIIEncoding.UTF8.GetByteCount(toSent).ToString() + "\r\n");
                 foreach (string l in RHeader)
                 {
-                    rHeader.AppendLine(l);
+                    rHeader.Append(l + "\r\n");
                 }
-                rHeader.AppendLine("");
+                rHeader.Append("\r\n");
 
                 rHeader.Append(toSent);
 
@@ -236,17 +236,17 @@ namespace GALRIVIO.JsonWebService
             {
                 NetworkStream stream = Client.GetStream();
                 StringBuilder rHeader = new StringBuilder();
-                rHeader.AppendLine(VersionC + " 200 OK");
+                rHeader.Append(VersionC + " 200 OK\r\n");
                 if (!string.IsNullOrEmpty(RContentType))
                 {
-                    rHeader.AppendLine("Content-Type: " + RContentType);
+                    rHeader.Append("Content-Type: " + RContentType + "\r\n");
                 }
-                rHeader.AppendLine("Content-Length: " + toSent.Length.ToString());
+                rHeader.Append("Content-Length: " + toSent.Length.ToString() + "\r\n");
                 foreach (string l in RHeader)
                 {
-                    rHeader.AppendLine(l);
+                    rHeader.Append(l + "\r\n");
                 }
-                rHeader.AppendLine("");
+                rHeader.Append("\r\n");
 
                 byte[] reply = ASCIIEncoding.UTF8.GetBytes(rHeader.ToString());
                 stream.Write(reply, 0, reply.Length);
@@ -273,13 +273,13 @@ namespace GALRIVIO.JsonWebService
                 NetworkStream stream = Client.GetStream();
 
                 StringBuilder rHeader = new StringBuilder();
-                rHeader.AppendLine(VersionC + " " + replyUri);
-                rHeader.AppendLine("Content-Length: " + ASCIIEncoding.UTF8.GetByteCount(toSent).ToString());
+                rHeader.Append(VersionC + " " + replyUri + "\r\n");
+                rHeader.Append("Content-Length: " + ASCIIEncoding.UTF8.GetByteCount(toSent).ToString() + "\r\n");
                 foreach (string l in RHeader)
                 {
-                    rHeader.AppendLine(l);
+                    rHeader.Append(l + "\r\n");
                 }
-                rHeader.AppendLine("");
+                rHeader.Append("\r\n");
 
                 rHeader.Append(toSent);
 
