@@ -376,9 +376,9 @@ namespace TALRANIA.Net.NonExecutableUpdate
 			{
 				if (!File.Exists(fileName))
 				{
-					using (FileStream fileDX = new FileStream(fileName, FileMode.OpenOrCreate))
+					using (MemoryStream memoryStream = new MemoryStream(resourcem))
 					{
-						using (MemoryStream memoryStream = new MemoryStream(resourcem))
+						using (FileStream fileDX = new FileStream(fileName, FileMode.OpenOrCreate))
 						{
 							GZipStream gZipStream = new GZipStream(memoryStream, CompressionMode.Decompress);
 							int num = gZipStream.ReadByte();
