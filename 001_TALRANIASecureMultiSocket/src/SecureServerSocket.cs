@@ -1042,7 +1042,7 @@ namespace TALRANIA.SecureMultiSocket
                 if (ass != null)
                 {
                     ass.Process();
-                    if (ass.ConnectionState == MultiSocket.eState.Closed) //drop
+                    if (ass.ConnectionState == EnumSocketState.StateDisconnected) //drop
                     {
                         _allconnection.Remove(ass);
                         if (_allconnection.Count == 0)
