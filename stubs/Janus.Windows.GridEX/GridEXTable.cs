@@ -14,7 +14,7 @@ namespace Janus.Windows.GridEX
             this.grid = grid;
             Columns = new GridEXColumnCollection(this);
             SortKeys = new GridEXSortKeyCollection(this);
-            RowHeight = -1;
+            rowHeight = -1;
         }
 
         public GridEXColumnCollection Columns { get; private set; }
