@@ -46,7 +46,6 @@ namespace Janus.Windows.GridEX
             AllowUserToResizeRows = false;
             RowHeadersVisible = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            ReadOnly = true;
         }
 
         public GridEXTable RootTable { get; private set; }
@@ -81,7 +80,7 @@ namespace Janus.Windows.GridEX
         public InheritableBoolean AllowEdit
         {
             get { return allowEdit; }
-            set { allowEdit = value; ReadOnly = value != InheritableBoolean.True; }
+            set { allowEdit = value; RebuildColumns(); }
         }
 
         public GridEXLayout DesignTimeLayout
@@ -115,7 +114,7 @@ namespace Janus.Windows.GridEX
                         columns.Add(new GridEXColumn { Key = pd.Name, DataMember = pd.Name });
                     SetColumns(columns);
                 }
-                Refetch();
+                else RebuildColumns();
             }
         }
 
@@ -303,7 +302,11 @@ namespace Janus.Windows.GridEX
             {
                 GridEXColumn c = RootTable.Columns[i];
                 if (!c.Visible) continue;
-                DataGridViewTextBoxColumn dc = new DataGridViewTextBoxColumn();
+                // A column of true/false data shows check boxes, which can be ticked unless AllowEdit is False.
+                PropertyDescriptor pd = FindProperty(c);
+                bool check = pd != null && pd.PropertyType == typeof(bool);
+                DataGridViewColumn dc = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                dc.ReadOnly = check ? allowEdit == InheritableBoolean.False : allowEdit != InheritableBoolean.True;
                 dc.Name = c.Key;
                 dc.HeaderText = c.Caption.Length > 0 ? c.Caption : c.Key;
                 dc.Width = Math.Max(c.Width, 2);
@@ -388,7 +391,16 @@ namespace Janus.Windows.GridEX
         {
             base.OnCellValueNeeded(e);
             GridEXColumn c = Columns[e.ColumnIndex].Tag as GridEXColumn;
-            if (c != null && e.RowIndex < rows.Count) e.Value = FormatValue(rows[e.RowIndex].GetValue(c), c.FormatString);
+            if (c == null || e.RowIndex >= rows.Count) return;
+            object value = rows[e.RowIndex].GetValue(c);
+            if (Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) e.Value = value is bool && (bool)value;
+            else e.Value = FormatValue(value, c.FormatString);
+        }
+
+        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        {
+            base.OnCurrentCellDirtyStateChanged(e);
+            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
         protected override void OnCellValuePushed(DataGridViewCellValueEventArgs e)
