@@ -367,6 +367,12 @@ namespace Janus.Windows.GridEX
 
         void List_ListChanged(object sender, ListChangedEventArgs e)
         {
+            // A change made on another thread is shown from the grid's own thread.
+            if (InvokeRequired && IsHandleCreated)
+            {
+                BeginInvoke(new ListChangedEventHandler(List_ListChanged), sender, e);
+                return;
+            }
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
                 properties = ListBindingHelper.GetListItemProperties(list);
@@ -420,6 +426,13 @@ namespace Janus.Windows.GridEX
                 CurrentCell = Rows[hit.RowIndex].Cells[hit.ColumnIndex];
             }
             base.OnMouseDown(e);
+        }
+
+        protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnWidthChanged(e);
+            GridEXColumn c = e.Column.Tag as GridEXColumn;
+            if (c != null) c.TakeWidth(e.Column.Width);
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)

@@ -75,6 +75,9 @@ namespace Janus.Windows.GridEX
             set { visible = value; Changed(); }
         }
 
+        /// <summary>Takes a width the user dragged, so that a saved layout keeps it.</summary>
+        internal void TakeWidth(int value) { width = value; }
+
         public int Index { get { return Table == null ? -1 : Table.Columns.IndexOf(this); } }
 
         void Changed()

@@ -27,9 +27,6 @@ namespace TALRANIA.LayoutTools
                 doc.DocumentElement.AppendChild(entry);
             }
             entry.InnerText = (string)layout.Data;
-            string dir = Path.GetDirectoryName(Path.GetFullPath(xmlPath));
-            if (!Directory.Exists(dir))
-                Directory.CreateDirectory(dir);
             doc.Save(xmlPath);
         }
 
