@@ -478,13 +478,13 @@ namespace TALRANIA.SecureMultiSocket
             // cast the sender into an AppSocket
             AppSocket idnSender = (AppSocket)sender;
 
-            // store the id that this socket passed out
-            _connection_id = e.IdnData;
-
             // process any authentication supplied by the server control
             if (e.Authentication != null)
             {
                 byte[] inStarter = e.Authentication;  // make shorter format
+
+                // store the id that this socket passed out
+                _connection_id = e.IdnData;
 
                 // seed the encryptors
                 idnSender.SetMask(TALRANIA.SocketScreen.SocketScreenBuilder.Build(_connection_id));
@@ -497,7 +497,7 @@ namespace TALRANIA.SecureMultiSocket
             }
 
             // Send it on back to the internal control if intended for this instance
-            if (e.IdnData == _connection_id)
+            else if (e.IdnData == _connection_id)
             {
                 // Seed the socket level encryptor
                 idnSender.SetMask(TALRANIA.SocketScreen.SocketScreenBuilder.Build(_connection_id));

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Collections.ObjectModel;
+using System.Security.Cryptography;
+using System.Threading;
 using TALRANIA.SecureMultiSocket;
 
 namespace TALRANIA.SecureMultiSocket
@@ -79,6 +81,7 @@ namespace TALRANIA.SecureMultiSocket
         {
             _socklisten = new TcpListener(IPAddress.Any, port);
             _port = port;
+            StartListening();
         }
 
         /// <summary>
@@ -89,6 +92,7 @@ namespace TALRANIA.SecureMultiSocket
         {
             _socklisten = new TcpListener(IPAddress.Any, port);
             _port = port;
+            StartListening();
         }
 
         /********************** destructor **************/
@@ -132,14 +136,18 @@ namespace TALRANIA.SecureMultiSocket
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
+            StopListening();
+
             // Each entry is cast to SecureServerSocket, so anything else in the list makes this
             // throw InvalidCastException. The loop runs whether disposing is true or false.
-            for (int i = 0; i < this.ServerSockets.Count; i++)
+            // A snapshot: each Dispose removes its client from the list through OnDisconnected.
+            ISocket[] clients = GetAllServerSockets();
+            for (int i = 0; i < clients.Length; i++)
             {
                 //Just _ServerSockets.Clear() does not call the 
                 //SecureServerSocket.Dispose( ).
                 ((SecureServerSocket)
-                         (ServerSockets[i]) ).Dispose();
+                         (clients[i]) ).Dispose();
             }
         }// end of Dispose( )
 
@@ -329,6 +337,178 @@ namespace TALRANIA.SecureMultiSocket
             return theClient;
         }
 
+
+        #region accept path
+        /// <summary>
+        /// Accepted sockets that have not yet joined a SecureServerSocket; the pump thread drives
+        /// them until the IDN exchange hands them over (or they drop).
+        /// </summary>
+        private List<AppSocket> pendingSockets = new List<AppSocket>();
+        private Thread _acceptThread;
+        private Thread _pumpThread;
+        private volatile bool _listening;
+        private static RandomNumberGenerator idnRandom = RandomNumberGenerator.Create();
+
+        private void StartListening()
+        {
+            _socklisten.Start();
+            _listening = true;
+
+            _acceptThread = new Thread(new ThreadStart(accept_thread));
+            _acceptThread.Name = "SecureServer.Accept";
+            _acceptThread.IsBackground = true;
+            _acceptThread.Start();
+
+            _pumpThread = new Thread(new ThreadStart(pump_thread));
+            _pumpThread.Name = "SecureServer.Pump";
+            _pumpThread.IsBackground = true;
+            _pumpThread.Start();
+        }
+
+        private void StopListening()
+        {
+            if (!_listening) return;
+            _listening = false;
+            try { _socklisten.Stop(); } catch { }
+            if (_acceptThread != null) _acceptThread.Join(1000);
+            if (_pumpThread != null) _pumpThread.Join(1000);
+
+            lock (pendingSockets)
+            {
+                foreach (AppSocket s in pendingSockets) s.Dispose();
+                pendingSockets.Clear();
+            }
+        }
+
+        private void accept_thread()
+        {
+            while (_listening)
+            {
+                TcpClient client;
+                try
+                {
+                    client = _socklisten.AcceptTcpClient();
+                }
+                catch (SocketException)
+                {
+                    continue;
+                }
+                catch (ObjectDisposedException)
+                {
+                    break;
+                }
+                catch (InvalidOperationException)
+                {
+                    break;
+                }
+                ThreadPool.QueueUserWorkItem(delegate { AcceptClient(client); });
+            }
+        }
+
+        /// <summary>
+        /// Reads the preamble ("NORM" or "SSL"), wraps the client in an AppSocket and opens the
+        /// IDN exchange: a new id and a 16-byte challenge, which the client masks and sends back
+        /// with the id; OnReceiveFromClientOnIdn then groups the socket under that id.
+        /// </summary>
+        private void AcceptClient(TcpClient client)
+        {
+            bool useSsl;
+            try
+            {
+                client.ReceiveTimeout = 5000;
+                byte[] pre = new byte[4];
+                ReadFully(client.GetStream(), pre, 3);
+                if (pre[0] == 'S' && pre[1] == 'S' && pre[2] == 'L')
+                {
+                    useSsl = true;
+                }
+                else if (pre[0] == 'N' && pre[1] == 'O' && pre[2] == 'R')
+                {
+                    ReadFully(client.GetStream(), pre, 1);
+                    useSsl = false;
+                }
+                else
+                {
+                    client.Close();
+                    return;
+                }
+                client.ReceiveTimeout = 0;
+            }
+            catch
+            {
+                client.Close();
+                return;
+            }
+
+            AppSocket sock = new AppSocket(client, useSsl);
+            if (useSsl && !sock.AuthenticateAsServer())
+            {
+                sock.Dispose();
+                return;
+            }
+            sock.OnIdn += new EventHandler<IdnDataEventArgs>(OnReceiveFromClientOnIdn);
+
+            byte[] idn = new byte[24];
+            lock (idnRandom)
+            {
+                idnRandom.GetBytes(idn);
+            }
+            byte[] challenge = new byte[16];
+            Array.Copy(idn, 8, challenge, 0, 16);
+            sock.SendIdn(BitConverter.ToInt64(idn, 0) & long.MaxValue, challenge);
+
+            lock (pendingSockets)
+            {
+                pendingSockets.Add(sock);
+            }
+        }
+
+        private static void ReadFully(NetworkStream stream, byte[] buffer, int count)
+        {
+            int got = 0;
+            while (got < count)
+            {
+                int n = stream.Read(buffer, got, count - got);
+                if (n <= 0) throw new SocketException((int)SocketError.ConnectionReset);
+                got += n;
+            }
+        }
+
+        private void pump_thread()
+        {
+            while (_listening)
+            {
+                AppSocket[] socks;
+                lock (pendingSockets)
+                {
+                    socks = pendingSockets.ToArray();
+                }
+                foreach (AppSocket s in socks)
+                {
+                    try
+                    {
+                        s.Process();
+                    }
+                    catch (Exception e)
+                    {
+                        System.Diagnostics.Trace.WriteLine(e.Message, "SecureServer");
+                    }
+
+                    SecureServerSocket parent = (s.LastReceivedIdn != 0) ? GetClientOf(s) : null;
+                    bool joined = parent != null && parent.HasAsChild(s);
+                    if (joined || s.ConnectionState == EnumSocketState.StateDisconnected)
+                    {
+                        lock (pendingSockets)
+                        {
+                            pendingSockets.Remove(s);
+                        }
+                        if (!joined) s.Dispose();
+                    }
+                }
+                Thread.Sleep(1);
+            }
+        }
+        #endregion
 
         #region accessors to ownedServerSockets
         /// <summary>

@@ -393,7 +393,7 @@ namespace TALRANIA.SecureMultiSocket
                     for (int i = 0; i < _allconnection.Count; i++) tmp.Add((AppSocket)_allconnection[i]);
 
                     for (int i = 0; i < tmp.Count; i++)
-                        tmp[i].Disconnect();
+                        tmp[i].Dispose(); // the pump is stopped: a queued Disconnect would never run
                     _allconnection.Clear();
                 }
 
@@ -403,7 +403,7 @@ namespace TALRANIA.SecureMultiSocket
                     for (int i = 0; i < _allconnectionSecured.Count; i++) tmp.Add((AppSocket)_allconnectionSecured[i]);
 
                     for(int i=0;i<tmp.Count;i++)
-                        tmp[i].Disconnect();
+                        tmp[i].Dispose();
                     _allconnectionSecured.Clear();
                 }
 

@@ -490,11 +490,14 @@ namespace TALRANIA.SecureMultiSocket
 				{
 					byte[] theBytes = this._TransmitedData[msgCnt].GetDataBytes();
 					int theCount = _TransmitedData[msgCnt].Data.Count;
-					if (theCount < (gTransmitBuffer.Length - gTransmitLen))
+					if (theCount > (gTransmitBuffer.Length - gTransmitLen))
 					{
-						Array.Copy(theBytes, 0, gTransmitBuffer, gTransmitLen, theCount);
-						this.gTransmitLen += _TransmitedData[msgCnt].Data.Count;
+						// what does not fit waits for the next round; a message larger than the buffer goes alone
+						if (msgCnt > 0) break;
+						gTransmitBuffer = new byte[theCount];
 					}
+					Array.Copy(theBytes, 0, gTransmitBuffer, gTransmitLen, theCount);
+					this.gTransmitLen += _TransmitedData[msgCnt].Data.Count;
 					msgCnt++;
 				}
 			}
