@@ -469,6 +469,8 @@ namespace TALRANIA.SecureMultiSocket
             if (checkSequence[line][page]) //ja vzēmām šo paketi - izmetam nost.
                 return;
             checkSequence[line][page] = true;
+            int ahead = (sequence + 32768) % 65536; // free the number again before the counter wraps to it
+            if (ahead / 256 < checkSequence.Count) checkSequence[ahead / 256][ahead % 256] = false;
             
 
             int channel = e.Header[2] + (e.Header[3] << 8);

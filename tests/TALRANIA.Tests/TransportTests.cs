@@ -130,6 +130,27 @@ namespace TALRANIA.Tests
         }
 
         [Fact]
+        public void ServerKeepsTakingPacketsAfterTheSequenceCounterWraps()
+        {
+            SecureServerSocket remote = Connect(47314, out SecureServer server, out SecureClientSocket client, out _);
+            int got = 0;
+            remote.OnReceiveDataMI += (s, e) => Interlocked.Increment(ref got);
+            try
+            {
+                for (int batch = 1; batch <= 66; batch++)
+                {
+                    for (int i = 0; i < 1000; i++) client.SendDataMI(new byte[] { 1 });
+                    Assert.True(SpinWait.SpinUntil(() => got == batch * 1000, Wait), "stopped at " + got);
+                }
+            }
+            finally
+            {
+                client.Dispose();
+                server.Dispose();
+            }
+        }
+
+        [Fact]
         public void DisposingTheServerDropsEveryClient()
         {
             SecureServerSocket first = Connect(47313, out SecureServer server, out SecureClientSocket c1, out _);
