@@ -130,11 +130,13 @@ namespace TALRANIA.SecureMultiSocket
                 {
                     _ExecutionThread = new Thread(new ThreadStart(execute_thread));
                     _ExecutionThread.Name = "SecureServerSocket.ExecutionThread";
+                    _ExecutionThread.IsBackground = true; // pooled threads never end: they must not keep the process alive
                 }
                 if (_ExecutionThreadSecured == null)
                 {
                     _ExecutionThreadSecured = new Thread(new ThreadStart(execute_thread_secured));
                     _ExecutionThreadSecured.Name = "SecureServerSocket.ExecutionThreadSecured";
+                    _ExecutionThreadSecured.IsBackground = true;
                 }
             }
 
