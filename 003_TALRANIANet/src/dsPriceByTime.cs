@@ -1,9 +1,21 @@
-/// <summary>
-/// Holds no fields or members; the constructor performs no work.
-/// </summary>
-class dsPriceByTime
+using System;
+using System.ComponentModel;
+using System.Data;
+
+namespace TALRANIA.Net.S21Form.Form3xx
 {
-    public dsPriceByTime()
+    /// <summary>
+    /// Data set behind Form302's bsGraph: the table PlotPriceByTime, sorted by TimeStamp.
+    /// </summary>
+    [DesignerCategory("code")]
+    public class dsPriceByTime : DataSet
     {
+        public dsPriceByTime()
+        {
+            DataSetName = "dsPriceByTime";
+            DataTable table = new DataTable("PlotPriceByTime");
+            table.Columns.Add("TimeStamp", typeof(DateTime));
+            Tables.Add(table);
+        }
     }
 }

@@ -25,6 +25,7 @@ namespace TALRANIA.ProtocolFraming.RemoteTrading
         AllStock = 34,
         InitBrokerInterface = 35,
         ServerDate = 36,
+        InitUser = 37,
         DealerId = 38,
         ControllerId = 39,
         ClientApprove = 40,
