@@ -1,6 +1,6 @@
 using System;
 using TALRANIA.Net.Data;
-using TALRANIA.Net.Data.S21DSet;
+using static TALRANIA.Net.Data.S21DSet;
 
 namespace TALRANIA.Net
 {

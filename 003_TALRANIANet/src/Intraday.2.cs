@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using TALRANIA.Net.Data.S21DSet;
+using static TALRANIA.Net.Data.S21DSet;
 using Janus.Windows.GridEX;
 using TALRANIA.Net.Forms;
 using System.ComponentModel;

@@ -10,7 +10,7 @@ using Janus.Windows.GridEX;
 using Kantor.DB;
 using Newtonsoft.Json;
 using TALRANIA.Net.Data;
-using TALRANIA.Net.Data.S21DSet;
+using static TALRANIA.Net.Data.S21DSet;
 using TALRANIA.Net.Helpers;
 using Unit = TALRANIA.Net.Data.S21DSet.UnitRow;
 using TALRANIA.LayoutTools;

@@ -118,7 +118,7 @@ namespace TALRANIA.Net.CustomizedControl
                 S21DSet.StockRow row = S21DSet.Helper.Stock.GetByStockID(txtStockIDNewAS.Text);
                 string strLiquid = row.Liquidity;
 			
-			    double dlot = row.Lot;
+			    double dlot = Program.DSetTALRANIA.doubletryparse(row.Lot);
 
                 string cOrderExpire = "";
                 string cExpireTime = "";

@@ -46,12 +46,12 @@ namespace TALRANIA.Net.FormChild
             this.s21DSetPtr.DataSetName = "S21DSet";
             this.s21DSetPtr.OrderBookIdSynchronized = null;
             this.s21DSetPtr.PreOpeningTime = null;
-            this.s21DSetPtr.ProgressSendStock = 490D;
+            this.s21DSetPtr.ProgressSendStock = 490;
             this.s21DSetPtr.QuoteIdSynchronized = null;
             this.s21DSetPtr.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             this.s21DSetPtr.Session1Time = null;
             this.s21DSetPtr.Session2Time = null;
-            this.s21DSetPtr.TotalSendStock = 490D;
+            this.s21DSetPtr.TotalSendStock = 490;
             // 
             // bsLiveOrder
             // 
