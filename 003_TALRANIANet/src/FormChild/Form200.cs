@@ -10,7 +10,6 @@ using Janus.Windows.GridEX.EditControls;
 
 using TALRANIA.LayoutTools;
 using TALRANIA.Net.Data;
-using TALRANIA.Net.Data.S21DSetTableAdapters;
 using TALRANIA.Net.Properties;
 
 namespace TALRANIA.Net.FormChild
