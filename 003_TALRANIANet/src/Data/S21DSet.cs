@@ -194,16 +194,12 @@ namespace TALRANIA.Net.Data
         }
 
         /// <summary>
-        /// A window's own copy takes rows from this data set by ImportRow; once it has both its
-        /// quote and order book it is released: its synchronisation ids are cleared so it no
-        /// longer counts as waiting for this data set.
+        /// Releases a window's own copy (Form601) once it holds its quote and order book. Nothing
+        /// registers a copy with this data set: each window pulls the rows it wants itself with
+        /// ImportRow on its own timer, so there is no link left to drop here.
         /// </summary>
         public void UnregisterClient(S21DSet client)
         {
-            if (client == null || client == this)
-                return;
-            client.QuoteIdSynchronized = null;
-            client.OrderBookIdSynchronized = null;
         }
 
         /// <summary>
@@ -323,7 +319,7 @@ namespace TALRANIA.Net.Data
         /// </summary>
         public double processTaxFeeValue(string clientId, double amount, string buySell)
         {
-            ClientRow client = clientId == null ? null : Client.FindByClientID(clientId.Trim().ToUpperInvariant()) ?? Client.FindByClientID(clientId);
+            ClientRow client = clientId == null ? null : Client.FindByClientID(clientId);
             if (client == null)
                 return 0;
             double percent = doubletryparse(buySell == "S" ? client.SellComissionPercent : client.BuyComissionPercent);
