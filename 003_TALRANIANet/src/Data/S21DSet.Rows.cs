@@ -1194,6 +1194,36 @@ namespace TALRANIA.Net.Data
                 set { this["StockCode"] = value; }
             }
 
+            public string BuySell
+            {
+                get { return Get<string>("BuySell"); }
+                set { this["BuySell"] = value; }
+            }
+
+            public string Price
+            {
+                get { return Get<string>("Price"); }
+                set { this["Price"] = value; }
+            }
+
+            public string Lot
+            {
+                get { return Get<string>("Lot"); }
+                set { this["Lot"] = value; }
+            }
+
+            public string Volume
+            {
+                get { return Get<string>("Volume"); }
+                set { this["Volume"] = value; }
+            }
+
+            public string Number
+            {
+                get { return Get<string>("Number"); }
+                set { this["Number"] = value; }
+            }
+
             public int ArrivalSequence
             {
                 get { return Get<int>("ArrivalSequence"); }
@@ -1206,60 +1236,6 @@ namespace TALRANIA.Net.Data
             internal LiveOrderRow(DataRowBuilder builder)
                 : base(builder)
             {
-            }
-
-            public string Code
-            {
-                get { return Get<string>("Code"); }
-                set { this["Code"] = value; }
-            }
-
-            public string Time
-            {
-                get { return Get<string>("Time"); }
-                set { this["Time"] = value; }
-            }
-
-            public string Command
-            {
-                get { return Get<string>("Command"); }
-                set { this["Command"] = value; }
-            }
-
-            public string Price
-            {
-                get { return Get<string>("Price"); }
-                set { this["Price"] = value; }
-            }
-
-            public string Volume
-            {
-                get { return Get<string>("Volume"); }
-                set { this["Volume"] = value; }
-            }
-
-            public string Balance
-            {
-                get { return Get<string>("Balance"); }
-                set { this["Balance"] = value; }
-            }
-
-            public string Broker
-            {
-                get { return Get<string>("Broker"); }
-                set { this["Broker"] = value; }
-            }
-
-            public string Investor
-            {
-                get { return Get<string>("Investor"); }
-                set { this["Investor"] = value; }
-            }
-
-            public string Number
-            {
-                get { return Get<string>("Number"); }
-                set { this["Number"] = value; }
             }
         }
 

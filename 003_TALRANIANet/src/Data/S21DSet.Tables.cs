@@ -355,7 +355,10 @@ namespace TALRANIA.Net.Data
         public partial class OrderBookDataTable : S21DataTable<OrderBookRow>
         {
             public OrderBookDataTable()
-                : base("OrderBook", null, "StockCode", typeof(string), "ArrivalSequence", typeof(int))
+                : base("OrderBook", null,
+                      "StockCode", typeof(string), "BuySell", typeof(string), "Price", typeof(string),
+                      "Lot", typeof(string), "Volume", typeof(string), "Number", typeof(string),
+                      "ArrivalSequence", typeof(int))
             {
             }
 
