@@ -130,11 +130,13 @@ namespace TALRANIA.SecureMultiSocket
                 {
                     _ExecutionThread = new Thread(new ThreadStart(execute_thread));
                     _ExecutionThread.Name = "SecureServerSocket.ExecutionThread";
+                    _ExecutionThread.IsBackground = true; // pooled threads never end: they must not keep the process alive
                 }
                 if (_ExecutionThreadSecured == null)
                 {
                     _ExecutionThreadSecured = new Thread(new ThreadStart(execute_thread_secured));
                     _ExecutionThreadSecured.Name = "SecureServerSocket.ExecutionThreadSecured";
+                    _ExecutionThreadSecured.IsBackground = true;
                 }
             }
 
@@ -393,7 +395,7 @@ namespace TALRANIA.SecureMultiSocket
                     for (int i = 0; i < _allconnection.Count; i++) tmp.Add((AppSocket)_allconnection[i]);
 
                     for (int i = 0; i < tmp.Count; i++)
-                        tmp[i].Disconnect();
+                        tmp[i].Dispose(); // the pump is stopped: a queued Disconnect would never run
                     _allconnection.Clear();
                 }
 
@@ -403,7 +405,7 @@ namespace TALRANIA.SecureMultiSocket
                     for (int i = 0; i < _allconnectionSecured.Count; i++) tmp.Add((AppSocket)_allconnectionSecured[i]);
 
                     for(int i=0;i<tmp.Count;i++)
-                        tmp[i].Disconnect();
+                        tmp[i].Dispose();
                     _allconnectionSecured.Clear();
                 }
 
@@ -469,6 +471,8 @@ namespace TALRANIA.SecureMultiSocket
             if (checkSequence[line][page]) //ja vzēmām šo paketi - izmetam nost.
                 return;
             checkSequence[line][page] = true;
+            int ahead = (sequence + 32768) % 65536; // free the number again before the counter wraps to it
+            if (ahead / 256 < checkSequence.Count) checkSequence[ahead / 256][ahead % 256] = false;
             
 
             int channel = e.Header[2] + (e.Header[3] << 8);
