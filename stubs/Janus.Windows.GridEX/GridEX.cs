@@ -302,11 +302,11 @@ namespace Janus.Windows.GridEX
             {
                 GridEXColumn c = RootTable.Columns[i];
                 if (!c.Visible) continue;
-                // A column of true/false data shows check boxes, which can be ticked unless AllowEdit is False.
+                // A column of true/false data shows check boxes; a click ticks them (OnCellContentClick).
                 PropertyDescriptor pd = FindProperty(c);
                 bool check = pd != null && pd.PropertyType == typeof(bool);
                 DataGridViewColumn dc = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
-                dc.ReadOnly = check ? allowEdit == InheritableBoolean.False : allowEdit != InheritableBoolean.True;
+                dc.ReadOnly = check || allowEdit != InheritableBoolean.True;
                 dc.Name = c.Key;
                 dc.HeaderText = c.Caption.Length > 0 ? c.Caption : c.Key;
                 dc.Width = Math.Max(c.Width, 2);
@@ -403,10 +403,17 @@ namespace Janus.Windows.GridEX
             else e.Value = FormatValue(value, c.FormatString);
         }
 
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        /// <summary>A click on a check box flips its value, unless AllowEdit is False.</summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
-            base.OnCurrentCellDirtyStateChanged(e);
-            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit);
+            base.OnCellContentClick(e);
+            GridEXColumn c = e.ColumnIndex < 0 ? null : Columns[e.ColumnIndex].Tag as GridEXColumn;
+            if (c != null && Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && allowEdit != InheritableBoolean.False
+                && e.RowIndex >= 0 && e.RowIndex < rows.Count)
+            {
+                object value = rows[e.RowIndex].GetValue(c);
+                rows[e.RowIndex].SetValue(c, !(value is bool && (bool)value));
+            }
         }
 
         protected override void OnCellValuePushed(DataGridViewCellValueEventArgs e)
