@@ -5,9 +5,11 @@ using System.Net;
 using System.Text;
 using TALRANIA.Net.Common;
 using TALRANIA.Net.Communication;
+using TALRANIA.Net.Data;
 using TALRANIA.ProtocolFraming;
 using TALRANIA.ProtocolFraming.IqpFraming;
 using TALRANIA.ProtocolFraming.IqpFraming.Transport;
+using TALRANIA.ProtocolFraming.MIFrame;
 using TALRANIA.SecureMultiSocket;
 using Xunit;
 
@@ -21,6 +23,17 @@ namespace TALRANIA.Tests
         {
             public readonly BlockingCollection<IFramingData> Frames = new BlockingCollection<IFramingData>();
             public void PushCommand(IFramingData data) { Frames.Add(data); }
+        }
+
+        // A frame as it arrives: its text, UTF-8 on the wire, parsed back by a fresh framing.
+        static IqpData Wire(IqpData frame)
+        {
+            var framing = new IqpProtocolFraming();
+            IqpData parsed = null;
+            framing.OnNewFrame += (s, e) => parsed = IqpFrameFactory.Create((IqpData)e.Data);
+            foreach (char c in Encoding.UTF8.GetString(Encoding.UTF8.GetBytes("noise" + framing.CreateFrame(frame))))
+                framing.ProcessStream(c);
+            return parsed;
         }
 
         static T Next<T>(BlockingCollection<IqpData> from) where T : IqpData
@@ -101,6 +114,125 @@ namespace TALRANIA.Tests
                 client.Dispose();
                 server.Dispose();
             }
+        }
+
+        [Fact]
+        public void QuotesFillTheQuoteTableAndRaiseTheirEvents()
+        {
+            var ds = new S21DSet();
+            var stock = ds.Stock.NewStockRow();
+            stock.StockID = "BBCA";
+            stock.StockName = "Bank BBCA";
+            stock.Lot = "100";
+            ds.Stock.AddStockRow(stock);
+            var held = ds.Client_Stock.NewClient_StockRow();
+            held.ClientID = "C1";
+            held.StockID = "BBCA";
+            ds.Client_Stock.AddClient_StockRow(held);
+            List<string> changed = null;
+            QuoteCompositeDataEventArgs composite = null;
+            int clientStock = 0;
+            ds.OnQuoteDataChanged += (s, e) => changed = e.CodeList;
+            ds.OnQuoteCompositeData += (s, e) => composite = e;
+            ds.OnClientStockFromQuote += (s, e) => clientStock++;
+
+            var quote = new QuoteFrameData { StockCode = "BBCA" };
+            quote.SetValue(EnumQuoteFieldIdCode.PreviousClosePrice, "9000");
+            quote.SetValue(EnumQuoteFieldIdCode.LastPrice, "9150");
+            quote.SetValue(EnumQuoteFieldIdCode.Change, "150");
+            quote.SetValue(EnumQuoteFieldIdCode.BBVol, "2500");
+            quote.SetValue(EnumQuoteFieldIdCode.IndicativePrice, "9100-30000");
+            ds.PushCommand(Wire(quote));
+            var index = new QuoteFrameData { StockCode = "COMPOSITE" };
+            index.SetValue(EnumQuoteFieldIdCode.ClosePrice, "7000.5");
+            index.SetValue(EnumQuoteFieldIdCode.LastPrice, "7123.45");
+            index.SetValue(EnumQuoteFieldIdCode.ForeignBuy, "5000");
+            index.SetValue(EnumQuoteFieldIdCode.ForeignSell, "2000");
+            ds.PushCommand(Wire(index));
+            ds.ProcessQueueQuote();
+
+            var row = ds.Quote.FindByCode("BBCA");
+            Assert.Equal("Bank BBCA", row.Name);
+            Assert.Equal(9000f, row.ClosePrice);
+            Assert.Equal(9150, row.LastTradedPrice);
+            Assert.Equal(150.0 / 9000 * 100, row.PercentageChange, 6);
+            Assert.Equal(25, row.BidLot);
+            Assert.Equal("9100-30000", row.TOPTOV);
+            Assert.Equal(1, row.ArrivalSequence);
+            Assert.Equal(new[] { "BBCA", "COMPOSITE" }, changed);
+            Assert.Equal("7123.45", composite.Last);
+            Assert.Equal("7000.5", composite.Close);
+            Assert.Equal("3000", composite.ForeignNetVal);
+            Assert.Equal("9150", held.MarketPrice);
+            Assert.Equal(1, clientStock);
+
+            // A later quote updates the same row; an unchanged market price raises nothing more.
+            ds.PushCommand(Wire(quote));
+            ds.ProcessQueueQuote();
+            Assert.Equal(2, ds.Quote.FindByCode("BBCA").ArrivalSequence);
+            Assert.Equal(1, clientStock);
+        }
+
+        [Fact]
+        public void OrderBooksTop20ListsRunningTradesAndOrdersReachTheirTablesAndEvents()
+        {
+            var ds = new S21DSet();
+            var book = new BestQuoteOrderBookFrameData { StockCode = "BBCA" };
+            book.AddLevel(new BestQuoteLevel { BuySell = "B", Price = "9100", Lot = "12", Volume = "1200", Number = "3" });
+            book.AddLevel(new BestQuoteLevel { BuySell = "S", Price = "9150", Lot = "4", Volume = "400", Number = "1" });
+            ds.PushCommand(Wire(book));
+            ds.ProcessQueueBestQuoteOrderBook();
+            var rows = ds.OrderBook.Select("StockCode = 'BBCA'", "Price");
+            Assert.Equal(2, rows.Length);
+            Assert.Equal(new object[] { "B", "9100", "12", "1200", "3" }, new[] { rows[0]["BuySell"], rows[0]["Price"], rows[0]["Lot"], rows[0]["Volume"], rows[0]["Number"] });
+            int firstSequence = (int)rows[0]["ArrivalSequence"];
+            // A new book replaces the stock's levels under a new sequence.
+            var next = new BestQuoteOrderBookFrameData { StockCode = "BBCA" };
+            next.AddLevel(new BestQuoteLevel { BuySell = "B", Price = "9125", Lot = "1", Volume = "100", Number = "1" });
+            ds.PushCommand(Wire(next));
+            ds.ProcessQueueBestQuoteOrderBook();
+            rows = ds.OrderBook.Select("StockCode = 'BBCA'");
+            Assert.Single(rows);
+            Assert.NotEqual(firstSequence, (int)rows[0]["ArrivalSequence"]);
+
+            Top20EventArgs top20 = null;
+            ds.OnTop20DataChanged += (s, e) => top20 = e;
+            var list = new Top20FrameData { Top20Type = EnumTop20Type.GAINRG };
+            list.AddCode("TLKM");
+            list.AddCode("BBCA");
+            ds.PushCommand(Wire(list));
+            ds.PushCommand(Wire(list));
+            ds.ProcessQueueTop20();
+            Assert.Equal(2, ds.Top20.Count);
+            Assert.Equal(new[] { "TLKM", "BBCA" }, Array.ConvertAll(top20.Top20DataRows, r => r.StockCode));
+            Assert.Equal(2, top20.Top20DataRows[1].Rank);
+            Assert.Equal("D", top20.Top20DataRows[0].Top20Type);
+
+            S21DSet.LiveTradeEventArgs trades = null;
+            ds.OnOneDataLiveTrade += (s, e) => trades = e;
+            var trade = new LiveTradeFrameData();
+            trade.AddTrade(new LiveTradeRecord { Code = "BBCA", TradeData = new ProtocolFraming.IqpFraming.LiveTradeData { Price = "9150", Volume = "500", Buyer = "AB", BuyerType = "D", Seller = "CD", SellerType = "F", Time = "093015", TradeNumber = "17" } });
+            ds.PushCommand(Wire(trade));
+            ds.ProcessQueueTrade();
+            Assert.Equal(1, trades.FrameCount);
+            Assert.Equal("BBCA", trades.FrameData[0].Code);
+            Assert.Equal(new[] { "9150", "500", "AB", "F", "093015", "17" }, new[] { trades.FrameData[0].TradeData.Price, trades.FrameData[0].TradeData.Volume, trades.FrameData[0].TradeData.Buyer, trades.FrameData[0].TradeData.SellerType, trades.FrameData[0].TradeData.Time, trades.FrameData[0].TradeData.TradeNumber });
+
+            S21DSet.LiveOrderEventArgs orders = null;
+            ds.OnOneDataLiveOrder += (s, e) => orders = e;
+            var order = new LiveOrderFrameData();
+            order.AddOrder(new LiveOrderRecord { Code = "TLKM", OrderData = new ProtocolFraming.IqpFraming.LiveOrderData { Price = "3500", Volume = "1000", Balance = "600", Broker = "AB", OrderCommand = "0", Time = "100000" } });
+            ds.PushCommand(Wire(order));
+            ds.ProcessQueueOrder();
+            Assert.Equal("TLKM", orders.FrameOrderData[0].Code);
+            Assert.Equal("600", orders.FrameOrderData[0].OrderData.Balance);
+
+            string doneFor = null;
+            ds.OnMITradeListDone += (s, e) => doneFor = e.ClientID;
+            ds.PushCommand(new MIDataTradeListDone { ClientId = "C1" });
+            ds.PushCommand(new MIDataCheckConnect());
+            ds.ProcessCommandMI();
+            Assert.Equal("C1", doneFor);
         }
     }
 }
