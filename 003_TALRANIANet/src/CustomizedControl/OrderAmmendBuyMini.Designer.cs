@@ -665,7 +665,7 @@ namespace TALRANIA.Net.CustomizedControl
             // lblRatioBid
             // 
             lblRatioBid.BackColor = Color.LightGray;
-            lblRatioBid.BorderStyle = BorderStyle.FixedSingle;
+            lblRatioBid.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             lblRatioBid.Cursor = Cursors.Default;
             lblRatioBid.Enabled = false;
             lblRatioBid.ForeColor = Color.Black;
@@ -693,7 +693,7 @@ namespace TALRANIA.Net.CustomizedControl
             // lblCurrentRatio
             // 
             lblCurrentRatio.BackColor = Color.LightGray;
-            lblCurrentRatio.BorderStyle = BorderStyle.FixedSingle;
+            lblCurrentRatio.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             lblCurrentRatio.Cursor = Cursors.Default;
             lblCurrentRatio.Enabled = false;
             lblCurrentRatio.ForeColor = Color.Black;
@@ -905,7 +905,7 @@ namespace TALRANIA.Net.CustomizedControl
             // txtStatusAB
             // 
             txtStatusAB.BackColor = Color.Black;
-            txtStatusAB.BorderStyle = BorderStyle.FixedSingle;
+            txtStatusAB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             txtStatusAB.Cursor = Cursors.Default;
             txtStatusAB.ForeColor = Color.White;
             txtStatusAB.Location = new Point(180, 39);
@@ -920,7 +920,7 @@ namespace TALRANIA.Net.CustomizedControl
             // txtOverLimitAB
             // 
             txtOverLimitAB.BackColor = Color.Black;
-            txtOverLimitAB.BorderStyle = BorderStyle.FixedSingle;
+            txtOverLimitAB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             txtOverLimitAB.ForeColor = Color.White;
             txtOverLimitAB.Location = new Point(179, 83);
             txtOverLimitAB.Name = "txtOverLimitAB";
@@ -984,7 +984,7 @@ namespace TALRANIA.Net.CustomizedControl
             // lblPlafonBid
             // 
             lblPlafonBid.BackColor = Color.LightGray;
-            lblPlafonBid.BorderStyle = BorderStyle.FixedSingle;
+            lblPlafonBid.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             lblPlafonBid.Cursor = Cursors.Default;
             lblPlafonBid.Enabled = false;
             lblPlafonBid.ForeColor = Color.Black;
@@ -1068,7 +1068,7 @@ namespace TALRANIA.Net.CustomizedControl
             // txtStatusNewAB
             // 
             txtStatusNewAB.BackColor = Color.Black;
-            txtStatusNewAB.BorderStyle = BorderStyle.FixedSingle;
+            txtStatusNewAB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             txtStatusNewAB.Cursor = Cursors.Default;
             txtStatusNewAB.ForeColor = Color.White;
             txtStatusNewAB.Location = new Point(186, 37);
@@ -1083,7 +1083,7 @@ namespace TALRANIA.Net.CustomizedControl
             // txtOverLimitNewAB
             // 
             txtOverLimitNewAB.BackColor = Color.Black;
-            txtOverLimitNewAB.BorderStyle = BorderStyle.FixedSingle;
+            txtOverLimitNewAB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             txtOverLimitNewAB.ForeColor = Color.White;
             txtOverLimitNewAB.Location = new Point(185, 81);
             txtOverLimitNewAB.Name = "txtOverLimitNewAB";

@@ -135,7 +135,7 @@ namespace TALRANIA.Net.CustomizedControl
                 currentOrder.OrderStatus = "A";
                 currentOrder.LastUpdate = DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
                 Program.DSetTALRANIA.Order.AcceptChanges();
-                byte[] data = _RTframing.CreateFrame(OrderAmmendSell);
+                byte[] data = _RTframing.CreateFrame(OrderAmmendSell, 0);
                 Program.AllComm.SendDataRT(data);
                 Program.DSetTALRANIA.AddDataOrder(OrderAmmendSell);
             }

@@ -196,7 +196,7 @@ namespace TALRANIA.Net.CustomizedControl
 
                 // Send first, then record the frame locally, then notify listeners. Listeners
                 // therefore see the order already added.
-                byte[] bframe = _RTframing.CreateFrame(frame);
+                byte[] bframe = _RTframing.CreateFrame(frame, 0);
                 Program.AllComm.SendDataRT(bframe);
                 Program.DSetTALRANIA.AddDataOrder(frame);
                 this.OnAmendSellSendClick(this, new EventArgs());

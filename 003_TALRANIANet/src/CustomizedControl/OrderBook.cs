@@ -1,5 +1,4 @@
 using TALRANIA.Net.Data;
-using TALRANIA.Net.Data.Handler;
 using TALRANIA.LayoutTools;
 using System;
 using System.Collections;
