@@ -60,7 +60,6 @@ namespace TALRANIA.Net.CustomizedControl
 
         private string strPinNumber = "";
         private bool _boolsavebuyData = true;
-        private string ClientCategory = "";
         TALRANIA.ProtocolFraming.RemoteTrading.RemoteTradingFraming _RTframing = new TALRANIA.ProtocolFraming.RemoteTrading.RemoteTradingFraming();
 
         public OrderBuyMini()
@@ -171,7 +170,6 @@ namespace TALRANIA.Net.CustomizedControl
             if (clientRow != null)
             {
                 cboTradingAccount.Text = clientRow.Nationality;
-                ClientCategory = clientRow.ClientCategory;
             }
         }
         #endregion
@@ -187,7 +185,7 @@ namespace TALRANIA.Net.CustomizedControl
             if (e.ClientID.ToUpper().Trim() != cboClientID.Text.Trim().ToUpper())
                 return;
 
-            txtTradingLimit.Text = e.TradeLimit.ToString("N0");
+            txtTradingLimit.Text = e.TradeLimit.ToString("#,##0", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -535,7 +533,7 @@ namespace TALRANIA.Net.CustomizedControl
                         sisa = 0;
                     }
                     // From and To shrink to the remainder, so later draws stay within what is left
-                    // to sell.
+                    // to buy.
                     if (sisa < to)
                         to = Convert.ToInt32(sisa, CultureInfo.InvariantCulture);
                     if (sisa < from)
@@ -584,7 +582,7 @@ namespace TALRANIA.Net.CustomizedControl
                     req22.BasketOrder = p_basket;
                     req22.BasketSendTime = (chkSendingTime.Checked ? dtpTime.Value.ToString("HH:mm:ss", CultureInfo.InvariantCulture) : "00:00:00");
                     req22.OrderStatus = lblOrderStatus.Text;
-                    req22.TradeLimit = Program.AppFrmMain.doubletryparse(txtTradingLimit.Text).ToString(CultureInfo.InvariantCulture);
+                    req22.TradeLimit = Program.DSetTALRANIA.doubletryparse(txtTradingLimit.Text).ToString(CultureInfo.InvariantCulture);
                     req22.StockBalance = "0";
                     req22.OverLimit = lblOverLimit.Text == "Y" ? "1" : "0";
                     req22.Short = "0";
@@ -1356,7 +1354,7 @@ namespace TALRANIA.Net.CustomizedControl
             this.label7.Name = "label7";
             this.label7.Size = new Size(37, 13);
             this.label7.TabIndex = 137;
-            this.label7.Text = "Short";
+            this.label7.Text = "OverLimit";
             this.label7.Visible = false;
             // 
             // lblOrderStatus

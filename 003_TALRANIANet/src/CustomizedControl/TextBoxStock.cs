@@ -109,7 +109,7 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void ShowList(List<string> items)
         {
-            Control host = TopLevelControl ?? Parent;
+            Control host = FindForm() ?? Parent;
             if (host == null)
                 return;
             if (list.Parent != host)
@@ -137,6 +137,7 @@ namespace TALRANIA.Net.CustomizedControl
                 return;
             string item = list.SelectedItem.ToString();
             Value = item.Substring(0, item.IndexOf(" - ", StringComparison.Ordinal));
+            Focus();
             SelectAll();
         }
 
@@ -156,6 +157,7 @@ namespace TALRANIA.Net.CustomizedControl
                 else
                     Value = Text;
                 e.Handled = true;
+                e.SuppressKeyPress = true;
             }
             else if (e.KeyCode == Keys.Escape)
             {
@@ -169,7 +171,9 @@ namespace TALRANIA.Net.CustomizedControl
         /// </summary>
         protected override void OnLeave(EventArgs e)
         {
-            if (!list.Focused)
+            // A click on the list takes the focus before the click itself arrives.
+            bool onList = list.Visible && list.ClientRectangle.Contains(list.PointToClient(Cursor.Position));
+            if (!onList)
             {
                 if (IsChange && FindIndex(Text.Trim().ToUpper()) >= 0)
                     Value = Text;
