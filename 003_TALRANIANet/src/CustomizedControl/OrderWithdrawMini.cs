@@ -9,7 +9,7 @@ namespace TALRANIA.Net.CustomizedControl
 {
     /// <summary>
     /// Withdraw panel: shows the order chosen with SetSelectedWithdraw and sends its withdrawal as
-    /// an RTOrderWithdrawData frame, the way the amend panels send their frames.
+    /// an order save frame with SaveStatus "W", the way the amend panels send theirs.
     /// </summary>
     public class OrderWithdrawMini : UserControl
     {
@@ -124,15 +124,66 @@ namespace TALRANIA.Net.CustomizedControl
                     MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign) == DialogResult.No)
                 return;
 
-            RTOrderWithdrawData frame = new RTOrderWithdrawData();
-            frame.OrderId = o.OrderID;
-            frame.Status = "w";
-            frame.UserId = Program.DSetTALRANIA.LoginData.UserId;
-            frame.TerminalId = Program.DSetTALRANIA.LoginData.TerminalId;
-            frame.StockId = o.StockID;
-            frame.ClientId = o.ClientID;
-            frame.BuySell = o.BuySell;
-            frame.Lot = o.OrderLot.ToString("#,##0", CultureInfo.InvariantCulture);
+            // Sent as an order save with SaveStatus "W", the way the amend panels send theirs with "A".
+            S21DSet.ClientRow client = Program.DSetTALRANIA.Client.FindByClientID(o.ClientID);
+            RTOrderSaveDataRequest frame = new RTOrderSaveDataRequest
+            {
+                OrderId = o.OrderID,
+                ClientOrderId = (Program.DSetTALRANIA.ClientOrderId++).ToString(CultureInfo.InvariantCulture),
+                MarketOrderId = o.MarketOrderID,
+                OrderDate = DateTime.Now.ToString("MM/dd/yy", CultureInfo.InvariantCulture),
+                MarketId = o.MarketID,
+                BoardId = o.BoardID,
+                BrokerId = "",
+                BuySell = o.BuySell,
+                OrderType = o.OrderType,
+                OrderExpire = o.OrderExpire,
+                ExpireTime = "",
+                StockId = o.StockID,
+                StockType = o.StockID.ToUpper().Contains("-W") ? "WR" : "RG",
+                StockOptionId = "",
+                Scriptless = "1",
+                LotInShare = o.LotInShare,
+                Advertisement = "0",
+                ClientId = o.ClientID,
+                InvestorType = o.Nationality,
+                CurrencyId = "IDR",
+                CounterpartUserId = "",
+                CounterpartInvestorType = "",
+                OrderPrice = o.OrderPrice.ToString("#,##0", CultureInfo.InvariantCulture),
+                OrderLot = o.OrderLot.ToString("#,##0", CultureInfo.InvariantCulture),
+                BasketOrder = o.BasketOrder,
+                BasketSendTime = "00:00:00",
+                OrderStatus = "w",
+                TradeLimit = "0",
+                StockBalance = "0",
+                OverLimit = "0",
+                Short = "0",
+                ClientOfficeId = client == null ? "" : client.OfficeID,
+                SalesId = client == null ? "" : client.SalesPersonID,
+                DealerId = client == null ? "" : client.DealerID,
+                ControllerId = client == null ? "" : client.ControllerID,
+                DoneVolume = o.DoneVolume.ToString(CultureInfo.InvariantCulture),
+                EntryTime = DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture),
+                EntryBy = Program.DSetTALRANIA.LoginData.UserId,
+                EntryTerminal = Program.DSetTALRANIA.LoginData.TerminalId,
+                SaveStatus = "W",
+                UserId = Program.DSetTALRANIA.LoginData.UserId,
+                NewClientId = o.ClientID,
+                NewInvestorType = o.Nationality,
+                NewTradeLimit = "0",
+                NewOverLimit = "0",
+                Liquidity = "0",
+                CurrentRatio = "0",
+                Counter = "0",
+                TotalCounterSplit = "1",
+                OldLot = o.OrderLot.ToString(CultureInfo.InvariantCulture),
+                PrevOrderId = o.OrderID,
+                ComplianceID = client == null ? "123456789054321" : client.ComplianceID,
+                HandleInst = "2",
+                OrderIdInduk = "0",
+                Persentase = "0"
+            };
 
             o.OrderStatus = "w";
             o.LastUpdate = DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
