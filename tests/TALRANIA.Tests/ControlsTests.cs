@@ -181,6 +181,46 @@ namespace TALRANIA.Tests
         }
 
         [Fact]
+        public void SellWindowSendsTheOrderEnteredWithinTheStockBalance()
+        {
+            var boxes = new System.Collections.Generic.List<string>();
+            using (var session = new Session())
+            using (var form = new Form())
+            using (AnswerBoxes(boxes))
+            {
+                var host = new OrderSell { Dock = DockStyle.Fill };
+                var sell = host.Controls.OfType<OrderSellMini>().Single();
+                form.Controls.Add(host);
+                form.Show();
+                Assert.Equal("C001", sell.cboclientIDS.Text);
+
+                string balance = null;
+                session.DSet.OnStockBalanceData += (s, e) => balance = e.Balance;
+                sell.StockId = "BBCA";
+                Assert.True(session.Pump(() => balance != null), "no stock balance");
+                Assert.Equal(50000, session.DSet.doubletryparse(balance));
+
+                // More shares than held: a user who is not a controller is refused.
+                sell.Price = "9300";
+                sell.txtLotS.Text = "501";
+                sell.BtnAddOrderRGSellClick(this, EventArgs.Empty);
+                Assert.Equal(new[] { "Confirmation", "Warning" }, boxes);
+
+                boxes.Clear();
+                sell.Price = "9300";
+                sell.txtLotS.Text = "5";
+                sell.BtnAddOrderRGSellClick(this, EventArgs.Empty);
+                Assert.Equal(new[] { "Confirmation" }, boxes);
+                Assert.True(session.Pump(() => OrderOf(session.DSet, "BBCA", "O") != null), "sell not opened");
+                S21DSet.OrderRow order = OrderOf(session.DSet, "BBCA", "O");
+                Assert.Equal("S", order.BuySell);
+                Assert.Equal(9300.0, order.OrderPrice);
+                Assert.Equal(5.0, order.OrderLot);
+                host.DestroyEvents();
+            }
+        }
+
+        [Fact]
         public void QuoteGridShowsTheQuotesOfTheListedCodes()
         {
             using (var session = new Session())
