@@ -14,6 +14,7 @@ using TALRANIA.Net.S21Form.Form3xx;
 using TALRANIA.ProtocolFraming;
 using TALRANIA.ProtocolFraming.IqpFraming;
 using Janus.Windows.GridEX;
+using TALRANIA.Net.CustomizedControl;
 
 namespace TALRANIA.Net.FormChild
 {

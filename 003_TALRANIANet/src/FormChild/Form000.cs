@@ -5,9 +5,8 @@ using System.IO;
 using Janus.Windows.GridEX;
 using System.Linq;
 using System.Windows.Forms;
-using static TALRANIA.Net.FormChild.Program;
+using static TALRANIA.Net.Program;
 using TALRANIA.Net.CustomizedControl;
-using TALRANIA.Net.Track;
 
 namespace TALRANIA.Net.FormChild
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TALRANIA.Net.CustomizedControl;
-using TALRANIA.Net.FormMgt;
 
 namespace TALRANIA.Net.FormChild
 {

@@ -6,6 +6,7 @@ using TALRANIA.ProtocolFraming.IqpFraming.Transport;
 using TALRANIA.ProtocolFraming.RemoteTrading;
 using System;
 using System.Windows.Forms;
+using TALRANIA.Net.CustomizedControl;
 
 namespace TALRANIA.Net.FormChild
 {

@@ -4,13 +4,13 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 
 using TALRANIA.LayoutTools;
 using TALRANIA.Net.Data;
 using TALRANIA.Net.Properties;
+using TALRANIA.Net.CustomizedControl;
 
 namespace TALRANIA.Net.FormChild
 {

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using HtmlAgilityPack;
 
-using TALRANIA.Log.FileLog;
 using TALRANIA.Net.Data;
+using TALRANIA.Net.CustomizedControl;
 
 namespace TALRANIA.Net.FormChild
 {

@@ -4,7 +4,6 @@ using System.Drawing.Printing;
 using System.Text;
 using System.Windows.Forms;
 
-using TALRANIA.Log.FileLog;
 using TALRANIA.Net.Data;
 using TALRANIA.ProtocolFraming.IqpFraming;
 using TALRANIA.Net.S21Form.Form3xx;

@@ -4,6 +4,7 @@ using TALRANIA.LayoutTools;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using TALRANIA.Net.CustomizedControl;
 
 namespace TALRANIA.Net.FormChild
 {

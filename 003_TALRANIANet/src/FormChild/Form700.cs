@@ -6,16 +6,12 @@ using System.Text;
 using System.Windows.Forms;
 using TALRANIA.Net.Data;
 using Janus.Windows.GridEX;
-using TALRANIA.Net.Settings;
 
 using TALRANIA.Net;
 using System.IO;
-using TALRANIA.Net.IqpProtocol;
 using System.Globalization;
-using TALRANIA.Net.SoundPlayer;
 using TALRANIA.ProtocolFraming.IqpFraming;
 using TALRANIA.ProtocolFraming;
-using TALRANIA.StringTicker;
 using TALRANIA.LayoutTools;
 
 

@@ -6,6 +6,7 @@ using System.IO;
 using TALRANIA.Net.Data;
 using TALRANIA.Net.Properties;
 using Janus.Windows.GridEX;
+using TALRANIA.Net.CustomizedControl;
 
 namespace TALRANIA.Net.FormChild
 {

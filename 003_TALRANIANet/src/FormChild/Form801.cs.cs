@@ -5,6 +5,7 @@ using TALRANIA.Net.Properties;
 using System.Data;
 using TALRANIA.Net.Data;
 using System.IO;
+using TALRANIA.Net.CustomizedControl;
 
 namespace TALRANIA.Net.FormChild
 {

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.Serialization.Json;
 using System.IO;
-using TALRANIA.Net.Helper;
 using TALRANIA.Net.Properties;
-using TALRANIA.Net.HttpGet;
 using Newtonsoft.Json;
 using TALRANIA.Net.Data;
 

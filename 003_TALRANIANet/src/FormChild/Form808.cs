@@ -3,6 +3,7 @@ using TALRANIA.Net.Properties;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using TALRANIA.Net.CustomizedControl;
 
 namespace TALRANIA.Net.FormChild
 {

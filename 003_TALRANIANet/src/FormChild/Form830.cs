@@ -6,7 +6,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using TALRANIA.Net.Data;
-using Intraday;
+using static TALRANIA.Net.Intraday;
+using TALRANIA.Net.CustomizedControl;
 
 
 

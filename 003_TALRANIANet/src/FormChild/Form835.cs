@@ -6,6 +6,7 @@ using System.IO;
 using System.Collections.Generic;
 using TALRANIA.Net.Common;
 using TALRANIA.Net.Data;
+using TALRANIA.Net.CustomizedControl;
 
 namespace TALRANIA.Net.FormChild
 {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using TALRANIA.Net.CustomizedControl;
 
 namespace TALRANIA.Net.FormChild
 {

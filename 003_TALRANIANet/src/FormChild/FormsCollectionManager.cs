@@ -192,6 +192,8 @@ namespace TALRANIA.Net.FormChild
 		/// <summary>
 		/// The entries are not in number order and are searched linearly, so the first entry with a
 		/// given number wins. A number that is missing here makes DisplayForm(int) return null.
+		/// Names written as text are of forms this program does not have: create_form finds no
+		/// type for them, so DisplayForm returns null.
 		/// </summary>
 		StFormList[] _formlist = new StFormList[]
           {
@@ -199,7 +201,7 @@ namespace TALRANIA.Net.FormChild
                     S21FormCategories.Singleton),				
             new StFormList(1, typeof(TALRANIA.Net.FormChild.Form001).ToString(), EnumS21FormType.Form001ChangePassword, 
 	            S21FormCategories.Singleton),				
-            new StFormList(2, typeof(TALRANIA.Net.FormChild.Form002).ToString(), EnumS21FormType.Form002ChangePIN, 
+            new StFormList(2, "TALRANIA.Net.FormChild.Form002", EnumS21FormType.Form002ChangePIN, 
 	            S21FormCategories.Singleton),				
             new StFormList(3, typeof(TALRANIA.Net.FormChild.Form003).ToString(), EnumS21FormType.Form003LogOnPIN, 
 	            S21FormCategories.Singleton),
@@ -210,11 +212,11 @@ namespace TALRANIA.Net.FormChild
 
             new StFormList(10, typeof(TALRANIA.Net.FormChild.Form010).ToString(), EnumS21FormType.Form010Sell, 
 	            S21FormCategories.IsOrderType),
-            new StFormList(11, typeof(TALRANIA.Net.FormChild.Form011).ToString(), EnumS21FormType.Form011AmmendBuy, 
+            new StFormList(11, "TALRANIA.Net.FormChild.Form011", EnumS21FormType.Form011AmmendBuy, 
 	            S21FormCategories.IsOrderType),
             new StFormList(12, typeof(TALRANIA.Net.FormChild.Form012).ToString(), EnumS21FormType.Form012AmmendSell, 
 	            S21FormCategories.IsOrderType),
-            new StFormList(20, typeof(TALRANIA.Net.FormChild.Form020).ToString(), EnumS21FormType.Form020OrderSend, 
+            new StFormList(20, "TALRANIA.Net.FormChild.Form020", EnumS21FormType.Form020OrderSend, 
 	            S21FormCategories.Singleton),
 	            
             new StFormList(21, typeof(TALRANIA.Net.FormChild.Form021).ToString(), EnumS21FormType.Form021Withdraw, 
@@ -235,47 +237,47 @@ namespace TALRANIA.Net.FormChild
 			new StFormList(28, typeof(TALRANIA.Net.FormChild.Form028).ToString(), EnumS21FormType.Form028AmendSpeedOrder, 
 	            S21FormCategories.Singleton),
 
-			new StFormList(29, typeof(TALRANIA.Net.FormChild.Form029).ToString(), EnumS21FormType.Form029WithdrawSpeedOrder, 
+			new StFormList(29, "TALRANIA.Net.FormChild.Form029", EnumS21FormType.Form029WithdrawSpeedOrder, 
 	            S21FormCategories.Singleton),	            
 
-			new StFormList(69, typeof(TALRANIA.Net.FormChild.Form069).ToString(), EnumS21FormType.Form69WithdrawCashStock, 
+			new StFormList(69, "TALRANIA.Net.FormChild.Form069", EnumS21FormType.Form69WithdrawCashStock, 
 	            S21FormCategories.IsOrderType),
             
 			new StFormList(70, typeof(TALRANIA.Net.FormChild.Form070).ToString(), EnumS21FormType.Form070FastBuySell, 
 	            S21FormCategories.IsOrderType),
 	            
-			new StFormList(13, typeof(TALRANIA.Net.FormChild.Form013).ToString(), EnumS21FormType.Form013AdvertisingBuy, 
+			new StFormList(13, "TALRANIA.Net.FormChild.Form013", EnumS21FormType.Form013AdvertisingBuy, 
 	            S21FormCategories.IsOrderType),
 	            
-			new StFormList(14, typeof(TALRANIA.Net.FormChild.Form014).ToString(), EnumS21FormType.Form014AdvertisingSell, 
+			new StFormList(14, "TALRANIA.Net.FormChild.Form014", EnumS21FormType.Form014AdvertisingSell, 
 	            S21FormCategories.IsOrderType),
 	            
             new StFormList(101, typeof(TALRANIA.Net.FormChild.Form101).ToString(), EnumS21FormType.Form101Portfolio, 
 	            S21FormCategories.Singleton),  
             new StFormList(200, typeof(TALRANIA.Net.FormChild.Form200).ToString(), EnumS21FormType.Form200AllOrder, 
 	            S21FormCategories.Singleton),	
-            new StFormList(204, typeof(TALRANIA.Net.FormChild.Form204).ToString(), EnumS21FormType.Form204TradeList, 
+            new StFormList(204, "TALRANIA.Net.FormChild.Form204", EnumS21FormType.Form204TradeList, 
 	            S21FormCategories.Singleton),
 	            
-            new StFormList(299, typeof(TALRANIA.Net.FormChild.Form299).ToString(), EnumS21FormType.Form299ArmsList, 
+            new StFormList(299, "TALRANIA.Net.FormChild.Form299", EnumS21FormType.Form299ArmsList, 
 	            S21FormCategories.Singleton),
 	            
             new StFormList(302, typeof(TALRANIA.Net.FormChild.Form302).ToString(), EnumS21FormType.Form302PriceByTime, 
 	            S21FormCategories.Singleton),
 	            
-            new StFormList(303, typeof(TALRANIA.Net.FormChild.Form303).ToString(), EnumS21FormType.Form303PivotCalculator, 
+            new StFormList(303, "TALRANIA.Net.FormChild.Form303", EnumS21FormType.Form303PivotCalculator, 
 	            S21FormCategories.Singleton),
-            new StFormList(304, typeof(TALRANIA.Net.FormChild.Form304).ToString(), EnumS21FormType.Form304GridHistory, 
+            new StFormList(304, "TALRANIA.Net.FormChild.Form304", EnumS21FormType.Form304GridHistory, 
 	            S21FormCategories.Singleton),
-            new StFormList(305, typeof(TALRANIA.Net.FormChild.Form305).ToString(), EnumS21FormType.Form305StockWatchList, 
+            new StFormList(305, "TALRANIA.Net.FormChild.Form305", EnumS21FormType.Form305StockWatchList, 
 	            S21FormCategories.Singleton),
             new StFormList(306, typeof(TALRANIA.Net.FormChild.Form306).ToString(), EnumS21FormType.Form306StockValuation, 
 	            S21FormCategories.Singleton),
             new StFormList(307, typeof(TALRANIA.Net.FormChild.Form307).ToString(), EnumS21FormType.Form307Top20, 
 	            S21FormCategories.Singleton),
-            new StFormList(308, typeof(TALRANIA.Net.FormChild.Form308).ToString(), EnumS21FormType.Form308StockNotation, 
+            new StFormList(308, "TALRANIA.Net.FormChild.Form308", EnumS21FormType.Form308StockNotation, 
 	            S21FormCategories.Singleton),
-            new StFormList(310, typeof(TALRANIA.Net.FormChild.Form310).ToString(), EnumS21FormType.Form310CompanyProfiles, 
+            new StFormList(310, "TALRANIA.Net.FormChild.Form310", EnumS21FormType.Form310CompanyProfiles, 
 	            S21FormCategories.Singleton),
 	            
             new StFormList(311, typeof(TALRANIA.Net.FormChild.Form311).ToString(), EnumS21FormType.Form311Top20VolRG_Stock, 
@@ -309,19 +311,19 @@ namespace TALRANIA.Net.FormChild
 	            S21FormCategories.Singleton),
             new StFormList(325, typeof(TALRANIA.Net.FormChild.Form325).ToString(), EnumS21FormType.Form325Top20Vol_Broker, 
 	            S21FormCategories.Singleton),
-            new StFormList(326, typeof(TALRANIA.Net.FormChild.Form326).ToString(), EnumS21FormType.Form326Top20Val_Broker, 
+            new StFormList(326, "TALRANIA.Net.FormChild.Form326", EnumS21FormType.Form326Top20Val_Broker, 
 	            S21FormCategories.Singleton),
-            new StFormList(327, typeof(TALRANIA.Net.FormChild.Form327).ToString(), EnumS21FormType.Form327Top20Act_Broker, 
+            new StFormList(327, "TALRANIA.Net.FormChild.Form327", EnumS21FormType.Form327Top20Act_Broker, 
 	            S21FormCategories.Singleton),
-            new StFormList(329, typeof(TALRANIA.Net.FormChild.Form329).ToString(), EnumS21FormType.Form329DomesticForeignTransaction,
+            new StFormList(329, "TALRANIA.Net.FormChild.Form329", EnumS21FormType.Form329DomesticForeignTransaction,
 	            S21FormCategories.Singleton),
-            new StFormList(349, typeof(TALRANIA.Net.FormChild.Form349).ToString(), EnumS21FormType.Form349TradeList, 
+            new StFormList(349, "TALRANIA.Net.FormChild.Form349", EnumS21FormType.Form349TradeList, 
 	            S21FormCategories.Singleton),
-            new StFormList(350, typeof(TALRANIA.Net.FormChild.Form350).ToString(), EnumS21FormType.Form350TradeListHistory, 
+            new StFormList(350, "TALRANIA.Net.FormChild.Form350", EnumS21FormType.Form350TradeListHistory, 
 	            S21FormCategories.Singleton),
-            new StFormList(351, typeof(TALRANIA.Net.FormChild.Form351).ToString(), EnumS21FormType.Form351VolByPriceWeb, 
+            new StFormList(351, "TALRANIA.Net.FormChild.Form351", EnumS21FormType.Form351VolByPriceWeb, 
 	            S21FormCategories.Singleton),
-            new StFormList(352, typeof(TALRANIA.Net.FormChild.Form352).ToString(), EnumS21FormType.Form352NetBuySell, 
+            new StFormList(352, "TALRANIA.Net.FormChild.Form352", EnumS21FormType.Form352NetBuySell, 
 	            S21FormCategories.Singleton),
             new StFormList(354, typeof(TALRANIA.Net.FormChild.Form354).ToString(), EnumS21FormType.Form354ChartHistoryWeb, 
 	            S21FormCategories.Singleton),
@@ -329,13 +331,13 @@ namespace TALRANIA.Net.FormChild
 	            S21FormCategories.Generic),
             new StFormList(357, typeof(TALRANIA.Net.FormChild.Form357).ToString(), EnumS21FormType.Form357OrderTrackingbyMarket, 
 	            S21FormCategories.Singleton),
-            new StFormList(358, typeof(TALRANIA.Net.FormChild.Form358).ToString(), EnumS21FormType.Form358NetBuySell, 
+            new StFormList(358, "TALRANIA.Net.FormChild.Form358", EnumS21FormType.Form358NetBuySell, 
 	            S21FormCategories.Singleton),	
-            new StFormList(359, typeof(TALRANIA.Net.FormChild.Form359).ToString(), EnumS21FormType.Form359NetBuySellBroker, 
+            new StFormList(359, "TALRANIA.Net.FormChild.Form359", EnumS21FormType.Form359NetBuySellBroker, 
 	            S21FormCategories.Singleton),	
-            new StFormList(365, typeof(TALRANIA.Net.FormChild.Form365).ToString(), EnumS21FormType.Form365HeatMap, 
+            new StFormList(365, "TALRANIA.Net.FormChild.Form365", EnumS21FormType.Form365HeatMap, 
 	            S21FormCategories.Singleton),	
-            new StFormList(368, typeof(TALRANIA.Net.FormChild.Form368).ToString(), EnumS21FormType.Form368StockMarketSummaryHistory, 
+            new StFormList(368, "TALRANIA.Net.FormChild.Form368", EnumS21FormType.Form368StockMarketSummaryHistory, 
 	            S21FormCategories.Singleton),
             new StFormList(600, typeof(TALRANIA.Net.FormChild.Form600).ToString(), EnumS21FormType.Form600OrderBook, 
                 S21FormCategories.Generic),
@@ -349,21 +351,21 @@ namespace TALRANIA.Net.FormChild
 	            S21FormCategories.Singleton),
             new StFormList(802, typeof(TALRANIA.Net.FormChild.Form802).ToString(), EnumS21FormType.Form802ForexIndex, 
 	            S21FormCategories.Singleton),
-            new StFormList(803, typeof(TALRANIA.Net.FormChild.Form803).ToString(), EnumS21FormType.Form803Setting, 
+            new StFormList(803, "TALRANIA.Net.FormChild.Form803", EnumS21FormType.Form803Setting, 
 	            S21FormCategories.Singleton),
-            new StFormList(804, typeof(TALRANIA.Net.FormChild.Form804).ToString(), EnumS21FormType.Form804RegionalIndex, 
+            new StFormList(804, "TALRANIA.Net.FormChild.Form804", EnumS21FormType.Form804RegionalIndex, 
 	            S21FormCategories.Singleton),
-            new StFormList(805, typeof(TALRANIA.Net.FormChild.Form805).ToString(), EnumS21FormType.Form805AllBrokers,
+            new StFormList(805, "TALRANIA.Net.FormChild.Form805", EnumS21FormType.Form805AllBrokers,
 	            S21FormCategories.Singleton),
-            new StFormList(806, typeof(TALRANIA.Net.FormChild.Form806).ToString(), EnumS21FormType.Form806JSXIndexDetail,
+            new StFormList(806, "TALRANIA.Net.FormChild.Form806", EnumS21FormType.Form806JSXIndexDetail,
 	            S21FormCategories.Singleton),
             new StFormList(808, typeof(TALRANIA.Net.FormChild.Form808).ToString(), EnumS21FormType.Form808AllStockView,
 	            S21FormCategories.Singleton),
-            new StFormList(811, typeof(TALRANIA.Net.FormChild.Form811).ToString(), EnumS21FormType.Form811DailyNews,
+            new StFormList(811, "TALRANIA.Net.FormChild.Form811", EnumS21FormType.Form811DailyNews,
 	            S21FormCategories.Singleton),
-            new StFormList(814, typeof(TALRANIA.Net.FormChild.Form814).ToString(), EnumS21FormType.Form814Info,
+            new StFormList(814, "TALRANIA.Net.FormChild.Form814", EnumS21FormType.Form814Info,
 	            S21FormCategories.Singleton),
-            new StFormList(820, typeof(TALRANIA.Net.FormChild.Form820).ToString(), EnumS21FormType.Form820CorporateAction,
+            new StFormList(820, "TALRANIA.Net.FormChild.Form820", EnumS21FormType.Form820CorporateAction,
                 S21FormCategories.Singleton),
             new StFormList(821, typeof(TALRANIA.Net.FormChild.Form821).ToString(), EnumS21FormType.Form821NewChart,
                 S21FormCategories.Singleton),
@@ -371,9 +373,9 @@ namespace TALRANIA.Net.FormChild
                 S21FormCategories.Singleton),
             new StFormList(830, typeof(TALRANIA.Net.FormChild.Form830).ToString(), EnumS21FormType.Form830IncomeStatement,
                 S21FormCategories.Singleton),
-            new StFormList(833, typeof(TALRANIA.Net.FormChild.Form833).ToString(), EnumS21FormType.Form833MarketSummary,
+            new StFormList(833, "TALRANIA.Net.FormChild.Form833", EnumS21FormType.Form833MarketSummary,
                 S21FormCategories.Singleton),
-            new StFormList(834, typeof(TALRANIA.Net.FormChild.Form834).ToString(), EnumS21FormType.Form834CorporateAction,
+            new StFormList(834, "TALRANIA.Net.FormChild.Form834", EnumS21FormType.Form834CorporateAction,
                 S21FormCategories.Singleton),
             new StFormList(835, typeof(TALRANIA.Net.FormChild.Form835).ToString(), EnumS21FormType.Form835OrderDetailBuy,
                 S21FormCategories.Singleton),
@@ -381,11 +383,11 @@ namespace TALRANIA.Net.FormChild
                 S21FormCategories.Singleton),
             new StFormList(837, typeof(TALRANIA.Net.FormChild.Form837).ToString(), EnumS21FormType.Form837StockScreener,
                 S21FormCategories.Singleton),
-            new StFormList(887, typeof(TALRANIA.Net.FormChild.Form887).ToString(), EnumS21FormType.Form887MessageOrder,
+            new StFormList(887, "TALRANIA.Net.FormChild.Form887", EnumS21FormType.Form887MessageOrder,
                 S21FormCategories.Singleton),
             new StFormList(888, typeof(TALRANIA.Net.FormChild.Form888).ToString(), EnumS21FormType.Form888ThemeSetting,
                 S21FormCategories.Singleton),
-            new StFormList(889, typeof(TALRANIA.Net.FormChild.Form889).ToString(), EnumS21FormType.Form889UserSetting,
+            new StFormList(889, "TALRANIA.Net.FormChild.Form889", EnumS21FormType.Form889UserSetting,
                 S21FormCategories.Singleton),
 
           new StFormList(999, typeof( TALRANIA.Net.FormChild.Form999).ToString(), EnumS21FormType.Form999Message, 
@@ -459,15 +461,15 @@ namespace TALRANIA.Net.FormChild
 					// Form027, Form069, Form070 and Form601 are not in this list and stay open.
 					HideForm(typeof(Form009).ToString());
 					HideForm(typeof(Form010).ToString());
-					HideForm(typeof(Form011).ToString());
+					HideForm("TALRANIA.Net.FormChild.Form011");
 					HideForm(typeof(Form012).ToString());
-					HideForm(typeof(Form013).ToString());
-					HideForm(typeof(Form014).ToString());
+					HideForm("TALRANIA.Net.FormChild.Form013");
+					HideForm("TALRANIA.Net.FormChild.Form014");
 					HideForm(typeof(Form023).ToString());
 					HideForm(typeof(Form024).ToString());
 					HideForm(typeof(Form025).ToString());
 					HideForm(typeof(Form026).ToString());
-					HideForm(typeof(Form020).ToString());
+					HideForm("TALRANIA.Net.FormChild.Form020");
 					HideForm(typeof(Form021).ToString());
 					break;
 				default:
@@ -552,15 +554,15 @@ namespace TALRANIA.Net.FormChild
 					childform = get_form(formname , 0);
 					HideForm(typeof(Form009).ToString());
 					HideForm(typeof(Form010).ToString());
-					HideForm(typeof(Form011).ToString());
+					HideForm("TALRANIA.Net.FormChild.Form011");
 					HideForm(typeof(Form012).ToString());
-					HideForm(typeof(Form013).ToString());
-					HideForm(typeof(Form014).ToString());
+					HideForm("TALRANIA.Net.FormChild.Form013");
+					HideForm("TALRANIA.Net.FormChild.Form014");
 					HideForm(typeof(Form023).ToString());
 					HideForm(typeof(Form024).ToString());
 					HideForm(typeof(Form025).ToString());
 					HideForm(typeof(Form026).ToString());
-					HideForm(typeof(Form020).ToString());
+					HideForm("TALRANIA.Net.FormChild.Form020");
 					HideForm(typeof(Form021).ToString());
 					break;
 				default:
