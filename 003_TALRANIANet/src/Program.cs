@@ -120,6 +120,13 @@ namespace TALRANIA.Net
             eStLogin = 0,
             eStLogoff = 1
         };
+        /// <summary>Tags of the menu items that the order list (Form200) handles itself.</summary>
+        public enum EnMenu
+        {
+            FormMarket_Amend = 11,
+            FormOrderBook_Amend = 12,
+            FormOderList_Unselect = 21
+        };
         public enum eProgramState
         {
             eStStart = 0,

@@ -8,6 +8,8 @@ namespace TALRANIA.Net.Data
         // RT replies (raised by ProcessCommandRT on the thread that drains the queue)
         public event EventHandler<RTLogOnEventArgs> OnLoginData;
         public event EventHandler<RTLogOnDeniedEventArgs> OnLoginDenied;
+        public event EventHandler<RTLogOnPinEventArgs> OnLoginPinData;
+        public event EventHandler<RTChangePasswordEventArgs> OnChangePasswordData;
         public event EventHandler<RTCheckConnectStatusEventArgs> OnCheckConnectStatusData;
         public event EventHandler<EventArgs> OnAllStockBlock;
         public event EventHandler<EventArgs> OnStockLoadComplete;
@@ -99,6 +101,20 @@ namespace TALRANIA.Net.Data
     {
         public RTLogOnDeniedEventArgs(RTLogOnDeniedData data) { Data = data; }
         public RTLogOnDeniedData Data { get; private set; }
+    }
+
+    /// <summary>The reply to a PIN log-on: accepted (frame 120) or denied (121) with a reason.</summary>
+    public class RTLogOnPinEventArgs : EventArgs
+    {
+        public RTLogOnPinEventArgs(bool accepted, string reason) { Accepted = accepted; Reason = reason; }
+        public bool Accepted { get; private set; }
+        public string Reason { get; private set; }
+    }
+
+    public class RTChangePasswordEventArgs : EventArgs
+    {
+        public RTChangePasswordEventArgs(RTChangePasswordData data) { Data = data; }
+        public RTChangePasswordData Data { get; private set; }
     }
 
     public class RTCheckConnectStatusEventArgs : EventArgs

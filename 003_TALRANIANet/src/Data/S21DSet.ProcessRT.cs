@@ -72,6 +72,15 @@ namespace TALRANIA.Net.Data
                     case EnumRemoteTradingFrame.LogOnDenied:
                         Raise(OnLoginDenied, new RTLogOnDeniedEventArgs(new RTLogOnDeniedData(data)));
                         break;
+                    case EnumRemoteTradingFrame.LogOnPin:
+                        Raise(OnLoginPinData, new RTLogOnPinEventArgs(true, new RTLogOnPinAccepted(data).Reason));
+                        break;
+                    case EnumRemoteTradingFrame.LogOnPinDenied:
+                        Raise(OnLoginPinData, new RTLogOnPinEventArgs(false, new RTLogOnPinDenied(data).Reason));
+                        break;
+                    case EnumRemoteTradingFrame.ChangePassword:
+                        Raise(OnChangePasswordData, new RTChangePasswordEventArgs(new RTChangePasswordData(data)));
+                        break;
                     case EnumRemoteTradingFrame.CheckConnect:
                         ProcessCheckConnect(new RTCheckConnectData(data));
                         break;

@@ -123,7 +123,7 @@ namespace TALRANIA.Net.FormChild
         private void tsItemBuy_Click(object sender, EventArgs e)
         {
             // Buy and Sell forms open only while the PIN is authorized.
-            if (PINState != DEnumPINState.Authorized)
+            if (PINState != ePINState.eStLogin)
             { MessageBox.Show("Access denied, please login PIN"); return; }
 
             Program.AppFrmMain.PubDisplayForm(9);
@@ -131,7 +131,7 @@ namespace TALRANIA.Net.FormChild
 
         private void tsItemSell_Click(object sender, EventArgs e)
         {
-            if (PINState != DEnumPINState.Authorized)
+            if (PINState != ePINState.eStLogin)
             { MessageBox.Show("Access denied, please login PIN"); return; }
 
             Program.AppFrmMain.PubDisplayForm(10);

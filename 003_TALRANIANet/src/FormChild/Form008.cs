@@ -153,7 +153,7 @@ namespace TALRANIA.Net.FormChild
         /// </summary>
         private void ValidatePIN()
         {
-            if (Program.PINState != Program.EnumPINState.PINEnabled)
+            if (Program.PINState != Program.ePINState.eStLogin)
             {
                 orderBuyMini1.EnablePin(false);
                 orderSellMini1.EnablePin(false);
@@ -164,7 +164,7 @@ namespace TALRANIA.Net.FormChild
                 lblLoginBlock.BringToFront();
                 // The PIN login form is opened straight away each time the check fails, including
                 // on load.
-                Program.AppFrmMain.PubDisplayForm((int)Program.FormName.LoginPIN);
+                Program.AppFrmMain.PubDisplayForm((int)EnumS21FormType.Form003LogOnPIN);
             }
             else
             {
@@ -180,8 +180,8 @@ namespace TALRANIA.Net.FormChild
 
         private void lblPin_Click(object sender, EventArgs e)
         {
-            if (Program.PINState != Program.EnumPINState.PINEnabled)
-                Program.AppFrmMain.PubDisplayForm((int)Program.FormName.LoginPIN);
+            if (Program.PINState != Program.ePINState.eStLogin)
+                Program.AppFrmMain.PubDisplayForm((int)EnumS21FormType.Form003LogOnPIN);
         }
 
         void cOrderBook_OnGridExDoubleClick(object sender, EventArgs e)

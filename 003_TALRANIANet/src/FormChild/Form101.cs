@@ -524,7 +524,7 @@ namespace TALRANIA.Net.FormChild
 
         void ValidatePIN()
         {
-            if (Program.PINState != Definitions.PINState.Login)
+            if (Program.PINState != Program.ePINState.eStLogin)
             {
                 lblLoginBlock.BringToFront();
 

@@ -93,7 +93,7 @@ namespace TALRANIA.Net.FormChild
         /// </summary>
         private void ValidatePIN()
         {
-            if (Program.PINState != Net.Data.EnumPINState.Active)
+            if (Program.PINState != Program.ePINState.eStLogin)
             {
                 lblLoginBlock.BringToFront();
                 tblHeader.Enabled = false;
@@ -398,7 +398,7 @@ namespace TALRANIA.Net.FormChild
         /// </summary>
         private void btnAmend_Click(object sender, EventArgs e)
         {
-            if (Program.PINState == EnumPINState.Active)
+            if (Program.PINState == Program.ePINState.eStLogin)
             {
                 Program.AppFrmMain.PubDisplayForm(11);// Order List Amend
             }else Program.AppFrmMain.PubDisplayForm(3);// Need to Login PIN
@@ -406,7 +406,7 @@ namespace TALRANIA.Net.FormChild
 
         private void btnWithdraw_Click(object sender, EventArgs e)
         {
-            if (Program.PINState == EnumPINState.Active)
+            if (Program.PINState == Program.ePINState.eStLogin)
             {
                 Program.AppFrmMain.PubDisplayForm(21);
             }else Program.AppFrmMain.PubDisplayForm(3);// Need to Login PIN
@@ -705,7 +705,7 @@ namespace TALRANIA.Net.FormChild
                     // Empty or "0" means there is no market order ID to look up.
                     if (string.IsNullOrEmpty(mktOrderID) || mktOrderID == "0")
                         return;
-                    Form357 frm357 = Program.AppFrmMain.FormCollectionManager.DisplayForm((int)Program.EnForm.Form357) as Form357;
+                    Form357 frm357 = Program.AppFrmMain.FormCollectionManager.DisplayForm((int)EnumS21FormType.Form357OrderTrackingbyMarket) as Form357;
                     if (frm357 != null)
                     {
                         frm357.SetData(mktOrderID);

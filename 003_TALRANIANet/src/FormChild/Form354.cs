@@ -116,7 +116,7 @@ namespace TALRANIA.Net.FormChild
         void s21Chart1_OnCustomMsg(object sender, OnCustomMsgData e)
         {
             // Order forms open only with full PIN access. Otherwise the click does nothing.
-            if (Program.PINState == AccessState.FullAccess)
+            if (Program.PINState == Program.ePINState.eStLogin)
             {
                 // The active stock is put on the shared clipboard before the form opens, so the
                 // form can read it when it starts.
@@ -137,7 +137,7 @@ namespace TALRANIA.Net.FormChild
 
         void s21Chart1_OnChartSellClick(object sender, EventArgs e)
         {
-            if (Program.PINState == AccessState.FullAccess)
+            if (Program.PINState == Program.ePINState.eStLogin)
             {
                 Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.ActiveStock, lastStockID);
                 Program.AppFrmMain.mnuitemSelReg_Click(sender, e);
@@ -146,7 +146,7 @@ namespace TALRANIA.Net.FormChild
 
         void s21Chart1_OnChartBuyClick(object sender, EventArgs e)
         {
-            if (Program.PINState == AccessState.FullAccess)
+            if (Program.PINState == Program.ePINState.eStLogin)
             {
                 Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.ActiveStock, lastStockID);
                 Program.AppFrmMain.PubDisplayForm(9);
