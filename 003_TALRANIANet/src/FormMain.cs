@@ -443,13 +443,13 @@ namespace TALRANIA.Net
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The foreach cast requires every MDI child to be a FormChild. A child of another type
-            // throws InvalidCastException when the tab selection changes.
-            foreach (TALRANIA.Net.FormChild.FormChild child in this.MdiChildren)
+            // MDI children that are not a FormChild (Form028, Form888) have no tab and are skipped.
+            foreach (Form form in this.MdiChildren)
             {
+                TALRANIA.Net.FormChild.FormChild child = form as TALRANIA.Net.FormChild.FormChild;
                 // Children without a tab page are ignored. Only the child owning the selected page
                 // is activated.
-                if (child.TabPag != null && child.TabPag.Equals(tabControl1.SelectedTab))
+                if (child != null && child.TabPag != null && child.TabPag.Equals(tabControl1.SelectedTab))
                 {
                     child.Select();
                 }

@@ -454,8 +454,8 @@ namespace TALRANIA.Net.FormChild
 					childform = get_form(formname , 0);
 					break;
 				case S21FormCategories.IsOrderType:
-					// The existing copy is looked up before the closing calls below.
-					childform = get_form(formname , 0);
+					// The existing copy is looked up after the closing calls below, so a copy
+					// they close is not shown again but made anew.
 					// HideForm closes, not hides, and only the first copy of each type. Closing
 					// fires frmXXX_FormClosed, which drops the form from mArrayForm. Types such as
 					// Form027, Form069, Form070 and Form601 are not in this list and stay open.
@@ -471,6 +471,7 @@ namespace TALRANIA.Net.FormChild
 					HideForm(typeof(Form026).ToString());
 					HideForm("TALRANIA.Net.FormChild.Form020");
 					HideForm(typeof(Form021).ToString());
+					childform = get_form(formname , 0);
 					break;
 				default:
 					return null;
@@ -551,7 +552,6 @@ namespace TALRANIA.Net.FormChild
 					childform = get_form(formname , 0);
 					break;
 				case S21FormCategories.IsOrderType:
-					childform = get_form(formname , 0);
 					HideForm(typeof(Form009).ToString());
 					HideForm(typeof(Form010).ToString());
 					HideForm("TALRANIA.Net.FormChild.Form011");
@@ -564,6 +564,7 @@ namespace TALRANIA.Net.FormChild
 					HideForm(typeof(Form026).ToString());
 					HideForm("TALRANIA.Net.FormChild.Form020");
 					HideForm(typeof(Form021).ToString());
+					childform = get_form(formname , 0);
 					break;
 				default:
 					return null;
