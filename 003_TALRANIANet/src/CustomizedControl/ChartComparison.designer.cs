@@ -26,6 +26,8 @@ namespace TALRANIA.Net.CustomizedControl
 
 		private ContextMenuStrip ctmMenu;
 
+		private AxStockChartX stockChart1;
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)

@@ -487,7 +487,7 @@ namespace TALRANIA.Net.CustomizedControl
                     drawStatus = AppendIndicator(panel, new SCXDrawPriceROC(iname, ohlc.Name), true);
                     break;
                 case STOCKCHARTXLib.Indicator.indPriceVolumeTrend:
-                    drawStatus = AppendIndicator(panel, new SCXDrawPerformanceIndex(iname, ohlc.Name), true);
+                    drawStatus = AppendIndicator(panel, new SCXDrawPriceVolumeTrend(iname, ohlc.Name), true);
                     break;
                 case STOCKCHARTXLib.Indicator.indPrimeNumberBands:
                     drawStatus = AppendIndicator(panel, new SCXDrawPrimeNumberBands(iname, ohlc.Name), true);

@@ -55,5 +55,7 @@ namespace TALRANIA.Net.CustomizedControl.StockChartX
         }
 
         #endregion
+
+        private AxSTOCKCHARTXLib.AxStockChartX StockChartX1;
     }
 }

@@ -1,5 +1,5 @@
 using TALRANIA.Net.FormChild;
-using Intraday;
+using static TALRANIA.Net.Intraday;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

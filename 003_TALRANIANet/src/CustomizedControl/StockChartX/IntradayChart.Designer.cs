@@ -56,5 +56,7 @@ namespace TALRANIA.Net.CustomizedControl.StockChartX
         }
 
         #endregion
+
+        private AxSTOCKCHARTXLib.AxStockChartX chart1;
     }
 }
