@@ -367,8 +367,10 @@ namespace AxSTOCKCHARTXLib
                         float tx = 2;
                         foreach (var s in series.Where(x => x.Panel == p && x.Visible && !IsOhlcPart(x)))
                         {
-                            using (var b = new SolidBrush(s.Color)) g.DrawString(s.Name, Font, b, tx, r.Y + 2);
-                            tx += g.MeasureString(s.Name, Font).Width + 6;
+                            // Candles are titled by their symbol.
+                            string title = s.Type == CandleChart ? s.Name.Substring(0, s.Name.Length - 6) : s.Name;
+                            using (var b = new SolidBrush(s.Color)) g.DrawString(title, Font, b, tx, r.Y + 2);
+                            tx += g.MeasureString(title, Font).Width + 6;
                         }
                     }
                 }
