@@ -292,31 +292,25 @@ namespace AxSTOCKCHARTXLib
             return (int)(x / w) + FirstVisibleRecord;
         }
 
+        // Panels fill the height from the top; the first panel weighs twice the others. An edge the
+        // program set stands, and the panels between set edges share the space between them.
         Rectangle[] Layout()
         {
             int n = panels.Count;
             var rects = new Rectangle[n];
-            if (n == 0) return rects;
-            int h = Math.Max(n, Height - DateAxisHeight);
-            // The first panel gets twice the share of the others.
-            int unit = h / (n + 1);
-            int y = 0;
+            int h = Math.Max(n, Height - DateAxisHeight), w = Math.Max(1, Width - ValueAxisWidth), y = 0;
             for (int p = 0; p < n; p++)
             {
-                int ph = p == 0 ? (n == 1 ? h : 2 * unit) : unit;
-                if (p == n - 1) ph = h - y;
-                rects[p] = new Rectangle(0, y, Math.Max(1, Width - ValueAxisWidth), ph);
-                y += ph;
-            }
-            // Edges the program set move the neighbouring edge with them.
-            for (int p = 0; p < n; p++)
-            {
-                int top = panels[p].Y1 >= 0 ? panels[p].Y1 : rects[p].Y;
-                int bottom = panels[p].Y2 >= 0 ? panels[p].Y2 : rects[p].Bottom;
-                if (p > 0 && panels[p].Y1 >= 0) rects[p - 1].Height = Math.Max(1, top - rects[p - 1].Y);
-                rects[p] = new Rectangle(0, top, rects[p].Width, Math.Max(1, bottom - top));
-                if (p < n - 1 && panels[p].Y2 >= 0)
-                    rects[p + 1] = new Rectangle(0, bottom, rects[p + 1].Width, Math.Max(1, rects[p + 1].Bottom - bottom));
+                int top = panels[p].Y1 >= 0 ? Math.Max(panels[p].Y1, y) : y;
+                int k = p + 1;
+                while (k < n && panels[k].Y1 < 0) k++;
+                int limit = k < n ? Math.Max(top, panels[k].Y1) : h;
+                double weights = 0;
+                for (int q = p; q < k; q++) weights += q == 0 ? 2 : 1;
+                int bottom = panels[p].Y2 >= 0 ? panels[p].Y2 : top + (int)((limit - top) * (p == 0 ? 2 : 1) / weights);
+                bottom = Math.Min(h, Math.Max(top + 1, bottom));
+                rects[p] = new Rectangle(0, top, w, bottom - top);
+                y = bottom;
             }
             return rects;
         }
