@@ -143,7 +143,7 @@ namespace TALRANIA.Net.CustomizedControl
                     }
                 case Indicator.indBollingerBands:
                     {
-                        if (s03.Contains("TOP") && s03.Contains("BOTTOM"))
+                        if (s03.Contains("TOP") || s03.Contains("BOTTOM"))
                             s02 = string.Join(" ", sp, 0, sp.Length - 1);
                         else
                             s02 = indName;
@@ -161,7 +161,7 @@ namespace TALRANIA.Net.CustomizedControl
                     }
                 case Indicator.indDirectionalMovementSystem:
                     {
-                        if (s03.Contains("DI+") && s03.Contains("DI-"))
+                        if (s03.Contains("DI+") || s03.Contains("DI-"))
                             s02 = string.Join(" ", sp, 0, sp.Length - 1);
                         else
                             s02 = indName;
@@ -177,7 +177,7 @@ namespace TALRANIA.Net.CustomizedControl
                     }
                 case Indicator.indHighLowBands:
                     {
-                        if (s03.Contains("TOP") && s03.Contains("BOTTOM"))
+                        if (s03.Contains("TOP") || s03.Contains("BOTTOM"))
                             s02 = string.Join(" ", sp, 0, sp.Length - 1);
                         else
                             s02 = indName;

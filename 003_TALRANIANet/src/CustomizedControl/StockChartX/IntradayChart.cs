@@ -57,7 +57,7 @@ namespace TALRANIA.Net.CustomizedControl.StockChartX
             {
                 i = localData.Bars.FindLastIndex(x => x.Close > 0);
 
-                if (i > 0)
+                if (i >= 0)
                     lastPrice = localData.Bars[i].Close;
             }
 
