@@ -20,7 +20,14 @@ namespace TALRANIA.Net.CustomizedControl
         public event EventHandler<StockChartXDataRequest> OnStockDataCompareRequest;
         public event EventHandler OnChartBuyClick;
         public event EventHandler OnChartSellClick;
+        /// <summary>
+        /// The chart's own custom messages (keys SIGNAL_BUY / SIGNAL_SELL); the StockChartX
+        /// stand-in sends none, so this stays silent.
+        /// </summary>
         public event EventHandler<OnCustomMsgData> OnCustomMsg;
+        /// <summary>
+        /// The chart could not be set up when the control loaded.
+        /// </summary>
         public event EventHandler<EventArgs> onLoadFail;
 
         private AxSTOCKCHARTXLib.AxStockChartX StockChartX1;
