@@ -692,9 +692,8 @@ namespace TALRANIA.Net.FormChild
                 if (i == 20) { return; }
                 Janus.Windows.GridEX.GridEXRow row;
 
-                // A new row is added while the grid has fewer than i + 2 rows, otherwise row i is
-                // reused.
-                if (grdxTop20.GridEXObject.RowCount < (i + 1) + 1)
+                // A new row is added while the grid has no row i, otherwise row i is reused.
+                if (grdxTop20.GridEXObject.RowCount < i + 1)
                 {
                     row = grdxTop20.GridEXObject.AddItem();
                 }

@@ -224,6 +224,7 @@ namespace TALRANIA.Net.FormChild
             if (drTALRANIA != null)
             {
                 cashMargin = Program.AppFrmMain.doubletryparse(drTALRANIA.CashMargin);
+                stockMargin = Program.AppFrmMain.doubletryparse(drTALRANIA.StockMargin);
                 marginRatio = Program.AppFrmMain.doubletryparse(drTALRANIA.MarginRatio);
                 topUpRatio = Program.AppFrmMain.doubletryparse(drTALRANIA.TopUpRatio);
                 creditLimit = Program.AppFrmMain.doubletryparse(drTALRANIA.CreditLimit);
@@ -305,9 +306,9 @@ namespace TALRANIA.Net.FormChild
             // CashInsufficient is counted only when the client has a cash margin. A cashMargin of
             // 0 leaves it at 0, so OverLimit then comes from bid and creditLimit alone.
             double CashInsufficient = (cashMargin == 0) ? 0 : (buy - sell - deposit - ac);
-            // With stockMargin at 0, HaircutVal becomes 999999999999 instead of the grid's
-            // LqValue. The haircut term in TopUp and ForceSell then dominates, so both fall to
-            // their OverLimit floor.
+            // A client without stock margin (stockMargin 0) gets HaircutVal 999999999999 instead
+            // of the grid's LqValue. The haircut term in TopUp and ForceSell then dominates, so
+            // both fall to their OverLimit floor.
             HaircutVal = (stockMargin == 0) ? 999999999999d : LqValue;
             // For example, CashInsufficient 5,000,000 plus bid 2,000,000 minus creditLimit
             // 10,000,000 gives -3,000,000, which the next line clamps to 0.

@@ -208,10 +208,13 @@ namespace TALRANIA.Net.FormChild
 
         /// <summary>
         /// Raised when a new ranking arrives. It releases the old symbols, rebuilds the grid rows
-        /// from the shared Top20 table, then subscribes quote fields for the new symbols.
+        /// from the ranking's rows, then subscribes quote fields for the new symbols.
         /// </summary>
         private void DSetTALRANIA_OnTop20DataChanged(object sender, Top20EventArgs e)
         {
+            // Lists of another ranking (asked for by the Top 20 windows) are not this window's.
+            if (e.Top20DataRows.Length == 0 || e.Top20DataRows[0].Top20Type != Convert.ToChar(64 + cmbTop20.SelectedIndex).ToString())
+                return;
             for (int i = 0; i < dsTop20Grid.Top20.Rows.Count; i++)
             {
                 Top20Grid.Top20Row row = (Top20Grid.Top20Row)this.dsTop20Grid.Top20.Rows[i];
@@ -221,10 +224,10 @@ namespace TALRANIA.Net.FormChild
             // stock codes from these rows.
             dsTop20Grid.Top20.Clear();
 
-			for (int i = 0; i < Program.DSetTALRANIA.Top20.Rows.Count; i++)
+			for (int i = 0; i < e.Top20DataRows.Length; i++)
             {
 				Top20Grid.Top20Row newRow = dsTop20Grid.Top20.NewTop20Row();
-                S21DSet.Top20Row row = (S21DSet.Top20Row)Program.DSetTALRANIA.Top20.Rows[i];
+                S21DSet.Top20Row row = e.Top20DataRows[i];
                 newRow.Rank = row.Rank;
                 newRow.StockCode = row.StockCode;
                 dsTop20Grid.Top20.AddTop20Row(newRow);

@@ -149,7 +149,7 @@ namespace TALRANIA.Net.FormChild
             if (stockID != LastStockID)
             {
                 Intraday.ClearGrid(grdxMarketOrder);
-                LastStockID = cboStockID.Text;
+                LastStockID = stockID;
                 ClosePrice = Program.DSetTALRANIA.GetClosePrice(cboStockID.Text);
                 //--Interval timer 
                 timer.Start();
@@ -393,6 +393,7 @@ namespace TALRANIA.Net.FormChild
             this.cboBoardID.FormattingEnabled = true;
             this.cboBoardID.Location = new Point(44, 3);
             this.cboBoardID.Name = "cboBoardID";
+            this.cboBoardID.SelectedIndexChanged += new EventHandler(this.cboBoardID_SelectedIndexChanged);
             this.cboBoardID.Size = new Size(44, 21);
             this.cboBoardID.TabIndex = 13;
             // 
@@ -446,6 +447,7 @@ namespace TALRANIA.Net.FormChild
             // timer
             // 
             this.timer.Interval = 5000;
+            this.timer.Tick += new EventHandler(this.Timer_Tick);
             // 
             // Form835
             // 

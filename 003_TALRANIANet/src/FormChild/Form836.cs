@@ -126,7 +126,7 @@ namespace TALRANIA.Net.FormChild
 			if (stockID != LastStockID)
 			{
 				Intraday.ClearGrid(grdxMarketOrder);
-				LastStockID = cboStockID.Text;
+				LastStockID = stockID;
 				ClosePrice = Program.DSetTALRANIA.GetClosePrice(cboStockID.Text);
 				this.timer.Start();
 			}
@@ -143,7 +143,9 @@ namespace TALRANIA.Net.FormChild
 
 		private void Result(Intraday.MarketOrder[] dt)
 		{
-			// A null result leaves the grid and isRequest as they were.
+			// Refresh is enabled again on every callback. A null result leaves the grid and
+			// isRequest as they were.
+			this.btnRefresh.Enabled = true;
 			if (dt == null)
 				return;
 			// Each row gets the close price so the grid can compare prices against it.

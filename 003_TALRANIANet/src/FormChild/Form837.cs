@@ -17,7 +17,7 @@ namespace TALRANIA.Net.FormChild
 			webView21.Source = new Uri(Program.Url +
 				$"WebTrading/Screener?" +
 				"UserID=" + Program.DSetTALRANIA.LoginData.UserId +
-				"+" + "&UserLoginToken=TEST_ONLY");
+				"&UserLoginToken=TEST_ONLY");
 		}
 
 		private void Form837_Activated(object sender, EventArgs e)
