@@ -42,6 +42,7 @@ namespace TALRANIA.Net.FormChild
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Historical Chart";
             this.Activated += new System.EventHandler(this.Form354_Activated);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form354_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form354_FormClosed);
             this.Load += new System.EventHandler(this.Form354_Load);
             this.Controls.SetChildIndex(this.panelHeader, 0);

@@ -225,18 +225,13 @@ namespace TALRANIA.Net.FormChild
                 if (lastStockID.ToUpper() == e.StockCode.ToUpper())
                 { return; }
 
-                // While lastStockID is empty, the quote switch is skipped and lastStockID is not
-                // set here. It is only set by a stock ID change from the main form, so the first
-                // request just loads the history.
+                // The interest in the old stock (if any) is dropped before lastStockID is
+                // overwritten. Reversing the order would leave the old code subscribed.
                 if (string.IsNullOrEmpty(lastStockID) == false)
-                {
-                    // The interest in the old stock is dropped before lastStockID is overwritten.
-                    // Reversing the order would leave the old code subscribed.
                     Program.IqpInfoComm.DeinterestingOnQuote(lastStockID);
-                    lastStockID = e.StockCode;
-                    send_quote_subscribtion();
-                    Program.IqpInfoComm.InterestingOnQuote(lastStockID);
-                }
+                lastStockID = e.StockCode;
+                send_quote_subscribtion();
+                Program.IqpInfoComm.InterestingOnQuote(lastStockID);
 
                 GetDataChart(e.StockCode, e.DateStart, e.DateEnd);
 
