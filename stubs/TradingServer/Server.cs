@@ -263,8 +263,8 @@ namespace TradingServer
 
         /// <summary>
         /// The request carries "revision;start;count": the stocks from start (0-based), each with
-        /// its 1-based row number in the whole list and the list's size. A start past the end gets
-        /// one empty record at the last row, which ends the client's download.
+        /// its 1-based row number in the whole list and the list's size. The client asks again after
+        /// every block, from where it got to; a start past the end gets nothing.
         /// </summary>
         private void AllStock(RTAllStockDataRequest request)
         {
@@ -273,11 +273,6 @@ namespace TradingServer
             int count = parts.Length > 2 ? (int)Csv.Num(parts[2]) : 100;
             int total = _market.Stocks.Count;
             string all = total.ToString(CultureInfo.InvariantCulture);
-            if (start >= total)
-            {
-                SendRT(new RTAllStockData { RecordRowNumber = all, RecordCount = all, VersionRevision = "1" });
-                return;
-            }
             for (int i = start; i < Math.Min(total, start + Math.Max(count, 1)); i++)
             {
                 Stock s = _market.Stocks[i];

@@ -262,7 +262,7 @@ namespace TradingServer
             return _market.Fundamentals
                 .Where(r => string.Equals(r["StockID"], stock, StringComparison.OrdinalIgnoreCase) && (quarter == 0 ? Csv.Num(r["Year"]) <= year : Csv.Num(r["Quarter"]) == quarter))
                 .OrderByDescending(r => Csv.Num(r["Year"])).ThenByDescending(r => Csv.Num(r["Quarter"])).Take(4)
-                .Select(r => r.ToDictionary(f => f.Key, f => f.Key == "StockID" ? (object)f.Value : Csv.Num(f.Value))).ToList();
+                .Select(r => r.ToDictionary(f => f.Key, f => f.Key == "StockID" ? (object)f.Value : Csv.Num(f.Value) % 1 == 0 ? (object)(long)Csv.Num(f.Value) : Csv.Num(f.Value))).ToList();
         }
 
         /// <summary>
