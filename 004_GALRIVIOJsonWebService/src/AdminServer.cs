@@ -259,6 +259,7 @@ namespace GALRIVIO.JsonWebService
                         }
                     }
                 }
+                else loop = false; // nothing came: the client has closed the connection
 
                 Tools.log("After serve");
                 request.Dispose();

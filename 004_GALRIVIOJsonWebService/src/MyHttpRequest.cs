@@ -122,6 +122,8 @@ namespace GALRIVIO.JsonWebService
                 }
                 else
                 {
+                    // Readable with no data: the peer has closed the connection.
+                    if (Client.Client.Poll(0, SelectMode.SelectRead)) break;
                     System.Threading.Thread.Sleep(1);
                     stream.Write(request.Buffer, 0, 0);
                 }
