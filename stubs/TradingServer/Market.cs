@@ -123,7 +123,7 @@ namespace TradingServer
         public readonly List<IndexInfo> Indices = new List<IndexInfo>();
         public readonly Dictionary<string, User> Users = new Dictionary<string, User>(StringComparer.OrdinalIgnoreCase);
         public readonly List<Client> Clients = new List<Client>();
-        public readonly List<Dictionary<string, string>> Boards, Brokers, Fractions, Currencies, Fundamentals, Daily;
+        public readonly List<Dictionary<string, string>> Boards, Brokers, Fractions, Currencies, Fundamentals, Daily, Favourites;
         public readonly List<Order> Orders = new List<Order>();
         public readonly List<Trade> Trades = new List<Trade>();
         // Each index's level after every trade: time, index code, level.
@@ -164,6 +164,7 @@ namespace TradingServer
             Currencies = Csv.Read(Path.Combine(folder, "currencies.csv"));
             Fundamentals = Csv.Read(Path.Combine(folder, "fundamentals.csv"));
             Daily = Csv.Read(Path.Combine(folder, "daily.csv"));
+            Favourites = Csv.Read(Path.Combine(folder, "favourites.csv"));
         }
 
         public string Setting(string key)
@@ -404,7 +405,7 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// The quote of a stock or an index as it stands, every field.
+        /// The quote of a stock, an index or a currency as it stands, every field.
         /// </summary>
         public QuoteFrameData Quote(string code)
         {
@@ -457,7 +458,17 @@ namespace TradingServer
                 quote.SetValue(EnumQuoteFieldIdCode.ForeignSell, Csv.Text(members.Sum(s => s.ForeignSell)));
             }
             else
-                return null;
+            {
+                var currency = Currencies.FirstOrDefault(r => string.Equals(r["Code"], code, StringComparison.OrdinalIgnoreCase));
+                if (currency == null)
+                    return null;
+                quote.StockCode = currency["Code"];
+                quote.SetValue(EnumQuoteFieldIdCode.StockName, currency["Name"]);
+                foreach (var field in new[] { EnumQuoteFieldIdCode.ClosePrice, EnumQuoteFieldIdCode.LastPrice, EnumQuoteFieldIdCode.OpenPrice, EnumQuoteFieldIdCode.HighTradePrice, EnumQuoteFieldIdCode.LowTradePrice })
+                    quote.SetValue(field, currency["ClosePrice"]);
+                quote.SetValue(EnumQuoteFieldIdCode.Change, "0");
+                quote.SetValue(EnumQuoteFieldIdCode.ChangedPreviousClosingPricePerecentage, "0");
+            }
             return quote;
         }
 

@@ -99,7 +99,7 @@ namespace TradingServer
             {
                 QuoteFrameData quote = Market.Quote(code);
                 if (quote != null)
-                    foreach (Session session in Sessions(x => x.Quotes.Contains(code)))
+                    foreach (Session session in Sessions(x => x.Quotes.ContainsKey(code)))
                         session.SendQuote(quote);
             }
             foreach (string stock in stocks)
@@ -128,10 +128,10 @@ namespace TradingServer
 
         public string UserId, MIUserId;
         public bool PinOk, LiveTradeOn, LiveOrderOn;
-        public readonly HashSet<string> Quotes = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        // Quotes followed, by code: the fields its subscriptions asked for, null for every field.
+        public readonly Dictionary<string, HashSet<EnumQuoteFieldIdCode>> Quotes = new Dictionary<string, HashSet<EnumQuoteFieldIdCode>>(StringComparer.OrdinalIgnoreCase);
         public readonly HashSet<string> Books = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public readonly HashSet<EnumTop20Type> Top20 = new HashSet<EnumTop20Type>();
-        private readonly List<EnumQuoteFieldIdCode> _fields = new List<EnumQuoteFieldIdCode>();
 
         public Session(Server server, SecureServerSocket socket)
         {
@@ -179,18 +179,21 @@ namespace TradingServer
         public void SendIqp(IqpData data) { Socket.SendDataIqp(Encoding.UTF8.GetBytes(_iqp.CreateFrame(data))); }
 
         /// <summary>
-        /// A quote with the fields the last subscription asked for (all when it named none).
+        /// A quote with the fields followed for its code.
         /// </summary>
         public void SendQuote(QuoteFrameData quote)
         {
-            if (_fields.Count == 0)
+            HashSet<EnumQuoteFieldIdCode> fields;
+            if (!Quotes.TryGetValue(quote.StockCode, out fields))
+                return;
+            if (fields == null)
             {
                 SendIqp(quote);
                 return;
             }
             var some = new QuoteFrameData { StockCode = quote.StockCode };
             foreach (var value in quote.Values)
-                if (_fields.Contains(value.Key))
+                if (fields.Contains(value.Key))
                     some.SetValue(value.Key, value.Value);
             SendIqp(some);
         }
@@ -598,12 +601,18 @@ namespace TradingServer
         {
             if (data is SubscribtionFrameData)
             {
+                // A subscription adds its fields to those followed for each of its codes; one that
+                // names no field asks for every field.
                 var sub = (SubscribtionFrameData)data;
-                _fields.Clear();
-                _fields.AddRange(sub.FieldIds);
                 foreach (string code in sub.StockCodes)
                 {
-                    Quotes.Add(code);
+                    HashSet<EnumQuoteFieldIdCode> fields;
+                    if (!Quotes.TryGetValue(code, out fields))
+                        Quotes[code] = sub.FieldIds.Length == 0 ? null : new HashSet<EnumQuoteFieldIdCode>(sub.FieldIds);
+                    else if (fields != null && sub.FieldIds.Length == 0)
+                        Quotes[code] = null;
+                    else if (fields != null)
+                        fields.UnionWith(sub.FieldIds);
                     QuoteFrameData quote = _market.Quote(code);
                     if (quote != null)
                         SendQuote(quote);
@@ -630,8 +639,12 @@ namespace TradingServer
                             Quotes.Clear();
                         else if (!interest.On)
                             Quotes.Remove(interest.Key);
-                        else if (Quotes.Add(interest.Key) && _market.Quote(interest.Key) != null)
-                            SendQuote(_market.Quote(interest.Key));
+                        else
+                        {
+                            Quotes[interest.Key] = null;
+                            if (_market.Quote(interest.Key) != null)
+                                SendQuote(_market.Quote(interest.Key));
+                        }
                         break;
                     case EnumInterestKind.LiveTrade: LiveTradeOn = interest.On; break;
                     case EnumInterestKind.LiveOrder: LiveOrderOn = interest.On; break;

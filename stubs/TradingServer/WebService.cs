@@ -19,6 +19,8 @@ namespace TradingServer
         public WebService(Market market)
         {
             _market = market;
+            foreach (var row in market.Favourites)
+                _favourites[row["UserId"]] = row["FavStocks"];
         }
 
         /// <summary>
