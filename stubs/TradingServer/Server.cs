@@ -231,6 +231,8 @@ namespace TradingServer
                 case EnumRemoteTradingFrame.ChangePassword: ChangePassword(new RTChangePasswordDataRequest(data)); break;
                 case EnumRemoteTradingFrame.ChangePin: ChangePin(new RTChangePINDataRequest(data)); break;
                 case EnumRemoteTradingFrame.OrderSave: OrderSave(new RTOrderSaveDataRequest(data)); break;
+                case EnumRemoteTradingFrame.WithdrawOrder: Withdraw(new RTWithdrawOrderData(data).OrderId, null); break;
+                case EnumRemoteTradingFrame.OrderWithdraw: Withdraw(new RTOrderWithdrawData(data).OrderId, null); break;
                 case EnumRemoteTradingFrame.AllOrder: AllOrder(); break;
                 case EnumRemoteTradingFrame.ClientCash: ClientCash(); break;
                 case EnumRemoteTradingFrame.ClientStock: ClientStock(); break;
@@ -373,21 +375,9 @@ namespace TradingServer
             string save = (request.SaveStatus ?? "").ToUpperInvariant();
             var trades = new List<Trade>();
             var changed = new List<Order>();
-            Order order;
             if (save == "W")
             {
-                order = _market.FindOrder(request.OrderId);
-                if (order != null && !Own(order))
-                    order = null;
-                if (!_market.Withdraw(order) && order != null)
-                    order.Note = "Order " + order.Id + " is not open and cannot be withdrawn";
-                if (order == null)
-                {
-                    SendRT(new RTOrderChangedData { OrderId = request.OrderId ?? "", OrderStatus = "R", Note = "Order " + request.OrderId + " not found", UserId = UserId, LastUpdate = Time(DateTime.Now) });
-                    return;
-                }
-                SendRT(new RTOrderSaveData { OrderId = order.Id.ToString(CultureInfo.InvariantCulture), ClientOrderId = request.ClientOrderId ?? "", VSeq = "0" });
-                _server.Publish(new[] { order }, trades, null);
+                Withdraw(request.OrderId, request.ClientOrderId ?? "");
                 return;
             }
 
@@ -395,7 +385,7 @@ namespace TradingServer
             Stock stock = _market.FindStock(request.StockId);
             if (lotSize <= 0)
                 lotSize = stock == null ? 1 : stock.Lot;
-            order = new Order
+            var order = new Order
             {
                 ClientOrderId = request.ClientOrderId ?? "", ClientId = request.ClientId ?? "", UserId = UserId, StockId = request.StockId ?? "",
                 Board = string.IsNullOrEmpty(request.BoardId) ? _market.Setting("DefaultBoardId") : request.BoardId, BuySell = request.BuySell ?? "",
@@ -415,6 +405,26 @@ namespace TradingServer
             changed.Add(order);
             SendRT(new RTOrderSaveData { OrderId = order.Id.ToString(CultureInfo.InvariantCulture), ClientOrderId = order.ClientOrderId, VSeq = "0" });
             _server.Publish(changed, trades, order);
+        }
+
+        /// <summary>
+        /// Withdraws an open order of the user's clients; an order save (clientOrderId given) is
+        /// answered with the order id first. The change follows: W, or the order's status with the
+        /// reason it could not be withdrawn.
+        /// </summary>
+        private void Withdraw(string orderId, string clientOrderId)
+        {
+            Order order = _market.FindOrder(orderId);
+            if (order == null || !Own(order))
+            {
+                SendRT(new RTOrderChangedData { OrderId = orderId ?? "", OrderStatus = "R", Note = "Order " + orderId + " not found", UserId = UserId, LastUpdate = Time(DateTime.Now) });
+                return;
+            }
+            if (!_market.Withdraw(order))
+                order.Note = "Order " + order.Id + " is not open and cannot be withdrawn";
+            if (clientOrderId != null)
+                SendRT(new RTOrderSaveData { OrderId = order.Id.ToString(CultureInfo.InvariantCulture), ClientOrderId = clientOrderId, VSeq = "0" });
+            _server.Publish(new[] { order }, new List<Trade>(), null);
         }
 
         private bool Own(Order order)

@@ -155,6 +155,7 @@ namespace TALRANIA.Tests
                 S21DSet.OrderRow bought = (S21DSet.OrderRow)buyer.DSet.Order.Select("ClientID = 'C001'")[0];
                 Assert.Equal("M", bought.OrderStatus);
                 Assert.Equal(1000.0, bought.DoneVolume);
+                Assert.Equal("M", ((S21DSet.OrderRow)seller.DSet.Order.Select("ClientID = 'C003'")[0]).OrderStatus);
                 Assert.Equal("9250", trades[0].FrameData[0].TradeData.Price);
                 Assert.Equal("1000", trades[0].FrameData[0].TradeData.Volume);
                 Assert.True(buyer.Pump(() => buyer.DSet.Quote.FindByCode("BBCA").LastTradedPrice == 9250), "quote not updated by the trade");
@@ -165,6 +166,14 @@ namespace TALRANIA.Tests
                 seller.SendOrder("C003", "S", "BBCA", 9250, 1000);
                 Assert.True(seller.Pump(() => note != null), "no rejection");
                 Assert.Contains("balance", note);
+
+                // A withdraw of an open order.
+                seller.SendOrder("C003", "S", "UNVR", 3100, 5);
+                S21DSet.OrderRow open = (S21DSet.OrderRow)seller.DSet.Order.Select("StockID = 'UNVR'")[0];
+                Assert.True(seller.Pump(() => open.OrderStatus == "O"), "sell not opened");
+                var withdraw = new RTOrderSaveDataRequest { OrderId = open.OrderID, ClientOrderId = (seller.DSet.ClientOrderId++).ToString(), SaveStatus = "W", ClientId = "C003", StockId = "UNVR" };
+                seller.Socket.SendDataRT(seller.RT.RTFraming.CreateFrame(withdraw, 0));
+                Assert.True(seller.Pump(() => open.OrderStatus == "W"), "not withdrawn");
             }
         }
     }
