@@ -1,5 +1,5 @@
 using TALRANIA.Net.FormChild;
-using Intraday;
+using static TALRANIA.Net.Intraday;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -57,7 +57,7 @@ namespace TALRANIA.Net.CustomizedControl.StockChartX
             {
                 i = localData.Bars.FindLastIndex(x => x.Close > 0);
 
-                if (i > 0)
+                if (i >= 0)
                     lastPrice = localData.Bars[i].Close;
             }
 
