@@ -16,12 +16,11 @@ export MONO_IOMAP=all
 
 # Build when an output is missing or a source is newer than it.
 if [ ! -f "$EXE" ] || [ ! -f "$SERVER" ] || \
-   [ -n "$(find 00[1-6]_* stubs -newer "$EXE" \( -name '*.cs' -o -name '*.csproj' -o -name '*.resx' -o -name '*.csv' \) -print -quit)" ]; then
+   [ -n "$(find 00[1-6]_* stubs \( -name bin -o -name obj \) -prune -o -newer "$EXE" \( -name '*.cs' -o -name '*.csproj' -o -name '*.resx' -o -name '*.csv' \) -print -quit)" ]; then
     dotnet build TALRANIA.sln
     dotnet build stubs/TradingServer/TradingServer.csproj
 fi
 
-# The settings: user-scoped values of TALRANIA.Net.Properties.Settings take their defaults from the
 # The settings. Mono reads user-scoped settings only from
 # ~/.local/share/<AssemblyCompany, else "Program">/<exe name>_Url_<sha1 of "file://" + exe path>/user.config
 # and only when TALRANIA.Net.exe.config declares their section; both are written here: ServerPos,
