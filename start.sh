@@ -7,7 +7,7 @@
 # runs TALRANIA.Net.exe and stops the server when the program exits.
 set -e
 cd "$(dirname "$0")"
-ROOT=$PWD
+ROOT=$(pwd -P)
 WEB_PORT=${WEB_PORT:-7789}
 BIN=$ROOT/003_TALRANIANet/bin/Debug/net48
 EXE=$BIN/TALRANIA.Net.exe
