@@ -138,7 +138,7 @@ namespace TradingServer
                 Stocks.Add(new Stock
                 {
                     Id = row["StockId"], Name = row["Name"], Board = row["Board"], Lot = (int)Csv.Num(row["Lot"]), Prev = Csv.Num(row["ClosePrice"]),
-                    Sector = row["Sector"], Type = row["Type"], Liquidity = row["Liquidity"], Margin = row["Margin"], Syariah = row["Syariah"], Remarks2 = row["Remarks2"],
+                    Sector = row["SectorID"], Type = row["Type"], Liquidity = row["Liquidity"], Margin = row["Margin"], Syariah = row["Syariah"], Remarks2 = row["Remarks2"],
                 });
             foreach (var row in Csv.Read(Path.Combine(folder, "indices.csv")))
                 Indices.Add(new IndexInfo { Code = row["Code"], Name = row["Name"], Prev = Csv.Num(row["ClosePrice"]), Members = Csv.List(row["Members"]) });
