@@ -594,13 +594,13 @@ namespace TradingServer
 
         #region MI
         /// <summary>
-        /// MI log-on names the user whose clients' trade lists this channel is told of; the
-        /// heartbeat is answered with itself.
+        /// MI log-on of the user logged on over RT: its clients' trade lists are told on this
+        /// channel from then on. The heartbeat is answered with itself.
         /// </summary>
         private void OnMI(MIData data)
         {
-            if (data.PacketType == "20")
-                MIUserId = (new MIDataLogOn(data).UserId ?? "").ToUpperInvariant();
+            if (data.PacketType == "20" && UserId != null && string.Equals(new MIDataLogOn(data).UserId, UserId, StringComparison.OrdinalIgnoreCase))
+                MIUserId = UserId;
             else if (data.PacketType == "21")
                 SendMI(new MIDataCheckConnect(data));
         }
