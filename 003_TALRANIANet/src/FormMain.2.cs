@@ -682,7 +682,7 @@ namespace TALRANIA.Net
       theLoginRT.Version = Application.ProductVersion;
 
       RemoteTradingFraming RTFraming = new RemoteTradingFraming();
-      Program.AllComm.SendDataRT(RTFraming.CreateFrame(theLoginRT));
+      Program.AllComm.SendDataRT(RTFraming.CreateFrame(theLoginRT, 0));
       // A short pause lets the RT login frame go out before the MI login frame.
       Thread.Sleep(100);
 
@@ -691,7 +691,7 @@ namespace TALRANIA.Net
       theLoginMI.TerminalId = Program.DSetTALRANIA.LoginData.TerminalId;
 
       MIFraming MIFramin = new MIFraming();
-      Program.AllComm.SendDataMI(MIFramin.CreateFrame(theLoginMI));
+      Program.AllComm.SendDataMI(MIFramin.CreateFrame(theLoginMI, 0));
     }
 
     private void DSetTALRANIA_OnLoginData(object sender, RTLogOnEventArgs e)
@@ -847,7 +847,7 @@ namespace TALRANIA.Net
 
       // Order entry actions need a PIN login; when there is none, the login dialog follows the
       // opened form.
-      if (needpin && Program.PINState != Program.eGetPINState.eGetpinYes)
+      if (needpin && Program.PINState != Program.ePINState.eStLogin)
       {
         mnuitemLogin_Click(new object(), new EventArgs());
       }
@@ -865,15 +865,15 @@ namespace TALRANIA.Net
       }
       else if (name == "Load Form File")
       {
-        mnuitemExit_Click(null, null);
+        mnuItem_LoadWSFromFile_Click(null, null);
       }
       else if (name == "Save to File")
       {
-        mnuitemExit_Click(null, null);
+        mnuItem_SaveWSFromFile_Click(null, null);
       }
       else if (name == "Reset Workspace")
       {
-        mnuitemExit_Click(null, null);
+        mnuItem_ResetWorkspace_Click(null, null);
       }
       else if (name == "Exit")
       {
@@ -889,7 +889,7 @@ namespace TALRANIA.Net
       }
       else if (name == "Change Password")
       {
-        if (Program.PINState != Program.eGetPINState.eGetpinYes)
+        if (Program.PINState != Program.ePINState.eStLogin)
         {
           ShowValidasiMessage("Access denied, please login PIN");
           PubDisplayForm(3);
@@ -900,7 +900,7 @@ namespace TALRANIA.Net
       }
       else if (name == "Change PIN")
       {
-        if (Program.PINState != Program.eGetPINState.eGetpinYes)
+        if (Program.PINState != Program.ePINState.eStLogin)
         {
           ShowValidasiMessage("Access denied, please login PIN");
           PubDisplayForm(3);

@@ -683,7 +683,7 @@ namespace TALRANIA.Net
                                 PrevOrderId = "0",
                                 ComplianceID = CompID
                             };
-                            Program.AllComm.SendDataRT(_RTframing.CreateFrame(DataSave));
+                            Program.AllComm.SendDataRT(_RTframing.CreateFrame(DataSave, 0));
                             Program.DSetTALRANIA.AddDataOrder(DataSave);
                             // The pause after each send spaces the orders out. With many due
                             // orders it holds the calling thread for count times that delay.
@@ -821,7 +821,7 @@ namespace TALRANIA.Net
                 OrderIdInduk = "0",
                 Persentase = "0"
             };
-            Program.AllComm.SendDataRT(_RTframing.CreateFrame(DataSave));
+            Program.AllComm.SendDataRT(_RTframing.CreateFrame(DataSave, 0));
             Program.DSetTALRANIA.AddDataOrder(DataSave);
             Thread.Sleep(HTBOTTOM);
         }

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TALRANIA.LayoutTools;
 using TALRANIA.Net.Tools;
-using TALRANIA.Net.Janus.BravotixInnotech;
-using Expemerent.UI.Htmlayout;
 
 namespace TALRANIA.Net
 {
@@ -232,12 +230,6 @@ namespace TALRANIA.Net
 
         #endregion
 
-        #region "Show MeesageBox"
-        /// <summary>
-        /// Lets a message box be shown via Invoke from a non-UI thread.
-        /// </summary>
-        private delegate void callBackMessage(string theMessage);
-        #endregion
 
         /// <summary>
         /// Layout matches the Win32 LASTINPUTINFO structure: cbSize must be set to the struct size

@@ -15,7 +15,6 @@ using System.IO;
 using System.Drawing.Drawing2D;
 using TALRANIA.Net.FormChild;
 using System.Security.Policy;
-using TALRANIA.Net.DataUpdater;
 using TALRANIA.Net.Data;
 using System.Drawing.Printing;
 

@@ -5,15 +5,9 @@ using System.Linq;
 using System.Net;
 using static TALRANIA.Net.Data.S21DSet;
 using Janus.Windows.GridEX;
-using TALRANIA.Net.Forms;
 using System.ComponentModel;
-using TALRANIA.Net.Helpers;
 using System.IO;
-using TALRANIA.Net.DataCache;
-using TALRANIA.Net.DataHelper.ItemRows;
 using TALRANIA.Net;
-using TALRANIA.Net.DataHelper;
-using TALRANIA.Net.commands;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using System.Data;
@@ -21,9 +15,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
-using Kantor.DB;
-using TALRANIA.Net.DataHelper.ChartHelper;
-using TALRANIA.Net.DataHelper.SplitItemRing;
 using Unit = TALRANIA.Net.Data.S21DSet.UnitRow;
 using TALRANIA.LayoutTools;
 
@@ -107,7 +98,7 @@ namespace TALRANIA.Net
                     Console.WriteLine(exc.StackTrace);
                 }
             }
-            public void StartRequestPlain(string url, CallbackResult cb, String methode, string payload)
+            public void StartRequestPlain(string url, CallbackResult cb, String methode = "GET", string payload = "")
             {
                 if (string.IsNullOrEmpty(payload))
                 {
@@ -118,7 +109,7 @@ namespace TALRANIA.Net
                 // result differs.
                 startRequest(url, cb, methode, payload, "application/json");
             }
-            public void StartRequestJson(string url, CallbackResult cb, String methode, String payload)
+            public void StartRequestJson(string url, CallbackResult cb, String methode = "GET", String payload = "")
             {
                 if (string.IsNullOrEmpty(payload))
                 {

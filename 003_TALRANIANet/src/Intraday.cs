@@ -7,11 +7,9 @@ using System.Net;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using Janus.Windows.GridEX;
-using Kantor.DB;
 using Newtonsoft.Json;
 using TALRANIA.Net.Data;
 using static TALRANIA.Net.Data.S21DSet;
-using TALRANIA.Net.Helpers;
 using Unit = TALRANIA.Net.Data.S21DSet.UnitRow;
 using TALRANIA.LayoutTools;
 

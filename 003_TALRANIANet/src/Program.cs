@@ -10,7 +10,6 @@ using TALRANIA.Net.Properties;
 using TALRANIA.Net.Traders;
 using TALRANIA.ProtocolFraming;
 using TALRANIA.ProtocolFraming.IqpFraming;
-using TALRANIA.RTFraming;
 using TALRANIA.SecureMultiSocket;
 using System;
 using System.Collections.Generic;
