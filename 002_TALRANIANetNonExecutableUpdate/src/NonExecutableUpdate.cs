@@ -100,6 +100,7 @@ namespace TALRANIA.Net.NonExecutableUpdate
 				updateLayout(Resources.StockPosition_gxl, "StockPosition.gxl");
 				updateLayout(Resources.StockView_gxl, "StockView.gxl");
 				updateLayout(Resources.TotVolByPrice_gxl, "TotVolByPrice.gxl");
+				updateLayout(Resources.Top20_gxl, "Top20.gxl");
 				updateLayout(Resources.Top20VolRG_Stock_gxl, "Top20VolRG_Stock.gxl");
 				updateLayout(Resources.Top20ValRG_Stock_gxl, "Top20ValRG_Stock.gxl");
 				updateLayout(Resources.Top20ActRG_Stock_gxl, "Top20ActRG_Stock.gxl");
@@ -165,7 +166,7 @@ namespace TALRANIA.Net.NonExecutableUpdate
 				#endregion
 
 				#region UPDATE TEMPS
-				updateTemps(Resources.match_WAV, "Match.WAV");
+				updateTemps(Resources.match_WAV, "Match.wav");
 				updateTemps(Resources.Broker_XML, "Broker.XML");
 				updateTemps(Resources.Forex_XML, "Forex.XML");
 				updateTemps(Resources.IDXIndex_XML, "IDXIndex.XML");

@@ -459,7 +459,7 @@ namespace TALRANIA.Net
 
             // Workspace1 is reset before its reload starts on another thread. The other slots are
             // reset afterwards, since the thread only reads slot 1.
-            ResetWorkspace("Workspace1.XML");
+            ResetWorkspace("workspace1.xml");
             currentWorkspace = WorkspaceState.Workspace1;
 
             new Thread(() =>
@@ -471,11 +471,11 @@ namespace TALRANIA.Net
             ResetWpColor(lbl_W1);
 
             // reset semua workspace 
-            ResetWorkspace("Workspace2.XML");
-            ResetWorkspace("Workspace3.XML");
-            ResetWorkspace("Workspace4.XML");
-            ResetWorkspace("Workspace5.XML");
-            ResetWorkspace("Workspace6.XML");
+            ResetWorkspace("workspace2.xml");
+            ResetWorkspace("workspace3.xml");
+            ResetWorkspace("workspace4.xml");
+            ResetWorkspace("workspace5.xml");
+            ResetWorkspace("workspace6.xml");
         }
 
         private static void ResetWorkspace(string fileName)

@@ -24,7 +24,7 @@ namespace TALRANIA.Net
     {
         #region Const
         public static string ServerDev = "http://203.0.113.10:7777/";
-        public static string Server = "http://203.0.113.11:7777/";
+        public static string Server = string.IsNullOrEmpty(Properties.Settings.Default.WebServer) ? "http://203.0.113.11:7777/" : Properties.Settings.Default.WebServer;
         #endregion
         /// <summary>
         /// Runs one HTTP request on a BackgroundWorker and passes the body to the callback on

@@ -173,6 +173,8 @@ namespace TALRANIA.Net
                     UrlAB = "https://trading.example/";
                     break;
             }
+            if (!string.IsNullOrEmpty(Settings.Default.WebServer))
+                UrlAB = Settings.Default.WebServer;
 
             if (!string.IsNullOrEmpty(UrlAB))
             {
@@ -738,6 +740,7 @@ namespace TALRANIA.Net
                 Settings.Default.Reset();
                 AppConfig = Settings.Default;
             }
+            ServersCustom = AppConfig.ServerCustom;
 
             createAllComm();
 
@@ -772,12 +775,12 @@ namespace TALRANIA.Net
             makeSureTempsContent("IDXIndex.XML");
             makeSureTempsContent("Forex.XML");
             makeSureTempsContent("Regional.XML");
-            makeSureTempsContent("Workspace1.XML");
-            makeSureTempsContent("Workspace2.XML");
-            makeSureTempsContent("Workspace3.XML");
-            makeSureTempsContent("Workspace4.XML");
-            makeSureTempsContent("Workspace5.XML");
-            makeSureTempsContent("Workspace6.XML");
+            makeSureTempsContent("workspace1.xml");
+            makeSureTempsContent("workspace2.xml");
+            makeSureTempsContent("workspace3.xml");
+            makeSureTempsContent("workspace4.xml");
+            makeSureTempsContent("workspace5.xml");
+            makeSureTempsContent("workspace6.xml");
             makeSureLayoutsContent(AppConfig.AllOrder_FileSetting);
             makeSureLayoutsContent(AppConfig.LiveOrder_FileSetting);
             makeSureLayoutsContent(AppConfig.LiveTrade_FileSetting);
