@@ -697,6 +697,9 @@ namespace TALRANIA.Net
             try
             {
                 ManagementObjectSearcher mc = new ManagementObjectSearcher("Select * From Win32_Processor");
+                // Mono has no WMI (Get throws NotImplementedException): the id then stays the clock value.
+                try
+                {
                 foreach (ManagementObject mo in mc.Get())
                 {
                     foreach (PropertyData o in mo.Properties)
@@ -714,6 +717,8 @@ namespace TALRANIA.Net
                         catch { }
                     }
                 }
+                }
+                catch (NotImplementedException) { }
 
                 uniqueId = createUniqueId(uniqueId);
                 AllComm = new SecureClientSocket(uniqueId, AppConfig.UseSSL, AppConfig.UseUdp);
