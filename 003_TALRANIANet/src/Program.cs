@@ -10,7 +10,6 @@ using TALRANIA.Net.Properties;
 using TALRANIA.Net.Traders;
 using TALRANIA.ProtocolFraming;
 using TALRANIA.ProtocolFraming.IqpFraming;
-using TALRANIA.RTFraming;
 using TALRANIA.SecureMultiSocket;
 using System;
 using System.Collections.Generic;
@@ -174,6 +173,8 @@ namespace TALRANIA.Net
                     UrlAB = "https://trading.example/";
                     break;
             }
+            if (!string.IsNullOrEmpty(Settings.Default.WebServer))
+                UrlAB = Settings.Default.WebServer;
 
             if (!string.IsNullOrEmpty(UrlAB))
             {
@@ -696,6 +697,9 @@ namespace TALRANIA.Net
             try
             {
                 ManagementObjectSearcher mc = new ManagementObjectSearcher("Select * From Win32_Processor");
+                // Mono has no WMI (Get throws NotImplementedException): the id then stays the clock value.
+                try
+                {
                 foreach (ManagementObject mo in mc.Get())
                 {
                     foreach (PropertyData o in mo.Properties)
@@ -713,6 +717,8 @@ namespace TALRANIA.Net
                         catch { }
                     }
                 }
+                }
+                catch (NotImplementedException) { }
 
                 uniqueId = createUniqueId(uniqueId);
                 AllComm = new SecureClientSocket(uniqueId, AppConfig.UseSSL, AppConfig.UseUdp);
@@ -739,6 +745,7 @@ namespace TALRANIA.Net
                 Settings.Default.Reset();
                 AppConfig = Settings.Default;
             }
+            ServersCustom = AppConfig.ServerCustom;
 
             createAllComm();
 
@@ -773,12 +780,12 @@ namespace TALRANIA.Net
             makeSureTempsContent("IDXIndex.XML");
             makeSureTempsContent("Forex.XML");
             makeSureTempsContent("Regional.XML");
-            makeSureTempsContent("Workspace1.XML");
-            makeSureTempsContent("Workspace2.XML");
-            makeSureTempsContent("Workspace3.XML");
-            makeSureTempsContent("Workspace4.XML");
-            makeSureTempsContent("Workspace5.XML");
-            makeSureTempsContent("Workspace6.XML");
+            makeSureTempsContent("workspace1.xml");
+            makeSureTempsContent("workspace2.xml");
+            makeSureTempsContent("workspace3.xml");
+            makeSureTempsContent("workspace4.xml");
+            makeSureTempsContent("workspace5.xml");
+            makeSureTempsContent("workspace6.xml");
             makeSureLayoutsContent(AppConfig.AllOrder_FileSetting);
             makeSureLayoutsContent(AppConfig.LiveOrder_FileSetting);
             makeSureLayoutsContent(AppConfig.LiveTrade_FileSetting);
