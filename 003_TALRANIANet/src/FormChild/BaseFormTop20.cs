@@ -14,6 +14,7 @@ using TALRANIA.Net.S21Form.Form3xx;
 using TALRANIA.ProtocolFraming;
 using TALRANIA.ProtocolFraming.IqpFraming;
 using Janus.Windows.GridEX;
+using TALRANIA.Net.CustomizedControl;
 
 namespace TALRANIA.Net.FormChild
 {
@@ -691,9 +692,8 @@ namespace TALRANIA.Net.FormChild
                 if (i == 20) { return; }
                 Janus.Windows.GridEX.GridEXRow row;
 
-                // A new row is added while the grid has fewer than i + 2 rows, otherwise row i is
-                // reused.
-                if (grdxTop20.GridEXObject.RowCount < (i + 1) + 1)
+                // A new row is added while the grid has no row i, otherwise row i is reused.
+                if (grdxTop20.GridEXObject.RowCount < i + 1)
                 {
                     row = grdxTop20.GridEXObject.AddItem();
                 }
