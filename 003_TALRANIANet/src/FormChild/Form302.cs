@@ -520,7 +520,6 @@ namespace TALRANIA.Net.FormChild
             // 
             this.bsGraph.DataMember = "PlotPriceByTime";
             this.bsGraph.DataSource = this.dsPriceByTime1;
-            this.bsGraph.Sort = "TimeStamp";
             // 
             // dsPriceByTime1
             // 
@@ -822,6 +821,8 @@ namespace TALRANIA.Net.FormChild
             ((System.ComponentModel.ISupportInitialize)(this.bsStock)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsGraph)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsPriceByTime1)).EndInit();
+            // Sorted once both are initialised: Mono's BindingSource refuses a sort before.
+            this.bsGraph.Sort = "TimeStamp";
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.panel2.ResumeLayout(false);
