@@ -87,6 +87,7 @@ namespace TALRANIA.Tests
                 foreach (FieldInfo f in typeof(FormMain).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(System.Windows.Forms.Timer)))
                     ((System.Windows.Forms.Timer)f.GetValue(Main)).Enabled = false;
                 Main.ListStockID = DSet.Stock.Select(r => r.StockID).ToArray();
+                Main.ListStockName = DSet.Stock.Select(r => r.StockName).ToArray();
                 Set("AppFrmMain", Main);
                 Parent = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
                 Parent.Show();
@@ -178,6 +179,19 @@ namespace TALRANIA.Tests
                 Assert.Equal(marketOrderId, queue.GetRow(0).Cells["orderID"].Value);
                 Assert.Equal(1, queue.GetRow(0).Cells["queue"].Value);
                 Assert.StartsWith("BBCA B @ 9,150", Desk.Find<Label>(tracking, "lblInfo").Text);
+            }
+        }
+
+        [Fact]
+        public void IntradayChartShowsTheQuoteOfTheStockChosen()
+        {
+            using (var desk = new Desk())
+            {
+                var chart = Assert.IsType<Form302>(desk.Forms.DisplayForm(302));
+                Desk.Find<CheckBox>(chart, "cb_Composite").Checked = false;
+                Desk.Find<ComboBox>(chart, "comboBoxStock").SelectedItem = "BBCA";
+                Label prev = Desk.Find<Label>(chart, "lblPrevIndex");
+                Assert.True(desk.Pump(() => prev.Text == 9200.ToString("N2")), "no quote of BBCA: " + prev.Text);
             }
         }
 
