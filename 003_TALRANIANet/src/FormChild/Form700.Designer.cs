@@ -92,6 +92,7 @@ namespace TALRANIA.Net.FormChild
             this.grdxLiveOrder.RepositoryManager = null;
             this.grdxLiveOrder.Size = new System.Drawing.Size(643, 341);
             this.grdxLiveOrder.TabIndex = 2;
+            this.grdxLiveOrder.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdxLiveOrder_KeyDown);
             // 
             // Form700
             // 
@@ -105,6 +106,7 @@ namespace TALRANIA.Net.FormChild
             this.Name = "Form700";
             this.Text = "Running Order";
             this.Load += new System.EventHandler(this.frm700_Load);
+            this.Activated += new System.EventHandler(this.frm700_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frm700_FormClosed);
             this.ResizeEnd += new System.EventHandler(this.Form700_ResizeEnd);
             this.Controls.SetChildIndex(this.grdxLiveOrder, 0);
