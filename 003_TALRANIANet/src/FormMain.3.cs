@@ -10,29 +10,15 @@ using TALRANIA.Net.Communication;
 using TALRANIA.Net.FormChild;
 using TALRANIA.Net.Data;
 using TALRANIA.Net.Properties;
-using TALRANIA.Net.Recovery;
-using TALRANIA.StringTicker;
 using System.Reflection;
-using static TALRANIA.Net.Common.Helpers;
 using System.Management;
 using TALRANIA.ProtocolFraming;
 using System.Dynamic;
-using TALRANIA.Net.FormClass.Connection;
-using TALRANIA.Net.FormClass.Decryption;
-using TALRANIA.Net.FormChild.Common;
 using System.Xml;
-using TALRANIA.Net.FormClass.Helper;
 using System.Linq;
-using TALRANIA.Net.FormClass.Message;
 using System.Runtime.ConstrainedExecution;
 using Microsoft.VisualBasic.Devices;
-using TALRANIA.Net.Notification;
-using TALRANIA.Net.UtilitiesApplication;
 using System.Runtime.Remoting.Contexts;
-using TALRANIA.Net.Push;
-using TALRANIA.Net.FormSplash;
-using TALRANIA.Net.TeleConference;
-using TALRANIA.Net.FormClass.Enum;
 using Janus.Windows.GridEX.EditControls;
 
 namespace TALRANIA.Net
@@ -473,7 +459,7 @@ namespace TALRANIA.Net
 
             // Workspace1 is reset before its reload starts on another thread. The other slots are
             // reset afterwards, since the thread only reads slot 1.
-            ResetWorkspace("Workspace1.XML");
+            ResetWorkspace("workspace1.xml");
             currentWorkspace = WorkspaceState.Workspace1;
 
             new Thread(() =>
@@ -485,11 +471,11 @@ namespace TALRANIA.Net
             ResetWpColor(lbl_W1);
 
             // reset semua workspace 
-            ResetWorkspace("Workspace2.XML");
-            ResetWorkspace("Workspace3.XML");
-            ResetWorkspace("Workspace4.XML");
-            ResetWorkspace("Workspace5.XML");
-            ResetWorkspace("Workspace6.XML");
+            ResetWorkspace("workspace2.xml");
+            ResetWorkspace("workspace3.xml");
+            ResetWorkspace("workspace4.xml");
+            ResetWorkspace("workspace5.xml");
+            ResetWorkspace("workspace6.xml");
         }
 
         private static void ResetWorkspace(string fileName)

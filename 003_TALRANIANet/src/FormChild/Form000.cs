@@ -5,9 +5,8 @@ using System.IO;
 using Janus.Windows.GridEX;
 using System.Linq;
 using System.Windows.Forms;
-using static TALRANIA.Net.FormChild.Program;
+using static TALRANIA.Net.Program;
 using TALRANIA.Net.CustomizedControl;
-using TALRANIA.Net.Track;
 
 namespace TALRANIA.Net.FormChild
 {
@@ -124,7 +123,7 @@ namespace TALRANIA.Net.FormChild
         private void tsItemBuy_Click(object sender, EventArgs e)
         {
             // Buy and Sell forms open only while the PIN is authorized.
-            if (PINState != DEnumPINState.Authorized)
+            if (PINState != ePINState.eStLogin)
             { MessageBox.Show("Access denied, please login PIN"); return; }
 
             Program.AppFrmMain.PubDisplayForm(9);
@@ -132,7 +131,7 @@ namespace TALRANIA.Net.FormChild
 
         private void tsItemSell_Click(object sender, EventArgs e)
         {
-            if (PINState != DEnumPINState.Authorized)
+            if (PINState != ePINState.eStLogin)
             { MessageBox.Show("Access denied, please login PIN"); return; }
 
             Program.AppFrmMain.PubDisplayForm(10);

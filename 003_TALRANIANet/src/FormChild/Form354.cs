@@ -116,7 +116,7 @@ namespace TALRANIA.Net.FormChild
         void s21Chart1_OnCustomMsg(object sender, OnCustomMsgData e)
         {
             // Order forms open only with full PIN access. Otherwise the click does nothing.
-            if (Program.PINState == AccessState.FullAccess)
+            if (Program.PINState == Program.ePINState.eStLogin)
             {
                 // The active stock is put on the shared clipboard before the form opens, so the
                 // form can read it when it starts.
@@ -137,7 +137,7 @@ namespace TALRANIA.Net.FormChild
 
         void s21Chart1_OnChartSellClick(object sender, EventArgs e)
         {
-            if (Program.PINState == AccessState.FullAccess)
+            if (Program.PINState == Program.ePINState.eStLogin)
             {
                 Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.ActiveStock, lastStockID);
                 Program.AppFrmMain.mnuitemSelReg_Click(sender, e);
@@ -146,7 +146,7 @@ namespace TALRANIA.Net.FormChild
 
         void s21Chart1_OnChartBuyClick(object sender, EventArgs e)
         {
-            if (Program.PINState == AccessState.FullAccess)
+            if (Program.PINState == Program.ePINState.eStLogin)
             {
                 Program.DSetTALRANIA.CommonClipBoard.Set(EnumClipboardName.ActiveStock, lastStockID);
                 Program.AppFrmMain.PubDisplayForm(9);
@@ -225,18 +225,13 @@ namespace TALRANIA.Net.FormChild
                 if (lastStockID.ToUpper() == e.StockCode.ToUpper())
                 { return; }
 
-                // While lastStockID is empty, the quote switch is skipped and lastStockID is not
-                // set here. It is only set by a stock ID change from the main form, so the first
-                // request just loads the history.
+                // The interest in the old stock (if any) is dropped before lastStockID is
+                // overwritten. Reversing the order would leave the old code subscribed.
                 if (string.IsNullOrEmpty(lastStockID) == false)
-                {
-                    // The interest in the old stock is dropped before lastStockID is overwritten.
-                    // Reversing the order would leave the old code subscribed.
                     Program.IqpInfoComm.DeinterestingOnQuote(lastStockID);
-                    lastStockID = e.StockCode;
-                    send_quote_subscribtion();
-                    Program.IqpInfoComm.InterestingOnQuote(lastStockID);
-                }
+                lastStockID = e.StockCode;
+                send_quote_subscribtion();
+                Program.IqpInfoComm.InterestingOnQuote(lastStockID);
 
                 GetDataChart(e.StockCode, e.DateStart, e.DateEnd);
 
