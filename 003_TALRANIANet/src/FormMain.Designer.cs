@@ -936,7 +936,7 @@ namespace TALRANIA.Net
                 this.mnuWindows,
                 this.mnuHelp});
             this.MainMenu.Name = "MainMenu";
-            this.MainMenu.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MainMenu.Dock = System.Windows.Forms.DockStyle.Top;
             this.MainMenu.BackColor = System.Drawing.Color.FromArgb(26, 29, 34);
             this.MainMenu.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.MainMenu.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.menuPanel_MouseDoubleClick);
@@ -1014,7 +1014,6 @@ namespace TALRANIA.Net
             for (int i = 2; i < 8; i++)
                 this.tbl_Menu.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tbl_Menu.Controls.Add(this.pictureBox1, 0, 0);
-            this.tbl_Menu.Controls.Add(this.MainMenu, 1, 0);
             this.tbl_Menu.Controls.Add(this.searchMenu, 2, 0);
             this.tbl_Menu.Controls.Add(this.tbl_IHSG, 3, 0);
             this.tbl_Menu.Controls.Add(this.lblUser, 4, 0);
@@ -1033,7 +1032,8 @@ namespace TALRANIA.Net
             this.lbl_Buy.Name = "lbl_Buy";
             this.lbl_Buy.Text = "Buy";
             this.lbl_Buy.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_Buy.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_Buy.AutoSize = true;
+            this.lbl_Buy.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_Buy.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_Buy.Tag = "9";
             this.lbl_Buy.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1047,7 +1047,8 @@ namespace TALRANIA.Net
             this.lbl_Sell.Name = "lbl_Sell";
             this.lbl_Sell.Text = "Sell";
             this.lbl_Sell.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_Sell.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_Sell.AutoSize = true;
+            this.lbl_Sell.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_Sell.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_Sell.Tag = "10";
             this.lbl_Sell.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1061,7 +1062,8 @@ namespace TALRANIA.Net
             this.lbl_Amend.Name = "lbl_Amend";
             this.lbl_Amend.Text = "Amend";
             this.lbl_Amend.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_Amend.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_Amend.AutoSize = true;
+            this.lbl_Amend.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_Amend.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_Amend.Tag = "11";
             this.lbl_Amend.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1075,7 +1077,8 @@ namespace TALRANIA.Net
             this.lbl_Withdraw.Name = "lbl_Withdraw";
             this.lbl_Withdraw.Text = "Withdraw";
             this.lbl_Withdraw.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_Withdraw.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_Withdraw.AutoSize = true;
+            this.lbl_Withdraw.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_Withdraw.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_Withdraw.Tag = "21";
             this.lbl_Withdraw.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1089,7 +1092,8 @@ namespace TALRANIA.Net
             this.lbl_Order.Name = "lbl_Order";
             this.lbl_Order.Text = "Order";
             this.lbl_Order.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_Order.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_Order.AutoSize = true;
+            this.lbl_Order.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_Order.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_Order.Tag = "8";
             this.lbl_Order.MouseEnter += new System.EventHandler(this.lblMenu_MouseEnter);
@@ -1102,7 +1106,8 @@ namespace TALRANIA.Net
             this.lbl_Portfolio.Name = "lbl_Portfolio";
             this.lbl_Portfolio.Text = "Portfolio";
             this.lbl_Portfolio.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_Portfolio.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_Portfolio.AutoSize = true;
+            this.lbl_Portfolio.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_Portfolio.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_Portfolio.Tag = "101";
             this.lbl_Portfolio.MouseEnter += new System.EventHandler(this.lblMenu_MouseEnter);
@@ -1115,7 +1120,8 @@ namespace TALRANIA.Net
             this.lbl_OrderList.Name = "lbl_OrderList";
             this.lbl_OrderList.Text = "Order List";
             this.lbl_OrderList.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_OrderList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_OrderList.AutoSize = true;
+            this.lbl_OrderList.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_OrderList.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_OrderList.Tag = "200";
             this.lbl_OrderList.MouseEnter += new System.EventHandler(this.lblMenu_MouseEnter);
@@ -1128,7 +1134,8 @@ namespace TALRANIA.Net
             this.lbl_OrderBook.Name = "lbl_OrderBook";
             this.lbl_OrderBook.Text = "Order Book";
             this.lbl_OrderBook.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_OrderBook.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_OrderBook.AutoSize = true;
+            this.lbl_OrderBook.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_OrderBook.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_OrderBook.Tag = "600";
             this.lbl_OrderBook.MouseEnter += new System.EventHandler(this.lblMenu_MouseEnter);
@@ -1141,7 +1148,8 @@ namespace TALRANIA.Net
             this.lbl_FavStock.Name = "lbl_FavStock";
             this.lbl_FavStock.Text = "Fav Stock";
             this.lbl_FavStock.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_FavStock.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_FavStock.AutoSize = true;
+            this.lbl_FavStock.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_FavStock.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_FavStock.Tag = "0";
             this.lbl_FavStock.MouseEnter += new System.EventHandler(this.lblMenu_MouseEnter);
@@ -1154,7 +1162,8 @@ namespace TALRANIA.Net
             this.lbl_Run.Name = "lbl_Run";
             this.lbl_Run.Text = "Running";
             this.lbl_Run.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_Run.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_Run.AutoSize = true;
+            this.lbl_Run.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_Run.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_Run.Tag = "704";
             this.lbl_Run.MouseEnter += new System.EventHandler(this.lblMenu_MouseEnter);
@@ -1167,7 +1176,8 @@ namespace TALRANIA.Net
             this.lbl_Chart.Name = "lbl_Chart";
             this.lbl_Chart.Text = "Chart";
             this.lbl_Chart.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_Chart.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_Chart.AutoSize = true;
+            this.lbl_Chart.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_Chart.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_Chart.Tag = "302";
             this.lbl_Chart.MouseEnter += new System.EventHandler(this.lblMenu_MouseEnter);
@@ -1180,7 +1190,8 @@ namespace TALRANIA.Net
             this.label13.Name = "label13";
             this.label13.Text = "";
             this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.label13.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.label13.AutoSize = true;
+            this.label13.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.label13.Margin = new System.Windows.Forms.Padding(1);
             // 
             // label2
@@ -1188,7 +1199,8 @@ namespace TALRANIA.Net
             this.label2.Name = "label2";
             this.label2.Text = "Workspace";
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.label2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.label2.AutoSize = true;
+            this.label2.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.label2.Margin = new System.Windows.Forms.Padding(1);
             // 
             // lbl_W1
@@ -1196,7 +1208,8 @@ namespace TALRANIA.Net
             this.lbl_W1.Name = "lbl_W1";
             this.lbl_W1.Text = "W1";
             this.lbl_W1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_W1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_W1.AutoSize = true;
+            this.lbl_W1.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_W1.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_W1.Tag = "1";
             this.lbl_W1.BackColor = System.Drawing.Color.FromArgb(40, 47, 56);
@@ -1210,7 +1223,8 @@ namespace TALRANIA.Net
             this.lbl_W2.Name = "lbl_W2";
             this.lbl_W2.Text = "W2";
             this.lbl_W2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_W2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_W2.AutoSize = true;
+            this.lbl_W2.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_W2.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_W2.Tag = "2";
             this.lbl_W2.BackColor = System.Drawing.Color.FromArgb(40, 47, 56);
@@ -1224,7 +1238,8 @@ namespace TALRANIA.Net
             this.lbl_W3.Name = "lbl_W3";
             this.lbl_W3.Text = "W3";
             this.lbl_W3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_W3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_W3.AutoSize = true;
+            this.lbl_W3.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_W3.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_W3.Tag = "3";
             this.lbl_W3.BackColor = System.Drawing.Color.FromArgb(40, 47, 56);
@@ -1238,7 +1253,8 @@ namespace TALRANIA.Net
             this.lbl_W4.Name = "lbl_W4";
             this.lbl_W4.Text = "W4";
             this.lbl_W4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_W4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_W4.AutoSize = true;
+            this.lbl_W4.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_W4.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_W4.Tag = "4";
             this.lbl_W4.BackColor = System.Drawing.Color.FromArgb(40, 47, 56);
@@ -1252,7 +1268,8 @@ namespace TALRANIA.Net
             this.lbl_W5.Name = "lbl_W5";
             this.lbl_W5.Text = "W5";
             this.lbl_W5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_W5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_W5.AutoSize = true;
+            this.lbl_W5.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_W5.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_W5.Tag = "5";
             this.lbl_W5.BackColor = System.Drawing.Color.FromArgb(40, 47, 56);
@@ -1266,7 +1283,8 @@ namespace TALRANIA.Net
             this.lbl_W6.Name = "lbl_W6";
             this.lbl_W6.Text = "W6";
             this.lbl_W6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_W6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_W6.AutoSize = true;
+            this.lbl_W6.Padding = new System.Windows.Forms.Padding(6, 6, 6, 5);
             this.lbl_W6.Margin = new System.Windows.Forms.Padding(1);
             this.lbl_W6.Tag = "6";
             this.lbl_W6.BackColor = System.Drawing.Color.FromArgb(40, 47, 56);
@@ -1468,6 +1486,7 @@ namespace TALRANIA.Net
             this.Controls.Add(this.label3);
             this.Controls.Add(this.pnlTab);
             this.Controls.Add(this.tbl_Toolbox);
+            this.Controls.Add(this.MainMenu);
             this.Controls.Add(this.tbl_Menu);
             this.Controls.Add(this.SS);
             this.Controls.Add(this.tableLayoutLeft);
