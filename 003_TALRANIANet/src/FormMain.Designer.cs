@@ -1346,7 +1346,7 @@ namespace TALRANIA.Net
             this.pnlTab.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTab.Height = 24;
             // 
-            // lblMessage (order message banner) and lblBlock (covers the window while a workspace loads)
+            // lblMessage (order message banner) and lblBlock (shown while a workspace loads)
             // 
             this.lblMessage.Name = "lblMessage";
             this.lblMessage.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1354,7 +1354,8 @@ namespace TALRANIA.Net
             this.lblMessage.Visible = false;
             this.lblMessage.Click += new System.EventHandler(this.lblMessage_Click);
             this.lblBlock.Name = "lblBlock";
-            this.lblBlock.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblBlock.AutoSize = true;
+            this.lblBlock.Location = new System.Drawing.Point(480, 360);
             this.lblBlock.Text = "Loading...";
             this.lblBlock.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblBlock.Visible = false;
