@@ -230,11 +230,17 @@ namespace TALRANIA.Net
             LASTINPUTINFO lii = new LASTINPUTINFO();
             lii.cbSize = (uint)Marshal.SizeOf(lii);
             lii.dwTime = 0;
+            // Without user32 (Mono) the call fails like a false return: no idle time.
+            try
+            {
             if (GetLastInputInfo(ref lii))
             {
                 lastInput = (int)lii.dwTime;
                 idleTime = systemUpt - lastInput;
             }
+            }
+            catch (DllNotFoundException) { }
+            catch (EntryPointNotFoundException) { }
 
             // A zero or negative gap, for example after TickCount wraps, never triggers a logout.
             if (idleTime > 0)
