@@ -351,6 +351,8 @@ namespace TALRANIA.SecureMultiSocket
 
         private void StartListening()
         {
+            // A restarted server takes its port back while its closed connections still wait.
+            _socklisten.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             _socklisten.Start();
             _listening = true;
 

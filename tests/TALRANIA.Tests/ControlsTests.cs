@@ -22,14 +22,13 @@ namespace TALRANIA.Tests
     /// </summary>
     public class ControlsTests
     {
-        static int nextPort = 47860;
+        const int Port = 47860;
         static readonly string Data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
 
         /// <summary>The program's statics wired as Program does, logged on as BUDI.</summary>
         sealed class Session : IDisposable
         {
-            readonly int Port = nextPort++;
-            public readonly TradingServer.Server Server;
+            public readonly TradingServer.Server Server = new TradingServer.Server(Data, Port, 0);
             public readonly S21DSet DSet = new S21DSet();
             public readonly RTCommunication RT = new RTCommunication();
             public readonly IqpCommunication Iqp = new IqpCommunication();
@@ -37,7 +36,6 @@ namespace TALRANIA.Tests
 
             public Session()
             {
-                Server = new TradingServer.Server(Data, Port, 0);
                 DSet.InitHelper();
                 SetProgram("DSetTALRANIA", DSet);
                 socket = new SecureClientSocket(91, IPAddress.Loopback, Port, false, false);

@@ -23,8 +23,7 @@ namespace TALRANIA.Tests
     /// </summary>
     public class FormsTests
     {
-        // Each desk listens on ports of its own: the server's closed connections keep the last ones busy.
-        static int nextPort = 47840;
+        const int Port = 47840, WebPort = 47841;
 
         sealed class Desk : IDisposable
         {
@@ -37,7 +36,6 @@ namespace TALRANIA.Tests
             public readonly FormMain Main;
             public readonly Form Parent;
             public readonly FormsCollectionManager Forms;
-            readonly int Port = nextPort++, WebPort = nextPort++;
 
             public static void Set(string name, object value) { Prog.GetField(name).SetValue(null, value); }
             public static object Get(string name) { return Prog.GetField(name).GetValue(null); }
