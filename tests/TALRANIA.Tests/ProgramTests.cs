@@ -49,9 +49,13 @@ namespace TALRANIA.Tests
 
             var listener = new TcpListener(IPAddress.Loopback, 7788);
             listener.Start();
-            var start = new ProcessStartInfo("mono", "\"" + exe + "\"") { WorkingDirectory = dir, UseShellExecute = false };
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\"") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             Process program = Process.Start(start);
+            program.OutputDataReceived += delegate { };
+            program.ErrorDataReceived += delegate { };
+            program.BeginOutputReadLine();
+            program.BeginErrorReadLine();
             try
             {
                 var accepted = listener.AcceptTcpClientAsync();
