@@ -22,7 +22,7 @@ if [ ! -f "$EXE" ] || [ ! -f "$SERVER" ] || \
 fi
 
 # The settings. Mono reads user-scoped settings only from
-# ~/.local/share/<AssemblyCompany, else "Program">/<exe name>_Url_<sha1 of "file://" + exe path>/user.config
+# ~/.local/share/<AssemblyCompany, else the first part of the entry point's namespace>/<exe name>_Url_<sha1 of "file://" + exe path>/user.config
 # and only when TALRANIA.Net.exe.config declares their section; both are written here: ServerPos,
 # ServerCustom and WebServer are set, other values kept, empty ones dropped.
 cat > "$BIN/start-settings.cs" <<'EOF'
@@ -66,7 +66,7 @@ static class StartSettings
         foreach (byte b in global::System.Security.Cryptography.SHA1.Create().ComputeHash(global::System.Text.Encoding.UTF8.GetBytes("file://" + exe)))
             hash.Append(b.ToString("x2"));
         string folder = global::System.IO.Path.Combine(global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.LocalApplicationData),
-            company == null || company.Company == "" ? "Program" : company.Company, global::System.IO.Path.GetFileName(exe) + "_Url_" + hash);
+            company == null || company.Company == "" ? "TALRANIA" : company.Company, global::System.IO.Path.GetFileName(exe) + "_Url_" + hash);
         string path = global::System.IO.Path.Combine(folder, "user.config");
         global::System.IO.Directory.CreateDirectory(folder);
         var doc = Load(path);
