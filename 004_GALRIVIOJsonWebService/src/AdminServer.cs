@@ -91,6 +91,8 @@ namespace GALRIVIO.JsonWebService
             try
             {
                 listen = new TcpListener(IPAddress.Any, (int)par);
+                // A restarted server takes its port back while its closed connections still wait.
+                listen.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
                 listen.Start(0);
 
                 while (run)
