@@ -367,12 +367,13 @@ namespace TALRANIA.Net
 
                 currentWorkspace = workspace;
 
-                // The load is marshalled back to the UI thread through Invoke from a new thread,
-                // so it runs after this click handler has returned. LoadWorkspace reads
+                // The load is marshalled back to the UI thread through BeginInvoke from a new
+                // thread, so it runs after this click handler has returned (Mono runs an Invoke
+                // made during FormMain_Load on the calling thread). LoadWorkspace reads
                 // currentWorkspace, which must already be set.
                 new Thread(() =>
                 {
-                    this.Invoke(new AsyncHandler(LoadWorkspace));
+                    this.BeginInvoke(new AsyncHandler(LoadWorkspace));
                 }).Start();
             }
         }
