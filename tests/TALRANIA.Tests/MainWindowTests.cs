@@ -39,6 +39,8 @@ namespace TALRANIA.Tests
 
             public Desk()
             {
+                foreach (FieldInfo f in typeof(FormMain).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(System.Windows.Forms.Timer)))
+                    ((System.Windows.Forms.Timer)f.GetValue(Main)).Enabled = false;
                 string dir = Path.Combine(Path.GetTempPath(), "MainWindowTests") + Path.DirectorySeparatorChar;
                 Directory.CreateDirectory(dir);
                 foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "002_TALRANIANetNonExecutableUpdate", "src", "Resources"), "*.gxl"))
@@ -70,11 +72,9 @@ namespace TALRANIA.Tests
                 rt.RequestAllStock(0, 0, "100");
                 Assert.True(Pump(() => DSet.Stock.Count == 10), "no stocks");
 
-                // The main window is shown without its Load (which runs the whole program) and
-                // with its timers off; it is the MDI parent of the windows opened here.
+                // The main window (timers off, above) is shown without its Load, which runs the whole
+                // program; it is the MDI parent of the windows opened here.
                 Main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Main, "FormMain_Load");
-                foreach (FieldInfo f in typeof(FormMain).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(System.Windows.Forms.Timer)))
-                    ((System.Windows.Forms.Timer)f.GetValue(Main)).Enabled = false;
                 Main.ListStockID = DSet.Stock.Select(r => r.StockID).ToArray();
                 Main.ListStockName = DSet.Stock.Select(r => r.StockName).ToArray();
                 Main.Show();
