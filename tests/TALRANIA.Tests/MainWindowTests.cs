@@ -162,5 +162,18 @@ namespace TALRANIA.Tests
                 Assert.Equal(before, three.StockId);
             }
         }
+
+        [Fact]
+        public void AnExchangeMessageOpensTheMessageWindowWithItsText()
+        {
+            using (var desk = new Desk())
+            {
+                // The handler FormMain_Load attaches.
+                desk.DSet.OnMessage += (EventHandler<RTMessageEventArgs>)Delegate.CreateDelegate(typeof(EventHandler<RTMessageEventArgs>), desk.Main, "DSetTALRANIA_OnMessage");
+                desk.DSet.PushCommand(new RTData(new RTMessageData { From = "IDX", To = "BUDI", Message = "Trading halt BBCA" }));
+                desk.DSet.ProcessCommandRT();
+                Assert.Equal("Trading halt BBCA", desk.Main.MdiChildren.OfType<Form999>().Single().lblMessage.Text);
+            }
+        }
     }
 }
