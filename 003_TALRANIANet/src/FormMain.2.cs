@@ -640,6 +640,7 @@ namespace TALRANIA.Net
           }
         }
         SendOrderSplit();
+        SendOrderMatrix();
 
       }
       else
