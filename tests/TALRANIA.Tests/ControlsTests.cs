@@ -64,7 +64,7 @@ namespace TALRANIA.Tests
                 Assert.True(Pump(() => rights), "no log-on");
                 RT.RequestAllStock(0, 0, "100");
                 RT.RequestAllClient("BUDI");
-                Assert.True(Pump(() => DSet.Stock.Count == 10 && DSet.Client.Count > 0), "no stocks or clients");
+                Assert.True(Pump(() => DSet.Stock.Count == 25 && DSet.Client.Count > 0), "no stocks or clients");
             }
 
             /// <summary>Drains the queues as the program's loop does, with the UI's messages.</summary>

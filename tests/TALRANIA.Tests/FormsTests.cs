@@ -79,7 +79,7 @@ namespace TALRANIA.Tests
                 DSet.OnAllStockBlock += (s, e) => RT.RequestAllStock(0, DSet.ProgressSendStock, "100");
                 RT.RequestAllStock(0, 0, "100");
                 RT.RequestAllClient("BUDI");
-                Assert.True(Pump(() => DSet.Stock.Count == 10 && DSet.Client.Count > 0), "no stocks or clients");
+                Assert.True(Pump(() => DSet.Stock.Count == 25 && DSet.Client.Count > 0), "no stocks or clients");
 
                 // The main window is not started (its Load runs the whole program); a plain MDI
                 // window holds the children, and the main window's timers stay off.

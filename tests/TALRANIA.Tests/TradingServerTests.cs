@@ -127,7 +127,7 @@ namespace TALRANIA.Tests
 
                 seller.LogOn("RINA", "rina123");
                 seller.RT.RequestAllStock(0, 0, "100");
-                Assert.True(seller.Pump(() => seller.DSet.Stock.Count == 10), "seller has no stocks");
+                Assert.True(seller.Pump(() => seller.DSet.Stock.Count == 25), "seller has no stocks");
 
                 // Quotes: an interest brings the stock's quote at once.
                 buyer.Iqp.InterestingOnQuote("BBCA");
