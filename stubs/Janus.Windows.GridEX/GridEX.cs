@@ -172,8 +172,17 @@ namespace Janus.Windows.GridEX
         }
 
         /// <summary>Adds an empty row and returns it; such rows show when there is no bound data source.</summary>
+        /// <summary>A new row: unbound, or in bound mode a new record of the bound list.</summary>
         public GridEXRow AddItem()
         {
+            IBindingList bound = boundMode == BoundMode.Unbound ? null : list as IBindingList;
+            if (bound != null && bound.AllowNew)
+            {
+                object item = bound.AddNew();
+                if (item is IEditableObject) ((IEditableObject)item).EndEdit();
+                Refetch();
+                return rows.FirstOrDefault(r => Equals(r.Item, item));
+            }
             GridEXRow row = new GridEXRow(this, null, RowType.Record);
             unboundRows.Add(row);
             Refetch();

@@ -25,7 +25,7 @@ namespace TALRANIA.Tests
     {
         const int Port = 47840, WebPort = 47841;
 
-        sealed class Desk : IDisposable
+        internal sealed class Desk : IDisposable
         {
             static readonly Type Prog = typeof(FormMain).Assembly.GetType("TALRANIA.Net.Program");
             public readonly TradingServer.Server Server;
@@ -40,7 +40,7 @@ namespace TALRANIA.Tests
             public static void Set(string name, object value) { Prog.GetField(name).SetValue(null, value); }
             public static object Get(string name) { return Prog.GetField(name).GetValue(null); }
 
-            public Desk()
+            public Desk(int port = Port, int webPort = WebPort)
             {
                 string dir = Path.Combine(Path.GetTempPath(), "FormsTests") + Path.DirectorySeparatorChar;
                 Directory.CreateDirectory(dir);
@@ -48,16 +48,16 @@ namespace TALRANIA.Tests
                 foreach (string f in Directory.GetFiles(layouts, "*.gxl"))
                     File.Copy(f, dir + Path.GetFileName(f), true);
 
-                Server = new TradingServer.Server(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"), Port, WebPort);
+                Server = new TradingServer.Server(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"), port, webPort);
                 DSet.InitHelper();
-                Socket = new SecureClientSocket(81, IPAddress.Loopback, Port, false, false);
+                Socket = new SecureClientSocket(81, IPAddress.Loopback, port, false, false);
                 DSet.ClientSocket = Socket;
                 RT.Initialize(Socket);
                 RT.DataQueue = DSet;
                 Iqp.Initialize(Socket);
                 Iqp.DataQueue = DSet;
                 Socket.AddSocket();
-                Socket.Connect("127.0.0.1", Port);
+                Socket.Connect("127.0.0.1", port);
                 Assert.True(Pump(() => Socket.Connected), "not connected");
 
                 Set("AllComm", Socket);
@@ -65,8 +65,8 @@ namespace TALRANIA.Tests
                 Set("IqpInfoComm", Iqp);
                 Set("DSetTALRANIA", DSet);
                 Set("LayoutsPath", dir);
-                Set("ServerWeb", "http://127.0.0.1:" + WebPort + "/WebConsole/Intraday/");
-                Set("ServerIntraday", "http://127.0.0.1:" + WebPort + "/Intraday/");
+                Set("ServerWeb", "http://127.0.0.1:" + webPort + "/WebConsole/Intraday/");
+                Set("ServerIntraday", "http://127.0.0.1:" + webPort + "/Intraday/");
                 Set("IsConfimOrder", false);
                 Set("PINState", Enum.Parse(Prog.GetNestedType("ePINState"), "eStLogoff"));
 
@@ -104,6 +104,9 @@ namespace TALRANIA.Tests
                     DSet.ProcessCommandRT();
                     DSet.ProcessQueueQuote();
                     DSet.ProcessQueueBestQuoteOrderBook();
+                    DSet.ProcessQueueTop20();
+                    DSet.ProcessQueueOrder();
+                    DSet.ProcessQueueTrade();
                     Application.DoEvents();
                     if (done())
                         return true;

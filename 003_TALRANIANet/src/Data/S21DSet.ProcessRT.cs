@@ -212,6 +212,7 @@ namespace TALRANIA.Net.Data
                 row.Remarks2 = data.Remarks2;
                 row.IsSyariah = data.IsSyariah;
                 row.MarketID = data.MarketId;
+                row.PreOpening = data.PreOpening;
                 if (isNew)
                     Stock.AddStockRow(row);
             }

@@ -92,6 +92,12 @@ namespace TALRANIA.Net.Data
                 set { this["IsSyariah"] = value; }
             }
 
+            public string PreOpening
+            {
+                get { return Get<string>("PreOpening"); }
+                set { this["PreOpening"] = value; }
+            }
+
             public string ClosePrice
             {
                 get { return Get<string>("ClosePrice"); }

@@ -85,7 +85,7 @@ namespace TALRANIA.Net.Data
                       "SuspendBuy", typeof(string), "SuspendSell", typeof(string), "Margin", typeof(string),
                       "IsSyariah", typeof(string), "ClosePrice", typeof(string), "Color", typeof(string),
                       "SectorID", typeof(string), "Remarks2", typeof(string), "Notasi", typeof(string),
-                      "NotasiDetail", typeof(string), "CorporateAction", typeof(string), "MarketID", typeof(string))
+                      "NotasiDetail", typeof(string), "CorporateAction", typeof(string), "MarketID", typeof(string), "PreOpening", typeof(string))
             {
             }
 

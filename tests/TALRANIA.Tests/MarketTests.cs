@@ -1,0 +1,99 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using TALRANIA.LayoutTools;
+using TALRANIA.Net.FormChild;
+using TradingServer;
+using Xunit;
+
+namespace TALRANIA.Tests
+{
+    /// <summary>
+    /// The market windows as the main window opens them, fed by trades crossed at the stand-in
+    /// server (RINA's clients: C003 sells, C001 buys), as a second terminal would.
+    /// </summary>
+    public class MarketTests
+    {
+        const int Port = 48300, WebPort = 48301;
+
+        static void Cross(FormsTests.Desk desk, string stock, double price, double lots)
+        {
+            lock (desk.Server.Market.Lock)
+                foreach (string side in new[] { "S", "B" })
+                {
+                    var trades = new List<Trade>();
+                    var order = new Order { ClientId = side == "S" ? "C003" : "C001", UserId = "RINA", StockId = stock, Board = "RG", BuySell = side, Price = price, Volume = lots * 100, Expire = "0", Type = "LO" };
+                    desk.Server.Market.Enter(order, trades);
+                    desk.Server.Publish(new[] { order }, trades, order);
+                }
+        }
+
+        static GridEXAdv Grid(Form form, string name) { return FormsTests.Desk.Find<GridEXAdv>(form, name); }
+
+        [Fact]
+        public void Top20WindowListsTheRankingTheServerSends()
+        {
+            using (var desk = new FormsTests.Desk(Port, WebPort))
+            {
+                var top = Assert.IsType<Form311>(desk.Forms.DisplayForm(311));
+                var stocks = desk.Server.Market.Stocks;
+                for (int i = 0; i < stocks.Count; i++)
+                    Cross(desk, stocks[i].Id, stocks[i].Prev, i + 1);
+                var grid = Grid(top, "grdxTop20").GridEXObject;
+                Assert.True(desk.Pump(() => grid.RowCount == 20 && grid.GetRow(0).Cells["StockCode"].Value as string == stocks[stocks.Count - 1].Id), "no top 20 list: " + grid.RowCount);
+                Assert.Equal(stocks[stocks.Count - 2].Id, grid.GetRow(1).Cells["StockCode"].Value);
+            }
+        }
+
+        [Fact]
+        public void RunningTradeAndRunningOrderShowTheTradeAndTheOpenOrder()
+        {
+            using (var desk = new FormsTests.Desk(Port + 2, WebPort + 2))
+            {
+                var trade = desk.Forms.DisplayForm(704);
+                var order = Assert.IsType<Form700>(desk.Forms.DisplayForm(700));
+                var wait = Stopwatch.StartNew();
+                desk.Pump(() => wait.ElapsedMilliseconds > 1000); // their interest reaches the server
+                Cross(desk, "TLKM", 3630, 5);
+                var trades = Grid(trade, "grdxLiveTrade").GridEXObject;
+                Assert.True(desk.Pump(() => Enumerable.Range(0, trades.RowCount).Any(i => trades.GetRow(i).Cells["Code"].Text == "TLKM")), "trade not shown");
+                // The sell was open when it came in, so the running order shows it.
+                var orders = Grid(order, "grdxLiveOrder").GridEXObject;
+                Assert.True(desk.Pump(() => Enumerable.Range(0, orders.RowCount).Any(i => orders.GetRow(i).Cells["Code"].Text == "TLKM")), "order not shown");
+            }
+        }
+
+        [Fact]
+        public void OrderDetailBuyListsTheBidQueueFromTheWebEndpoint()
+        {
+            using (var desk = new FormsTests.Desk(Port + 4, WebPort + 4))
+            {
+                desk.Main.ListBoardID = new[] { "RG" };
+                lock (desk.Server.Market.Lock)
+                    foreach (double lots in new[] { 2.0, 3.0 })
+                        desk.Server.Market.Enter(new Order { ClientId = "C001", UserId = "RINA", StockId = "BBCA", Board = "RG", BuySell = "B", Price = 9150, Volume = lots * 100, Expire = "0", Type = "LO" }, new List<Trade>());
+                var detail = Assert.IsType<Form835>(desk.Forms.DisplayForm(835));
+                FormsTests.Desk.Find<ComboBox>(detail, "cboBoardID").Text = "RG";
+                FormsTests.Desk.Find<ComboBox>(detail, "cboStockID").Text = "BBCA";
+                var grid = Grid(detail, "grdxMarketOrder").GridEXObject;
+                Assert.True(desk.Pump(() => grid.RowCount == 2), "no bid queue: " + grid.RowCount);
+            }
+        }
+
+        [Fact]
+        public void StockValuationListsTheStocksWithTheirRemarks()
+        {
+            using (var desk = new FormsTests.Desk(Port + 6, WebPort + 6))
+            {
+                var valuation = Assert.IsType<Form306>(desk.Forms.DisplayForm(306));
+                var grid = Grid(valuation, "gridxValuation").GridEXObject;
+                Assert.True(desk.Pump(() => grid.RowCount == desk.Server.Market.Stocks.Count), "stocks not listed: " + grid.RowCount);
+                var bbca = Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRow(i)).Single(r => r.Cells["StockID"].Text == "BBCA");
+                Assert.Equal("NO", bbca.Cells["_Syariah"].Text);
+                Assert.Equal("YES", bbca.Cells["_Margin"].Text);
+                Assert.NotEqual("", bbca.Cells["Board"].Text);
+            }
+        }
+    }
+}
