@@ -73,6 +73,8 @@ namespace TALRANIA.Tests
                 lock (desk.Server.Market.Lock)
                     foreach (double lots in new[] { 2.0, 3.0 })
                         desk.Server.Market.Enter(new Order { ClientId = "C001", UserId = "RINA", StockId = "BBCA", Board = "RG", BuySell = "B", Price = 9150, Volume = lots * 100, Expire = "0", Type = "LO" }, new List<Trade>());
+                // The answer comes back through a BackgroundWorker, on the window thread as in the program.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 var detail = Assert.IsType<Form835>(desk.Forms.DisplayForm(835));
                 FormsTests.Desk.Find<ComboBox>(detail, "cboBoardID").Text = "RG";
                 FormsTests.Desk.Find<ComboBox>(detail, "cboStockID").Text = "BBCA";

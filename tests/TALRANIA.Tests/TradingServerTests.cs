@@ -122,7 +122,7 @@ namespace TALRANIA.Tests
                 buyer.DSet.OnStockLoadComplete += (s, e) => complete = true;
                 buyer.RT.RequestAllStock(0, 0, "100");
                 Assert.True(buyer.Pump(() => complete), "stock download did not complete");
-                Assert.Equal(10, buyer.DSet.Stock.Count);
+                Assert.Equal(25, buyer.DSet.Stock.Count);
                 Assert.Equal(100, buyer.DSet.GetLotSize("BBCA"));
 
                 seller.LogOn("RINA", "rina123");
