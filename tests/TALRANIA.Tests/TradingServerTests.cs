@@ -122,12 +122,12 @@ namespace TALRANIA.Tests
                 buyer.DSet.OnStockLoadComplete += (s, e) => complete = true;
                 buyer.RT.RequestAllStock(0, 0, "100");
                 Assert.True(buyer.Pump(() => complete), "stock download did not complete");
-                Assert.Equal(10, buyer.DSet.Stock.Count);
+                Assert.Equal(25, buyer.DSet.Stock.Count);
                 Assert.Equal(100, buyer.DSet.GetLotSize("BBCA"));
 
                 seller.LogOn("RINA", "rina123");
                 seller.RT.RequestAllStock(0, 0, "100");
-                Assert.True(seller.Pump(() => seller.DSet.Stock.Count == 10), "seller has no stocks");
+                Assert.True(seller.Pump(() => seller.DSet.Stock.Count == 25), "seller has no stocks");
 
                 // Quotes: an interest brings the stock's quote at once.
                 buyer.Iqp.InterestingOnQuote("BBCA");
