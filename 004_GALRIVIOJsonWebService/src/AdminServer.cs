@@ -60,6 +60,8 @@ namespace GALRIVIO.JsonWebService
                 throw (new Exception("Processor class must be provided."));
             }
             run = true;
+            // the flag is shared by every server of the process: a new server keeps its connections open again
+            serverRunning = true;
             theProcessor = processor;
             runner = new Thread(new ParameterizedThreadStart(ThreadRunner));
             runner.Start(port);

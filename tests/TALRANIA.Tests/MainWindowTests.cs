@@ -70,7 +70,7 @@ namespace TALRANIA.Tests
                 Assert.True(Pump(() => logged), "no log-on");
                 DSet.OnAllStockBlock += (s, e) => rt.RequestAllStock(0, DSet.ProgressSendStock, "100");
                 rt.RequestAllStock(0, 0, "100");
-                Assert.True(Pump(() => DSet.Stock.Count == 10), "no stocks");
+                Assert.True(Pump(() => DSet.Stock.Count == 25), "no stocks");
 
                 // The main window (timers off, above) is shown without its Load, which runs the whole
                 // program; it is the MDI parent of the windows opened here.

@@ -98,7 +98,7 @@ namespace TALRANIA.Tests
                 Budi.DSet.OnAllStockBlock += (s, e) => Budi.RT.RequestAllStock(0, Budi.DSet.ProgressSendStock, "100");
                 Budi.RT.RequestAllStock(0, 0, "100");
                 Budi.RT.RequestAllClient("BUDI");
-                Assert.True(Budi.Pump(() => Budi.DSet.Stock.Count == 10 && Budi.DSet.Client.Count > 0), "no stocks or clients");
+                Assert.True(Budi.Pump(() => Budi.DSet.Stock.Count == 25 && Budi.DSet.Client.Count > 0), "no stocks or clients");
 
                 Main = new FormMain();
                 foreach (FieldInfo f in typeof(FormMain).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(System.Windows.Forms.Timer)))
