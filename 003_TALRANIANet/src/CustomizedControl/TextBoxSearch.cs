@@ -99,10 +99,12 @@ namespace TALRANIA.Net.CustomizedControl
         {
             // The panel is sized to the box on each paint so it follows resizes. Its x offset of 2
             // and the text's x of -2 cancel out, so the watermark starts at the box's left edge.
-            waterMarkContainer.Location = new Point(2 , 0 );
-            waterMarkContainer.Height = this.Height;
-            waterMarkContainer.Width = this.Width ;
-            waterMarkContainer.Anchor =  AnchorStyles.Left | AnchorStyles.Right;
+            // The panel painted is the sender: a paint can still arrive after RemoveWaterMark (Mono).
+            Control waterMarkPanel = (Control)sender;
+            waterMarkPanel.Location = new Point(2 , 0 );
+            waterMarkPanel.Height = this.Height;
+            waterMarkPanel.Width = this.Width ;
+            waterMarkPanel.Anchor =  AnchorStyles.Left | AnchorStyles.Right;
             // Uses the active colour while the box or a child has focus, otherwise the inactive
             // colour.
             if (this.ContainsFocus == true)
