@@ -361,9 +361,11 @@ namespace Janus.Windows.GridEX
             CellValueChanged?.Invoke(this, new ColumnActionEventArgs(column));
         }
 
+        /// <summary>The layout's row height, but never lower than a line of the grid's font needs: Mono's text
+        /// cell paints nothing in a shorter cell (Form700's 16 px rows showed blank).</summary>
         internal void ApplyRowHeight()
         {
-            if (RootTable.RowHeight > 0) RowTemplate.Height = RootTable.RowHeight;
+            if (RootTable.RowHeight > 0) RowTemplate.Height = Math.Max(RootTable.RowHeight, Font.Height + 5);
         }
 
         internal static string FormatValue(object value, string format)
