@@ -39,6 +39,7 @@ namespace TALRANIA.ProtocolFraming.RemoteTrading
         OrderSell = 51,
         OrderChanged = 52,
         OrderWithdraw = 53,
+        Trade = 54,
         AllSalesperson = 55,
         AllDealer = 56,
         AllController = 57,

@@ -56,7 +56,7 @@ namespace TradingServer
 
         /// <summary>
         /// After an order was taken in, changed or withdrawn, and after the trades it made: each
-        /// order's change goes to the sessions of its client's users, trades to the running trade
+        /// order's change, and each side of a trade, goes to the sessions of its client's users, trades to the running trade
         /// and the clients' MI channel, new orders to the running order, and the stocks' quotes,
         /// books and the top 20 lists to those who follow them.
         /// </summary>
@@ -68,6 +68,18 @@ namespace TradingServer
                 foreach (Session session in Sessions(x => x.UserId != null && (client != null ? client.Users.Contains(x.UserId) : x.UserId == order.UserId)))
                     session.SendOrderChanged(order);
             }
+            foreach (Trade t in trades)
+                foreach (Order order in new[] { t.Buy, t.Sell })
+                {
+                    var trade = new RTTradeData
+                    {
+                        MarketOrderId = order.MarketOrderId.ToString(CultureInfo.InvariantCulture), BoardId = t.Board, BuySell = order.BuySell, StockId = t.StockId,
+                        InvestorType = order.InvestorType ?? "", CounterPartBrokerId = order == t.Buy ? t.SellerBroker : t.BuyerBroker, MarketReference = t.Number.ToString(CultureInfo.InvariantCulture),
+                        TradeTime = t.Time.ToString("HH:mm:ss", CultureInfo.InvariantCulture), TradePrice = Csv.Text(t.Price), TradeVolume = Csv.Text(t.Volume), TradeLot = Csv.Text(t.Volume / Math.Max(order.LotSize, 1)),
+                    };
+                    foreach (Session session in Sessions(x => x.UserId != null && Market.FindClient(order.ClientId).Users.Contains(x.UserId)))
+                        session.SendRT(trade);
+                }
             foreach (string clientId in trades.SelectMany(t => new[] { t.Buy.ClientId, t.Sell.ClientId }).Distinct())
             {
                 Client client = Market.FindClient(clientId);

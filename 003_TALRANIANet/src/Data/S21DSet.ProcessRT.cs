@@ -124,6 +124,9 @@ namespace TALRANIA.Net.Data
                         // Orders of every side share the 54-field order layout.
                         ProcessOrderData(new RTOrderBuyData(data));
                         break;
+                    case EnumRemoteTradingFrame.Trade:
+                        ProcessTrade(new RTTradeData(data));
+                        break;
                     case EnumRemoteTradingFrame.ClientCash:
                         ProcessClientCash(new RTClientCashData(data));
                         break;
@@ -470,6 +473,27 @@ namespace TALRANIA.Net.Data
                 _allOrderReceived = 0;
                 Raise(OnAllOrderLastData, EventArgs.Empty);
             }
+        }
+
+        /// <summary>
+        /// A trade of one of the user's orders: a row of RT_Trade, which the printed trade list
+        /// reads by the order's MarketOrderID.
+        /// </summary>
+        private void ProcessTrade(RTTradeData data)
+        {
+            RT_TradeRow row = RT_Trade.NewRT_TradeRow();
+            row.MarketOrderID = data.MarketOrderId;
+            row.BoardID = data.BoardId;
+            row.BuySell = data.BuySell;
+            row.StockID = data.StockId;
+            row.InvestorType = data.InvestorType;
+            row.CounterPartBrokerID = data.CounterPartBrokerId;
+            row.MarketReference = data.MarketReference;
+            row.TradeTime = data.TradeTime;
+            row.TradePrice = doubletryparse(data.TradePrice);
+            row.TradeVolume = doubletryparse(data.TradeVolume);
+            row.TradeLot = doubletryparse(data.TradeLot);
+            RT_Trade.AddRT_TradeRow(row);
         }
 
         private void ProcessClientCash(RTClientCashData data)
