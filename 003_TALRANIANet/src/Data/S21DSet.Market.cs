@@ -128,6 +128,7 @@ namespace TALRANIA.Net.Data
                         if (held.MarketPrice != marketPrice)
                         {
                             held.MarketPrice = marketPrice;
+                            SetNetBalance(held);
                             clientStock = true;
                         }
                     }

@@ -533,11 +533,17 @@ namespace TALRANIA.Net.Data
         }
 
         /// <summary>
-        /// NetBalance is the balance after today's buys and sells.
+        /// NetBalance is the balance after today's buys and sells, in shares; the stock value is
+        /// those shares at the average price, the market value at the market price, and the
+        /// unrealized gain their difference.
         /// </summary>
         private void SetNetBalance(Client_StockRow row)
         {
-            row.NetBalance = (doubletryparse(row.Balance) + doubletryparse(row.Buy) - doubletryparse(row.Sell)).ToString(CultureInfo.InvariantCulture);
+            double net = doubletryparse(row.Balance) + doubletryparse(row.Buy) - doubletryparse(row.Sell);
+            row.NetBalance = net.ToString(CultureInfo.InvariantCulture);
+            row.StockVal = net * row.AvgPrice;
+            row.MarketVal = net * doubletryparse(row.MarketPrice);
+            row.Unrealized = row.MarketVal - row.StockVal;
         }
 
         private void ProcessClientStock(RTClientStockData data)

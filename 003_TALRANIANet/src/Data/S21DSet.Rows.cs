@@ -879,6 +879,24 @@ namespace TALRANIA.Net.Data
                 get { return Get<double>("LqValue"); }
                 set { this["LqValue"] = value; }
             }
+
+            public double StockVal
+            {
+                get { return Get<double>("StockVal"); }
+                set { this["StockVal"] = value; }
+            }
+
+            public double MarketVal
+            {
+                get { return Get<double>("MarketVal"); }
+                set { this["MarketVal"] = value; }
+            }
+
+            public double Unrealized
+            {
+                get { return Get<double>("Unrealized"); }
+                set { this["Unrealized"] = value; }
+            }
         }
 
         public partial class RTUserRow : S21DataRow

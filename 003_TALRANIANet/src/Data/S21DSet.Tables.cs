@@ -217,7 +217,8 @@ namespace TALRANIA.Net.Data
                       "ClientID", typeof(string), "StockID", typeof(string), "Balance", typeof(string),
                       "Buy", typeof(string), "Sell", typeof(string), "Bid", typeof(string), "Offer", typeof(string),
                       "NetBalance", typeof(string), "AvgPrice", typeof(double), "MarketPrice", typeof(string),
-                      "ClosePrice", typeof(string), "Liquidity", typeof(string), "LqValue", typeof(double))
+                      "ClosePrice", typeof(string), "Liquidity", typeof(string), "LqValue", typeof(double),
+                      "StockVal", typeof(double), "MarketVal", typeof(double), "Unrealized", typeof(double))
             {
             }
 
