@@ -1,5 +1,5 @@
 // Stand-in for the broker's servers: the market they keep. Loads the data folder (users, clients,
-// holdings, stocks, boards, brokers, price fractions, indices, ...), keeps the orders it receives,
+// holdings, stocks, boards, brokers, price fractions, indices, exchange messages, ...), keeps the orders it receives,
 // matches crossing buy and sell orders into trades and derives quotes, order books and top 20
 // lists from them.
 using System;
@@ -123,7 +123,7 @@ namespace TradingServer
         public readonly List<IndexInfo> Indices = new List<IndexInfo>();
         public readonly Dictionary<string, User> Users = new Dictionary<string, User>(StringComparer.OrdinalIgnoreCase);
         public readonly List<Client> Clients = new List<Client>();
-        public readonly List<Dictionary<string, string>> Boards, Brokers, Fractions, Currencies, Fundamentals, Daily, Favourites;
+        public readonly List<Dictionary<string, string>> Boards, Brokers, Fractions, Currencies, Fundamentals, Daily, Favourites, Messages;
         public readonly List<Order> Orders = new List<Order>();
         public readonly List<Trade> Trades = new List<Trade>();
         // Each index's level after every trade: time, index code, level.
@@ -165,6 +165,7 @@ namespace TradingServer
             Fundamentals = Csv.Read(Path.Combine(folder, "fundamentals.csv"));
             Daily = Csv.Read(Path.Combine(folder, "daily.csv"));
             Favourites = Csv.Read(Path.Combine(folder, "favourites.csv"));
+            Messages = Csv.Read(Path.Combine(folder, "messages.csv"));
         }
 
         public string Setting(string key)

@@ -276,6 +276,12 @@ namespace TradingServer
                 OrderEntryBuy = r.Substring(4, 1), OrderEntrySell = r.Substring(5, 1), AmmendOrderBuy = r.Substring(6, 1), WithdrawOrder = r.Substring(7, 1),
                 OrderAdvertisingBuy = r.Substring(8, 1), OrderAdvertisingSell = r.Substring(9, 1),
             });
+            // The exchange's messages of the data folder, each the seconds it gives after log-on.
+            foreach (var row in _market.Messages)
+            {
+                var message = new RTMessageData { From = row["From"], To = user.Id, Message = row["Message"] };
+                System.Threading.Tasks.Task.Delay(TimeSpan.FromSeconds(Csv.Num(row["After"]))).ContinueWith(t => Handle(() => { if (UserId == message.To) SendRT(message); }));
+            }
         }
 
         /// <summary>
