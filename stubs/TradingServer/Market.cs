@@ -93,6 +93,8 @@ namespace TradingServer
         public string[] Users;
         public double Cash, CreditLimit, Bought, Sold;
         public Dictionary<string, Holding> Holdings = new Dictionary<string, Holding>();
+        // The clients.csv record: margins, ratios, limits and commissions are sent as written.
+        public Dictionary<string, string> Row;
     }
 
     public class Order
@@ -150,7 +152,7 @@ namespace TradingServer
                     Id = row["ClientId"], Name = row["Name"], Users = Csv.List(row["Users"].ToUpperInvariant()), Nationality = row["Nationality"],
                     OfficeId = row["OfficeId"], SalesId = row["SalesId"], DealerId = row["DealerId"], ControllerId = row["ControllerId"],
                     ComplianceId = row["ComplianceId"], Category = row["Category"], Cash = Csv.Num(row["Cash"]), CreditLimit = Csv.Num(row["CreditLimit"]),
-                    Phone = row["Phone"], Email = row["Email"],
+                    Phone = row["Phone"], Email = row["Email"], Row = row,
                 });
             foreach (var row in Csv.Read(Path.Combine(folder, "holdings.csv")))
             {
@@ -465,10 +467,13 @@ namespace TradingServer
                     return null;
                 quote.StockCode = currency["Code"];
                 quote.SetValue(EnumQuoteFieldIdCode.StockName, currency["Name"]);
-                foreach (var field in new[] { EnumQuoteFieldIdCode.ClosePrice, EnumQuoteFieldIdCode.LastPrice, EnumQuoteFieldIdCode.OpenPrice, EnumQuoteFieldIdCode.HighTradePrice, EnumQuoteFieldIdCode.LowTradePrice })
-                    quote.SetValue(field, currency["ClosePrice"]);
-                quote.SetValue(EnumQuoteFieldIdCode.Change, "0");
-                quote.SetValue(EnumQuoteFieldIdCode.ChangedPreviousClosingPricePerecentage, "0");
+                quote.SetValue(EnumQuoteFieldIdCode.ClosePrice, currency["ClosePrice"]);
+                quote.SetValue(EnumQuoteFieldIdCode.LastPrice, currency["Last"]);
+                quote.SetValue(EnumQuoteFieldIdCode.OpenPrice, currency["Open"]);
+                quote.SetValue(EnumQuoteFieldIdCode.HighTradePrice, currency["High"]);
+                quote.SetValue(EnumQuoteFieldIdCode.LowTradePrice, currency["Low"]);
+                quote.SetValue(EnumQuoteFieldIdCode.Change, Csv.Text(Csv.Num(currency["Last"]) - Csv.Num(currency["ClosePrice"])));
+                quote.SetValue(EnumQuoteFieldIdCode.ChangedPreviousClosingPricePerecentage, Csv.Text(Math.Round((Csv.Num(currency["Last"]) / Csv.Num(currency["ClosePrice"]) - 1) * 100, 2)));
             }
             return quote;
         }

@@ -336,9 +336,9 @@ namespace TradingServer
                 SendRT(new RTAllClientData
                 {
                     ClientId = c.Id, ClientName = c.Name, Nationality = c.Nationality, OfficeId = c.OfficeId, SalesId = c.SalesId, DealerId = c.DealerId,
-                    ControllerId = c.ControllerId, ComplianceID = c.ComplianceId, ClientCategory = c.Category, CashMargin = "0", StockMargin = "0",
-                    CreditLimit = Num(c.CreditLimit), MaxCreditLimit = Num(c.CreditLimit), MinCreditLimit = "0", CollateralLimit = "0", MarginRatio = "0",
-                    TopUpRatio = "0", ForceSellRatio = "0", ShortLimit = "0", BuyComissionPercent = "0.15", SellComissionPercent = "0.25",
+                    ControllerId = c.ControllerId, ComplianceID = c.ComplianceId, ClientCategory = c.Category, CashMargin = c.Row["CashMargin"], StockMargin = c.Row["StockMargin"],
+                    CreditLimit = Num(c.CreditLimit), MaxCreditLimit = Num(c.CreditLimit), MinCreditLimit = c.Row["MinCreditLimit"], CollateralLimit = c.Row["CollateralLimit"], MarginRatio = c.Row["MarginRatio"],
+                    TopUpRatio = c.Row["TopUpRatio"], ForceSellRatio = c.Row["ForceSellRatio"], ShortLimit = c.Row["ShortLimit"], BuyComissionPercent = c.Row["BuyCommission"], SellComissionPercent = c.Row["SellCommission"],
                     Phone = c.Phone, Email = c.Email, RecordNumber = (i + 1).ToString(CultureInfo.InvariantCulture), RecordCount = count,
                 });
             }
@@ -351,7 +351,7 @@ namespace TradingServer
                 ApproveOrderEnable = "0", DefaultMarketId = _market.Setting("MarketId"), DefaultBoardId = _market.Setting("DefaultBoardId"),
                 DefaultOrderType = _market.Setting("DefaultOrderType"), DefaultOrderExpire = _market.Setting("DefaultOrderExpire"),
                 DefaultMaxFraksiStep = _market.Setting("MaxFraksiStep"), DefaultMaxOrderLot = _market.Setting("MaxOrderLot"),
-                DefaultMaxFreq = _market.Setting("MaxFreq"), MyFixRoutingCode = _market.Setting("BrokerId"), HardLimit = "0", CurrencyRate = "1", NationalLimit = "0",
+                DefaultMaxFreq = _market.Setting("MaxFreq"), MyFixRoutingCode = _market.Setting("BrokerId"), HardLimit = _market.Setting("HardLimit"), CurrencyRate = "1", NationalLimit = _market.Setting("NationalLimit"),
             });
         }
 

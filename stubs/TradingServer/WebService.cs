@@ -178,8 +178,8 @@ namespace TradingServer
         {
             return _market.Currencies.Where(r => type == "" || r["Type"] == type).Select(r => new
             {
-                Code = r["Code"], Name = r["Name"], Open = Csv.Num(r["ClosePrice"]), High = Csv.Num(r["ClosePrice"]), Low = Csv.Num(r["ClosePrice"]), Close = Csv.Num(r["ClosePrice"]),
-                Change = 0.0, PercentageChange = 0.0, Type = r["Type"],
+                Code = r["Code"], Name = r["Name"], Open = Csv.Num(r["Open"]), High = Csv.Num(r["High"]), Low = Csv.Num(r["Low"]), Close = Csv.Num(r["Last"]),
+                Change = Csv.Num(r["Last"]) - Csv.Num(r["ClosePrice"]), PercentageChange = Math.Round((Csv.Num(r["Last"]) / Csv.Num(r["ClosePrice"]) - 1) * 100, 2), Type = r["Type"],
             }).ToList();
         }
 
