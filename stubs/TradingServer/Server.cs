@@ -57,7 +57,7 @@ namespace TradingServer
         /// <summary>
         /// After an order was taken in, changed or withdrawn, and after the trades it made: each
         /// order's change, and each side of a trade, goes to the sessions of its client's users, trades to the running trade
-        /// and the clients' MI channel, new orders to the running order, and the stocks' quotes,
+        /// and the clients' MI channel, new orders that were not rejected (also those matched as they came in) to the running order, and the stocks' quotes,
         /// books and the top 20 lists to those who follow them.
         /// </summary>
         public void Publish(IEnumerable<Order> changed, List<Trade> trades, Order entered)
@@ -95,7 +95,7 @@ namespace TradingServer
                 foreach (Session session in Sessions(x => x.LiveTradeOn))
                     session.SendIqp(live);
             }
-            if (entered != null && entered.IsOpen)
+            if (entered != null && entered.Status != "R")
             {
                 var live = new LiveOrderFrameData();
                 live.AddOrder(Session.LiveOrder(Market, entered));
