@@ -12,6 +12,15 @@ namespace TALRANIA.Net.Properties
             get { return defaultInstance; }
         }
 
+        // Mono's settings provider saves a setting still at its default as an empty value, which then
+        // overrides the default; setting each value to itself first makes the save keep every value.
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsProperty property in this.Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public string ServerPos
