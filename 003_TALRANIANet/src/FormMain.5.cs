@@ -496,8 +496,33 @@ namespace TALRANIA.Net
 
             // Releasing the mouse capture before posting a non-client button-down lets Windows run
             // its own move loop for this borderless form.
+            try
+            {
             TALRANIA.Net.FormMain.ReleaseCapture();
             TALRANIA.Net.FormMain.SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+            }
+            catch (DllNotFoundException) { TrackMouse(HTCAPTION); }
+        }
+
+        // Without user32 (Mono) the form follows the mouse by its own Location/Size until the button is
+        // let go, as Windows' move/size loop does for the hit-test code; holding the capture keeps the
+        // title panel's moves from starting another drag meanwhile.
+        private void TrackMouse(int hit)
+        {
+            Point start = Cursor.Position;
+            Rectangle from = Bounds;
+            Capture = true;
+            while (MouseButtons == MouseButtons.Left)
+            {
+                int dx = Cursor.Position.X - start.X, dy = Cursor.Position.Y - start.Y;
+                Bounds = Rectangle.FromLTRB(from.Left + (hit == HTCAPTION || hit == HTLEFT || hit == HTTOPLEFT || hit == HTBOTTOMLEFT ? dx : 0),
+                    from.Top + (hit == HTCAPTION || hit == HTTOP || hit == HTTOPLEFT || hit == HTTOPRIGHT ? dy : 0),
+                    from.Right + (hit == HTCAPTION || hit == HTRIGHT || hit == HTTOPRIGHT || hit == HTBOTTOMRIGHT ? dx : 0),
+                    from.Bottom + (hit == HTCAPTION || hit == HTBOTTOM || hit == HTBOTTOMLEFT || hit == HTBOTTOMRIGHT ? dy : 0));
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Capture = false;
         }
 
         private void ResizeForm(ResizeDirection direction)
@@ -513,7 +538,7 @@ namespace TALRANIA.Net
                     lvDirection = HTTOPLEFT;
                     break;
                 case ResizeDirection.Top:
-                    lvDirection = 2;
+                    lvDirection = HTTOP;
                     break;
                 case ResizeDirection.TopRight:
                     lvDirection = HTTOPRIGHT;
@@ -536,8 +561,12 @@ namespace TALRANIA.Net
             // -1 and sends nothing.
             if (lvDirection != -1 && (WindowState == FormWindowState.Normal))
             {
+                try
+                {
                 TALRANIA.Net.FormMain.ReleaseCapture();
                 TALRANIA.Net.FormMain.SendMessage(Handle, WM_NCLBUTTONDOWN, lvDirection, 0);
+                }
+                catch (DllNotFoundException) { TrackMouse(lvDirection); }
             }
         }
 

@@ -103,7 +103,7 @@ namespace TALRANIA.Net
         private const int HTCAPTION = 2;
         private const int HTLEFT = 10;
         private const int HTRIGHT = 11;
-        private const int HTTOP = 2;
+        private const int HTTOP = 12;
         private const int HTTOPLEFT = 13;
         private const int HTTOPRIGHT = 14;
         public const int HT_CAPTION = 2;
