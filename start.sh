@@ -18,19 +18,17 @@ export MONO_IOMAP=all
 if [ ! -f "$EXE" ] || [ ! -f "$SERVER" ] || \
    [ -n "$(find 00[1-6]_* stubs \( -name bin -o -name obj \) -prune -o -newer "$EXE" \( -name '*.cs' -o -name '*.csproj' -o -name '*.resx' -o -name '*.csv' \) -print -quit)" ]; then
     dotnet build TALRANIA.sln
-    dotnet build stubs/TradingServer/TradingServer.csproj
 fi
 
 # The settings. Mono reads user-scoped settings only from
 # ~/.local/share/<AssemblyCompany, else the first part of the entry point's namespace>/<exe name>_Url_<sha1 of "file://" + exe path>/user.config
-# and only when TALRANIA.Net.exe.config declares their section; both are written here: ServerPos,
-# ServerCustom and WebServer are set, other values kept, empty ones dropped.
+# and only when TALRANIA.Net.exe.config declares their section (src/App.config does); ServerPos,
+# ServerCustom and WebServer are written there, other values kept.
 cat > "$BIN/start-settings.cs" <<'EOF'
 using System.Xml;
 static class StartSettings
 {
     const string Group = "TALRANIA.Net.Properties.Settings";
-    const string System = ", System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089";
 
     static XmlDocument Load(string path)
     {
@@ -39,7 +37,7 @@ static class StartSettings
         return doc;
     }
 
-    static XmlElement Child(XmlElement parent, string name, string key, bool first = false)
+    static XmlElement Child(XmlElement parent, string name, string key)
     {
         var element = (XmlElement)parent.SelectSingleNode(key == null ? name : name + "[@name='" + key + "']");
         if (element != null)
@@ -47,20 +45,11 @@ static class StartSettings
         element = parent.OwnerDocument.CreateElement(name);
         if (key != null)
             element.SetAttribute("name", key);
-        return (XmlElement)(first ? parent.PrependChild(element) : parent.AppendChild(element));
+        return (XmlElement)parent.AppendChild(element);
     }
 
     public static void Write(string exe, string[][] values)
     {
-        var config = Load(exe + ".config");
-        var userGroup = Child(Child(config.DocumentElement, "configSections", null, true), "sectionGroup", "userSettings");
-        userGroup.SetAttribute("type", "System.Configuration.UserSettingsGroup" + System);
-        var section = Child(userGroup, "section", Group);
-        section.SetAttribute("type", "System.Configuration.ClientSettingsSection" + System);
-        section.SetAttribute("allowExeDefinition", "MachineToLocalUser");
-        section.SetAttribute("requirePermission", "false");
-        config.Save(exe + ".config");
-
         var company = global::System.Attribute.GetCustomAttribute(global::System.Reflection.Assembly.LoadFile(exe), typeof(global::System.Reflection.AssemblyCompanyAttribute)) as global::System.Reflection.AssemblyCompanyAttribute;
         var hash = new global::System.Text.StringBuilder();
         foreach (byte b in global::System.Security.Cryptography.SHA1.Create().ComputeHash(global::System.Text.Encoding.UTF8.GetBytes("file://" + exe)))
@@ -71,9 +60,6 @@ static class StartSettings
         global::System.IO.Directory.CreateDirectory(folder);
         var doc = Load(path);
         var settings = Child(Child(doc.DocumentElement, "userSettings", null), Group, null);
-        foreach (XmlElement setting in settings.SelectNodes("setting"))
-            if (setting.InnerText.Trim() == "")
-                settings.RemoveChild(setting);
         foreach (var pair in values)
         {
             var setting = Child(settings, "setting", pair[0]);
