@@ -501,12 +501,13 @@ namespace TALRANIA.Net
             TALRANIA.Net.FormMain.ReleaseCapture();
             TALRANIA.Net.FormMain.SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
             }
-            catch (DllNotFoundException) { TrackMouse(HTCAPTION); }
+            catch (TypeLoadException) { TrackMouse(HTCAPTION); }
         }
 
-        // Without user32 (Mono) the form follows the mouse by its own Location/Size until the button is
-        // let go, as Windows' move/size loop does for the hit-test code; holding the capture keeps the
-        // title panel's moves from starting another drag meanwhile.
+        // Without user32 (Mono: DllNotFound or EntryPointNotFound, both TypeLoadException) the form
+        // follows the mouse by its own Location/Size until the button is let go, as Windows' move/size
+        // loop does for the hit-test code; holding the capture keeps the title panel's moves from
+        // starting another drag meanwhile.
         private void TrackMouse(int hit)
         {
             Point start = Cursor.Position;
@@ -566,7 +567,7 @@ namespace TALRANIA.Net
                 TALRANIA.Net.FormMain.ReleaseCapture();
                 TALRANIA.Net.FormMain.SendMessage(Handle, WM_NCLBUTTONDOWN, lvDirection, 0);
                 }
-                catch (DllNotFoundException) { TrackMouse(lvDirection); }
+                catch (TypeLoadException) { TrackMouse(lvDirection); }
             }
         }
 
