@@ -1,17 +1,8 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Threading;
 using System.Windows.Forms;
-using Janus.Windows.GridEX.EditControls;
-using TALRANIA.Net;
-using TALRANIA.Net.Communication;
 using TALRANIA.Net.CustomizedControl;
 using TALRANIA.Net.Data;
-using TALRANIA.ProtocolFraming.RemoteTrading;
-using TALRANIA.SecureMultiSocket;
 using Xunit;
 
 namespace TALRANIA.Tests
@@ -23,78 +14,6 @@ namespace TALRANIA.Tests
     public class ControlsTests
     {
         const int Port = 47860;
-        static readonly string Data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-
-        /// <summary>The program's statics wired as Program does, logged on as BUDI.</summary>
-        sealed class Session : IDisposable
-        {
-            public readonly TradingServer.Server Server = new TradingServer.Server(Data, Port, 0);
-            public readonly S21DSet DSet = new S21DSet();
-            public readonly RTCommunication RT = new RTCommunication();
-            public readonly IqpCommunication Iqp = new IqpCommunication();
-            readonly SecureClientSocket socket;
-
-            public Session()
-            {
-                DSet.InitHelper();
-                SetProgram("DSetTALRANIA", DSet);
-                socket = new SecureClientSocket(91, IPAddress.Loopback, Port, false, false);
-                DSet.ClientSocket = socket;
-                SetProgram("AllComm", socket);
-                RT.Initialize(socket);
-                RT.DataQueue = DSet;
-                SetProgram("RTradeComm", RT);
-                Iqp.Initialize(socket);
-                Iqp.DataQueue = DSet;
-                SetProgram("IqpInfoComm", Iqp);
-                socket.AddSocket();
-                socket.Connect("127.0.0.1", Port);
-                Assert.True(Pump(() => socket.Connected), "not connected");
-                // The main window is only a helper here: its timers (clock, feeds) stay off.
-                var main = new FormMain();
-                foreach (var f in typeof(FormMain).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(f => f.FieldType == typeof(System.Windows.Forms.Timer)))
-                    ((System.Windows.Forms.Timer)f.GetValue(main)).Enabled = false;
-                SetProgram("AppFrmMain", main);
-
-                bool rights = false;
-                DSet.OnRTInitUserData += (s, e) => rights = true;
-                socket.SendDataRT(RT.RTFraming.CreateFrame(new RTLogOnData { UserId = "BUDI", Password = "budi123", AppCode = "S-TradeOT01", TerminalId = "127.0.0.1|test^", TradingChannel = "1", Version = "1.0" }, 0));
-                DSet.LoginData.UserId = "BUDI";
-                DSet.LoginData.TerminalId = "127.0.0.1|test^";
-                Assert.True(Pump(() => rights), "no log-on");
-                RT.RequestAllStock(0, 0, "100");
-                RT.RequestAllClient("BUDI");
-                Assert.True(Pump(() => DSet.Stock.Count == 25 && DSet.Client.Count > 0), "no stocks or clients");
-            }
-
-            /// <summary>Drains the queues as the program's loop does, with the UI's messages.</summary>
-            public bool Pump(Func<bool> done)
-            {
-                var watch = Stopwatch.StartNew();
-                while (watch.Elapsed < TimeSpan.FromSeconds(10))
-                {
-                    DSet.ProcessCommandRT();
-                    DSet.ProcessQueueQuote();
-                    Application.DoEvents();
-                    if (done())
-                        return true;
-                    Thread.Sleep(10);
-                }
-                return false;
-            }
-
-            public void Dispose()
-            {
-                socket.Dispose();
-                Server.Dispose();
-            }
-        }
-
-        /// <summary>Program is internal to the program: its statics are set as Program sets them.</summary>
-        static void SetProgram(string field, object value)
-        {
-            typeof(FormMain).Assembly.GetType("TALRANIA.Net.Program").GetField(field).SetValue(null, value);
-        }
 
         /// <summary>
         /// Answers every message box while the test runs: Yes where there is one, else OK. The
@@ -128,9 +47,8 @@ namespace TALRANIA.Tests
         [Fact]
         public void BuyWindowSendsTheOrderEnteredAndWithdrawPanelWithdrawsIt()
         {
-            Assert.True(Directory.Exists(Data), "the server's data folder is not beside the tests");
             var boxes = new System.Collections.Generic.List<string>();
-            using (var session = new Session())
+            using (var desk = new Desk(Port))
             using (var form = new Form())
             using (AnswerBoxes(boxes))
             {
@@ -147,11 +65,11 @@ namespace TALRANIA.Tests
 
                 // A known stock is picked in the stock box; the limit of the client follows.
                 buy.StockId = "BBCA";
-                Assert.True(session.Pump(() => buy.StockId == "BBCA" && session.DSet.GetLotSize("BBCA") == 100), "stock not taken");
+                Assert.True(desk.Pump(() => buy.StockId == "BBCA" && desk.DSet.GetLotSize("BBCA") == 100), "stock not taken");
                 double limit = 0;
-                session.DSet.OnTradeLimitLastData += (s, e) => limit = e.TradeLimit;
+                desk.DSet.OnTradeLimitLastData += (s, e) => limit = e.TradeLimit;
                 buy.ClientIDChange(buy.cboclientID.Text);
-                Assert.True(session.Pump(() => limit > 0), "no trading limit");
+                Assert.True(desk.Pump(() => limit > 0), "no trading limit");
 
                 // Over the client's trading limit a user who is not a controller is refused.
                 buy.Price = "9250";
@@ -166,8 +84,8 @@ namespace TALRANIA.Tests
                 buy.BtnAddOrderRGBuyClick(this, EventArgs.Empty);
                 Assert.Equal(new[] { "Confirmation" }, boxes);
                 Assert.True(sent, "buy not sent");
-                Assert.True(session.Pump(() => OrderOf(session.DSet, "BBCA", "O") != null), "buy not opened");
-                S21DSet.OrderRow order = OrderOf(session.DSet, "BBCA", "O");
+                Assert.True(desk.Pump(() => OrderOf(desk.DSet, "BBCA", "O") != null), "buy not opened");
+                S21DSet.OrderRow order = OrderOf(desk.DSet, "BBCA", "O");
                 Assert.Equal("B", order.BuySell);
                 Assert.Equal("C001", order.ClientID);
                 Assert.Equal(9250.0, order.OrderPrice);
@@ -175,7 +93,7 @@ namespace TALRANIA.Tests
 
                 withdraw.SetSelectedWithdraw(order.OrderID);
                 withdraw.btnWithdraw_Click(this, EventArgs.Empty);
-                Assert.True(session.Pump(() => session.DSet.Order.Select("OrderID = '" + order.OrderID + "'").Cast<S21DSet.OrderRow>().Any(o => o.OrderStatus == "W")), "not withdrawn");
+                Assert.True(desk.Pump(() => desk.DSet.Order.Select("OrderID = '" + order.OrderID + "'").Cast<S21DSet.OrderRow>().Any(o => o.OrderStatus == "W")), "not withdrawn");
                 host.DestroyEvents();
             }
         }
@@ -184,7 +102,7 @@ namespace TALRANIA.Tests
         public void SellWindowSendsTheOrderEnteredWithinTheStockBalance()
         {
             var boxes = new System.Collections.Generic.List<string>();
-            using (var session = new Session())
+            using (var desk = new Desk(Port))
             using (var form = new Form())
             using (AnswerBoxes(boxes))
             {
@@ -195,10 +113,10 @@ namespace TALRANIA.Tests
                 Assert.Equal("C001", sell.cboclientIDS.Text);
 
                 string balance = null;
-                session.DSet.OnStockBalanceData += (s, e) => balance = e.Balance;
+                desk.DSet.OnStockBalanceData += (s, e) => balance = e.Balance;
                 sell.StockId = "BBCA";
-                Assert.True(session.Pump(() => balance != null), "no stock balance");
-                Assert.Equal(50000, session.DSet.doubletryparse(balance));
+                Assert.True(desk.Pump(() => balance != null), "no stock balance");
+                Assert.Equal(50000, desk.DSet.doubletryparse(balance));
 
                 // More shares than held: a user who is not a controller is refused.
                 sell.Price = "9300";
@@ -211,8 +129,8 @@ namespace TALRANIA.Tests
                 sell.txtLotS.Text = "5";
                 sell.BtnAddOrderRGSellClick(this, EventArgs.Empty);
                 Assert.Equal(new[] { "Confirmation" }, boxes);
-                Assert.True(session.Pump(() => OrderOf(session.DSet, "BBCA", "O") != null), "sell not opened");
-                S21DSet.OrderRow order = OrderOf(session.DSet, "BBCA", "O");
+                Assert.True(desk.Pump(() => OrderOf(desk.DSet, "BBCA", "O") != null), "sell not opened");
+                S21DSet.OrderRow order = OrderOf(desk.DSet, "BBCA", "O");
                 Assert.Equal("S", order.BuySell);
                 Assert.Equal(9300.0, order.OrderPrice);
                 Assert.Equal(5.0, order.OrderLot);
@@ -223,7 +141,7 @@ namespace TALRANIA.Tests
         [Fact]
         public void QuoteGridShowsTheQuotesOfTheListedCodes()
         {
-            using (var session = new Session())
+            using (var desk = new Desk(Port))
             using (var form = new Form())
             {
                 var quote = new Quote { Dock = DockStyle.Fill };
@@ -233,11 +151,11 @@ namespace TALRANIA.Tests
                 quote.ListData.Add("ASII");
                 quote.subscribe_data_quote();
                 var grid = quote.GridEXQuote.GridEXObject;
-                Assert.True(session.Pump(() => grid.RowCount == 2), "quotes not shown");
+                Assert.True(desk.Pump(() => grid.RowCount == 2), "quotes not shown");
                 Assert.Equal(9200.0, Convert.ToDouble(Enumerable.Range(0, 2).Select(i => grid.GetRow(i)).Single(r => (string)r.Cells["Code"].Value == "BBCA").Cells["ClosePrice"].Value));
 
                 quote.Deinteresting("ASII");
-                Assert.True(session.Pump(() => grid.RowCount == 1), "removed code still shown");
+                Assert.True(desk.Pump(() => grid.RowCount == 1), "removed code still shown");
                 Assert.Equal("BBCA", grid.GetRow(0).Cells["Code"].Value);
                 quote.DestroyEvents();
             }

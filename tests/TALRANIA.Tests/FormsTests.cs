@@ -1,18 +1,8 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using TALRANIA.LayoutTools;
-using TALRANIA.Net;
-using TALRANIA.Net.Communication;
-using TALRANIA.Net.Data;
 using TALRANIA.Net.FormChild;
-using TALRANIA.ProtocolFraming.RemoteTrading;
-using TALRANIA.SecureMultiSocket;
 using Xunit;
 
 namespace TALRANIA.Tests
@@ -23,117 +13,12 @@ namespace TALRANIA.Tests
     /// </summary>
     public class FormsTests
     {
-        const int Port = 47840, WebPort = 47841;
-
-        internal sealed class Desk : IDisposable
-        {
-            static readonly Type Prog = typeof(FormMain).Assembly.GetType("TALRANIA.Net.Program");
-            public readonly TradingServer.Server Server;
-            public readonly SecureClientSocket Socket;
-            public readonly S21DSet DSet = new S21DSet();
-            public readonly RTCommunication RT = new RTCommunication();
-            public readonly IqpCommunication Iqp = new IqpCommunication();
-            public readonly FormMain Main;
-            public readonly Form Parent;
-            public readonly FormsCollectionManager Forms;
-
-            public static void Set(string name, object value) { Prog.GetField(name).SetValue(null, value); }
-            public static object Get(string name) { return Prog.GetField(name).GetValue(null); }
-
-            public Desk(int port = Port, int webPort = WebPort)
-            {
-                string dir = Path.Combine(Path.GetTempPath(), "FormsTests") + Path.DirectorySeparatorChar;
-                Directory.CreateDirectory(dir);
-                string layouts = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "002_TALRANIANetNonExecutableUpdate", "src", "Resources");
-                foreach (string f in Directory.GetFiles(layouts, "*.gxl"))
-                    File.Copy(f, dir + Path.GetFileName(f), true);
-
-                Server = new TradingServer.Server(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"), port, webPort);
-                DSet.InitHelper();
-                Socket = new SecureClientSocket(81, IPAddress.Loopback, port, false, false);
-                DSet.ClientSocket = Socket;
-                RT.Initialize(Socket);
-                RT.DataQueue = DSet;
-                Iqp.Initialize(Socket);
-                Iqp.DataQueue = DSet;
-                Socket.AddSocket();
-                Socket.Connect("127.0.0.1", port);
-                Assert.True(Pump(() => Socket.Connected), "not connected");
-
-                Set("AllComm", Socket);
-                Set("RTradeComm", RT);
-                Set("IqpInfoComm", Iqp);
-                Set("DSetTALRANIA", DSet);
-                Set("LayoutsPath", dir);
-                Set("ServerWeb", "http://127.0.0.1:" + webPort + "/WebConsole/Intraday/");
-                Set("ServerIntraday", "http://127.0.0.1:" + webPort + "/Intraday/");
-                Set("IsConfimOrder", false);
-                Set("PINState", Enum.Parse(Prog.GetNestedType("ePINState"), "eStLogoff"));
-
-                bool logged = false;
-                DSet.OnLoginData += (s, e) => logged = true;
-                Socket.SendDataRT(RT.RTFraming.CreateFrame(new RTLogOnData { UserId = "BUDI", Password = "budi123", AppCode = "S-TradeOT01", TerminalId = "127.0.0.1|test^", TradingChannel = "1", Version = "1.0" }, 0));
-                DSet.LoginData.UserId = "BUDI";
-                DSet.LoginData.TerminalId = "127.0.0.1|test^";
-                Assert.True(Pump(() => logged), "no log-on");
-                DSet.OnAllStockBlock += (s, e) => RT.RequestAllStock(0, DSet.ProgressSendStock, "100");
-                RT.RequestAllStock(0, 0, "100");
-                RT.RequestAllClient("BUDI");
-                Assert.True(Pump(() => DSet.Stock.Count == 25 && DSet.Client.Count > 0), "no stocks or clients");
-
-                // The main window is not started (its Load runs the whole program); a plain MDI
-                // window holds the children, and the main window's timers stay off.
-                Main = new FormMain();
-                foreach (FieldInfo f in typeof(FormMain).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(System.Windows.Forms.Timer)))
-                    ((System.Windows.Forms.Timer)f.GetValue(Main)).Enabled = false;
-                Main.ListStockID = DSet.Stock.Select(r => r.StockID).ToArray();
-                Main.ListStockName = DSet.Stock.Select(r => r.StockName).ToArray();
-                Set("AppFrmMain", Main);
-                Parent = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
-                Parent.Show();
-                Forms = new FormsCollectionManager("workspace0", new FileRepositoryManager(dir + "TALRANIA.Net.xml"), Parent);
-                typeof(FormMain).GetField("mFormCollection", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Main, Forms);
-            }
-
-            /// <summary>Drains the queues and the window messages until done holds (10 s at most).</summary>
-            public bool Pump(Func<bool> done)
-            {
-                var watch = Stopwatch.StartNew();
-                while (watch.Elapsed < TimeSpan.FromSeconds(10))
-                {
-                    DSet.ProcessCommandRT();
-                    DSet.ProcessQueueQuote();
-                    DSet.ProcessQueueBestQuoteOrderBook();
-                    DSet.ProcessQueueTop20();
-                    DSet.ProcessQueueOrder();
-                    DSet.ProcessQueueTrade();
-                    Application.DoEvents();
-                    if (done())
-                        return true;
-                    Thread.Sleep(10);
-                }
-                return false;
-            }
-
-            public static T Find<T>(Control form, string name) where T : Control
-            {
-                return (T)form.Controls.Find(name, true).Single();
-            }
-
-            public void Dispose()
-            {
-                FormsCollectionManager.CloseAllForm();
-                Parent.Dispose();
-                Main.Dispose();
-                Socket.Dispose();
-                Server.Dispose();
-            }
-        }
+        const int Port = 47840;
 
         [Fact]
         public void PinLoginDeniesAWrongPinAndLogsInWithTheRightOne()
         {
-            using (var desk = new Desk())
+            using (var desk = new Desk(Port))
             {
                 var pin = Assert.IsType<Form003>(desk.Forms.DisplayForm(3));
                 Desk.Find<TextBox>(pin, "txtPin").Text = "000000";
@@ -152,7 +37,7 @@ namespace TALRANIA.Tests
         [Fact]
         public void FastOrderFromTheOrderBookJoinsTheBookAndIsTracked()
         {
-            using (var desk = new Desk())
+            using (var desk = new Desk(Port))
             {
                 desk.RT.RequestPinRT("BUDI", "123456");
                 var book = Assert.IsType<Form600>(desk.Forms.DisplayForm(600));
@@ -188,7 +73,7 @@ namespace TALRANIA.Tests
         [Fact]
         public void IntradayChartShowsTheQuoteOfTheStockChosen()
         {
-            using (var desk = new Desk())
+            using (var desk = new Desk(Port))
             {
                 var chart = Assert.IsType<Form302>(desk.Forms.DisplayForm(302));
                 Desk.Find<CheckBox>(chart, "cb_Composite").Checked = false;
@@ -201,7 +86,7 @@ namespace TALRANIA.Tests
         [Fact]
         public void ChangePasswordShowsTheServersAnswer()
         {
-            using (var desk = new Desk())
+            using (var desk = new Desk(Port))
             {
                 var form = Assert.IsType<Form001>(desk.Forms.DisplayForm(1));
                 Desk.Find<TextBox>(form, "txtOld").Text = "wrong";
@@ -226,7 +111,7 @@ namespace TALRANIA.Tests
         [Fact]
         public void RunningTradeFilterGivesTheTickedCodesOrKeepsTheOldOnCancel()
         {
-            using (var desk = new Desk())
+            using (var desk = new Desk(Port))
             {
                 var keep = new System.Collections.Generic.List<string> { "TLKM" };
                 System.Collections.Generic.List<string> idx, stock;
@@ -259,7 +144,7 @@ namespace TALRANIA.Tests
         [Fact]
         public void AnOrderWindowOpenedAgainComesBackNewNotDisposed()
         {
-            using (var desk = new Desk())
+            using (var desk = new Desk(Port))
             {
                 Form first = desk.Forms.DisplayForm(21);
                 Form again = desk.Forms.DisplayForm(21);

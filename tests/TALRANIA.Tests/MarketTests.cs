@@ -1,10 +1,8 @@
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using TALRANIA.LayoutTools;
 using TALRANIA.Net.FormChild;
-using TradingServer;
 using Xunit;
 
 namespace TALRANIA.Tests
@@ -15,26 +13,20 @@ namespace TALRANIA.Tests
     /// </summary>
     public class MarketTests
     {
-        const int Port = 48300, WebPort = 48301;
+        const int Port = 48300;
 
-        static void Cross(FormsTests.Desk desk, string stock, double price, double lots)
+        static void Cross(Desk desk, string stock, double price, double lots)
         {
-            lock (desk.Server.Market.Lock)
-                foreach (string side in new[] { "S", "B" })
-                {
-                    var trades = new List<Trade>();
-                    var order = new Order { ClientId = side == "S" ? "C003" : "C001", UserId = "RINA", StockId = stock, Board = "RG", BuySell = side, Price = price, Volume = lots * 100, Expire = "0", Type = "LO" };
-                    desk.Server.Market.Enter(order, trades);
-                    desk.Server.Publish(new[] { order }, trades, order);
-                }
+            desk.Enter("S", stock, price, lots);
+            desk.Enter("B", stock, price, lots);
         }
 
-        static GridEXAdv Grid(Form form, string name) { return FormsTests.Desk.Find<GridEXAdv>(form, name); }
+        static GridEXAdv Grid(Form form, string name) { return Desk.Find<GridEXAdv>(form, name); }
 
         [Fact]
         public void Top20WindowListsTheRankingTheServerSends()
         {
-            using (var desk = new FormsTests.Desk(Port, WebPort))
+            using (var desk = new Desk(Port))
             {
                 var top = Assert.IsType<Form311>(desk.Forms.DisplayForm(311));
                 var stocks = desk.Server.Market.Stocks;
@@ -49,7 +41,7 @@ namespace TALRANIA.Tests
         [Fact]
         public void RunningTradeAndRunningOrderShowTheTradeAndTheOpenOrder()
         {
-            using (var desk = new FormsTests.Desk(Port + 2, WebPort + 2))
+            using (var desk = new Desk(Port + 2))
             {
                 var trade = desk.Forms.DisplayForm(704);
                 var order = Assert.IsType<Form700>(desk.Forms.DisplayForm(700));
@@ -67,17 +59,16 @@ namespace TALRANIA.Tests
         [Fact]
         public void OrderDetailBuyListsTheBidQueueFromTheWebEndpoint()
         {
-            using (var desk = new FormsTests.Desk(Port + 4, WebPort + 4))
+            using (var desk = new Desk(Port + 4))
             {
                 desk.Main.ListBoardID = new[] { "RG" };
-                lock (desk.Server.Market.Lock)
-                    foreach (double lots in new[] { 2.0, 3.0 })
-                        desk.Server.Market.Enter(new Order { ClientId = "C001", UserId = "RINA", StockId = "BBCA", Board = "RG", BuySell = "B", Price = 9150, Volume = lots * 100, Expire = "0", Type = "LO" }, new List<Trade>());
+                desk.Enter("B", "BBCA", 9150, 2);
+                desk.Enter("B", "BBCA", 9150, 3);
                 // The answer comes back through a BackgroundWorker, on the window thread as in the program.
                 System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 var detail = Assert.IsType<Form835>(desk.Forms.DisplayForm(835));
-                FormsTests.Desk.Find<ComboBox>(detail, "cboBoardID").Text = "RG";
-                FormsTests.Desk.Find<ComboBox>(detail, "cboStockID").Text = "BBCA";
+                Desk.Find<ComboBox>(detail, "cboBoardID").Text = "RG";
+                Desk.Find<ComboBox>(detail, "cboStockID").Text = "BBCA";
                 var grid = Grid(detail, "grdxMarketOrder").GridEXObject;
                 Assert.True(desk.Pump(() => grid.RowCount == 2), "no bid queue: " + grid.RowCount);
             }
@@ -86,7 +77,7 @@ namespace TALRANIA.Tests
         [Fact]
         public void StockValuationListsTheStocksWithTheirRemarks()
         {
-            using (var desk = new FormsTests.Desk(Port + 6, WebPort + 6))
+            using (var desk = new Desk(Port + 6))
             {
                 var valuation = Assert.IsType<Form306>(desk.Forms.DisplayForm(306));
                 var grid = Grid(valuation, "gridxValuation").GridEXObject;

@@ -22,7 +22,7 @@ namespace TALRANIA.Tests
             try
             {
                 File.WriteAllText(Path.Combine(dir, "Newtonsoft.Json.dll"), "old");
-                Exception ex = Record.Exception(() => NonExecutableUpdate.Execute(dir));
+                NonExecutableUpdate.Execute(dir);
 
                 // A resource is the gzip of the file: JsonWebService.dll comes out as 004 built it.
                 Assert.Equal(File.ReadAllBytes(typeof(GALRIVIO.JsonWebService.AdminServer).Assembly.Location),
@@ -32,7 +32,7 @@ namespace TALRANIA.Tests
                 Assert.Equal("old", File.ReadAllText(Path.Combine(dir, "Newtonsoft.Json.dll")));
                 Assert.False(File.Exists(Path.Combine(dir, "StockChartX.ocx")));
                 // The marker is written only by a run that got through every layout and data file.
-                Assert.Equal(ex == null, File.Exists(Path.Combine(dir, "NonExecutablesUpdateCheck.txt")));
+                Assert.True(File.Exists(Path.Combine(dir, "NonExecutablesUpdateCheck.txt")));
             }
             finally { Directory.Delete(dir, true); }
         }
