@@ -61,6 +61,7 @@ namespace TALRANIA.Tests
             Set("DSetTALRANIA", DSet);
             Set("LayoutsPath", Dir);
             Set("TempsPath", Dir);
+            Set("UrlAB", "http://127.0.0.1:" + (port + 1) + "/");
             Set("ServerWeb", "http://127.0.0.1:" + (port + 1) + "/WebConsole/Intraday/");
             Set("ServerIntraday", "http://127.0.0.1:" + (port + 1) + "/Intraday/");
             Set("IsConfimOrder", false);

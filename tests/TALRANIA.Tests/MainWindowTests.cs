@@ -87,5 +87,30 @@ namespace TALRANIA.Tests
                 Assert.Equal("Trading halt BBCA", desk.Main.MdiChildren.OfType<Form999>().Single().lblMessage.Text);
             }
         }
+
+        [Fact]
+        public void LogOnInTheLogOnWindowLeadsToTheMainWindowOfTheUser()
+        {
+            using (var desk = new Desk(Port + 10, null))
+            {
+                // As Program runs them once connected: the log-on window, then the main window.
+                Desk.Set("ProgramState", Enum.Parse(Desk.Get("ProgramState").GetType(), "eStLogin"));
+                var logOn = new FormLogOn();
+                logOn.Show();
+                Assert.True(desk.Pump(() => Desk.Find<Label>(logOn, "lblLoading").Text == "Data loading finished"), "stocks not loaded");
+                Desk.Find<TextBox>(logOn, "txtUserId").Text = "budi";
+                Desk.Find<TextBox>(logOn, "txtPassword").Text = "budi123";
+                Desk.Find<Button>(logOn, "btnLogin").PerformClick();
+                Assert.True(desk.Pump(() => logOn.IsDisposed), "log-on window still open");
+                Assert.Equal("eStRun", Desk.Get("ProgramState").ToString());
+
+                using (FormMain main = Desk.NewMain())
+                {
+                    main.Show();
+                    Assert.StartsWith("BUDI - V.", Desk.Find<Label>(main, "lblUser").Text);
+                    Assert.True(desk.Pump(() => desk.DSet.Client.Count > 0 && desk.DSet.Client_Stock.Count > 0), "portfolio not loaded");
+                }
+            }
+        }
     }
 }
