@@ -224,15 +224,11 @@ namespace TradingServer
                 return;
             switch ((EnumRemoteTradingFrame)type)
             {
-                case EnumRemoteTradingFrame.LogOff: UserId = null; PinOk = false; break;
                 case EnumRemoteTradingFrame.AllClient: AllClient(); break;
                 case EnumRemoteTradingFrame.InitBrokerInterface: InitBrokerInterface(); break;
                 case EnumRemoteTradingFrame.LogOnPin: LogOnPin(new RTLogOnPin(data)); break;
                 case EnumRemoteTradingFrame.ChangePassword: ChangePassword(new RTChangePasswordDataRequest(data)); break;
-                case EnumRemoteTradingFrame.ChangePin: ChangePin(new RTChangePINDataRequest(data)); break;
                 case EnumRemoteTradingFrame.OrderSave: OrderSave(new RTOrderSaveDataRequest(data)); break;
-                case EnumRemoteTradingFrame.WithdrawOrder: Withdraw(new RTWithdrawOrderData(data).OrderId, null); break;
-                case EnumRemoteTradingFrame.OrderWithdraw: Withdraw(new RTOrderWithdrawData(data).OrderId, null); break;
                 case EnumRemoteTradingFrame.AllOrder: AllOrder(); break;
                 case EnumRemoteTradingFrame.ClientCash: ClientCash(); break;
                 case EnumRemoteTradingFrame.ClientStock: ClientStock(); break;
@@ -356,15 +352,6 @@ namespace TradingServer
             SendRT(new RTChangePasswordData { Message = ok ? "Password changed" : "Old password is wrong" });
         }
 
-        private void ChangePin(RTChangePINDataRequest request)
-        {
-            User user = _market.Users[UserId];
-            bool ok = user.Pin == request.OldPIN && !string.IsNullOrEmpty(request.NewPIN);
-            if (ok)
-                user.Pin = request.NewPIN;
-            SendRT(new RTChangePINData { Message = ok ? "PIN changed" : "Old PIN is wrong" });
-        }
-
         /// <summary>
         /// SaveStatus tells what the order save is: "O"/"o" a new order, "A"/"a" an amend of
         /// OrderId, "W"/"w" a withdraw of OrderId. The reply gives the order id for the client's
@@ -408,9 +395,9 @@ namespace TradingServer
         }
 
         /// <summary>
-        /// Withdraws an open order of the user's clients; an order save (clientOrderId given) is
-        /// answered with the order id first. The change follows: W, or the order's status with the
-        /// reason it could not be withdrawn.
+        /// Withdraws an open order of the user's clients; the order save is answered with the order
+        /// id first. The change follows: W, or the order's status with the reason it could not be
+        /// withdrawn.
         /// </summary>
         private void Withdraw(string orderId, string clientOrderId)
         {
@@ -422,8 +409,7 @@ namespace TradingServer
             }
             if (!_market.Withdraw(order))
                 order.Note = "Order " + order.Id + " is not open and cannot be withdrawn";
-            if (clientOrderId != null)
-                SendRT(new RTOrderSaveData { OrderId = order.Id.ToString(CultureInfo.InvariantCulture), ClientOrderId = clientOrderId, VSeq = "0" });
+            SendRT(new RTOrderSaveData { OrderId = order.Id.ToString(CultureInfo.InvariantCulture), ClientOrderId = clientOrderId, VSeq = "0" });
             _server.Publish(new[] { order }, new List<Trade>(), null);
         }
 
