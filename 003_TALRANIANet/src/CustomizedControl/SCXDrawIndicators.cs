@@ -37,7 +37,6 @@ namespace TALRANIA.Net.CustomizedControl
     public class SCXDrawPositiveVolumeIndex : SCXDrawIndicator { public SCXDrawPositiveVolumeIndex(string name, string ohlcName) : base(name, ohlcName, Indicator.indPositiveVolumeIndex) { } }
     public class SCXDrawPriceOscillator : SCXDrawIndicator { public SCXDrawPriceOscillator(string name, string ohlcName) : base(name, ohlcName, Indicator.indPriceOscillator) { } }
     public class SCXDrawPriceROC : SCXDrawIndicator { public SCXDrawPriceROC(string name, string ohlcName) : base(name, ohlcName, Indicator.indPriceROC) { } }
-    public class SCXDrawPriceVolumeTrend : SCXDrawIndicator { public SCXDrawPriceVolumeTrend(string name, string ohlcName) : base(name, ohlcName, Indicator.indPriceVolumeTrend) { } }
     public class SCXDrawPrimeNumberBands : SCXDrawIndicator { public SCXDrawPrimeNumberBands(string name, string ohlcName) : base(name, ohlcName, Indicator.indPrimeNumberBands) { } }
     public class SCXDrawPrimeNumberOscillator : SCXDrawIndicator { public SCXDrawPrimeNumberOscillator(string name, string ohlcName) : base(name, ohlcName, Indicator.indPrimeNumberOscillator) { } }
     public class SCXDrawRainbowOscillator : SCXDrawIndicator { public SCXDrawRainbowOscillator(string name, string ohlcName) : base(name, ohlcName, Indicator.indRainbowOscillator) { } }

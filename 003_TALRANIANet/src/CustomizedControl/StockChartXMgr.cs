@@ -29,6 +29,8 @@ namespace TALRANIA.Net.CustomizedControl
 
         private BarData[] currentData;
 
+        private AxSTOCKCHARTXLib.AxStockChartX StockChartX1;
+
         /// <summary>
         /// Subscribes before each enumeration call, so that the indicator and price-style lists are
         /// filled from the control's events.
@@ -487,7 +489,7 @@ namespace TALRANIA.Net.CustomizedControl
                     drawStatus = AppendIndicator(panel, new SCXDrawPriceROC(iname, ohlc.Name), true);
                     break;
                 case STOCKCHARTXLib.Indicator.indPriceVolumeTrend:
-                    drawStatus = AppendIndicator(panel, new SCXDrawPriceVolumeTrend(iname, ohlc.Name), true);
+                    drawStatus = AppendIndicator(panel, new SCXDrawPerformanceIndex(iname, ohlc.Name), true);
                     break;
                 case STOCKCHARTXLib.Indicator.indPrimeNumberBands:
                     drawStatus = AppendIndicator(panel, new SCXDrawPrimeNumberBands(iname, ohlc.Name), true);
