@@ -351,7 +351,7 @@ namespace TALRANIA.Net.FormChild
 	            S21FormCategories.Singleton),
             new StFormList(802, typeof(TALRANIA.Net.FormChild.Form802).ToString(), EnumS21FormType.Form802ForexIndex, 
 	            S21FormCategories.Singleton),
-            new StFormList(803, "TALRANIA.Net.FormChild.Form803", EnumS21FormType.Form803Setting, 
+            new StFormList(803, typeof(TALRANIA.Net.FormChild.Form803).ToString(), EnumS21FormType.Form803Setting, 
 	            S21FormCategories.Singleton),
             new StFormList(804, "TALRANIA.Net.FormChild.Form804", EnumS21FormType.Form804RegionalIndex, 
 	            S21FormCategories.Singleton),
