@@ -203,6 +203,7 @@ namespace TALRANIA.SecureMultiSocket
         private List<ISocket> _allconnectionSecured = new List<ISocket>();
 
         long _connection_id;
+        bool _id_taken;
         private Int16 _packet_ctr = 0;
         IPAddress _remotehost;
         int _remoteport;
@@ -483,8 +484,9 @@ namespace TALRANIA.SecureMultiSocket
             {
                 byte[] inStarter = e.Authentication;  // make shorter format
 
-                // store the id that this socket passed out
-                _connection_id = e.IdnData;
+                // the first socket stores the id the server passed out; the client's later sockets answer with it, so the server joins them to this client
+                if (!_id_taken) _connection_id = e.IdnData;
+                _id_taken = true;
 
                 // seed the encryptors
                 idnSender.SetMask(TALRANIA.SocketScreen.SocketScreenBuilder.Build(_connection_id));

@@ -151,6 +151,30 @@ namespace TALRANIA.Tests
         }
 
         [Fact]
+        public void AClientsSecondSocketJoinsItsFirstOnTheServer()
+        {
+            var server = new SecureServer(47315);
+            var newClients = new BlockingCollection<SecureServerSocket>();
+            server.OnNewClient += (s, e) => newClients.Add((SecureServerSocket)e.Client);
+            var client = new SecureClientSocket(44, IPAddress.Loopback, 47315, false, false);
+            try
+            {
+                client.AddSocket();
+                client.AddSocket();
+                client.Connect("127.0.0.1", 47315);
+                Assert.True(newClients.TryTake(out SecureServerSocket remote, Wait), "server saw no client");
+                Assert.True(SpinWait.SpinUntil(() => remote.ConnectionCount == 2, Wait), "the second socket did not join the client");
+                Assert.Equal(0, newClients.Count);
+                Assert.Equal(client.ConnectionId, remote.ConnectionId);
+            }
+            finally
+            {
+                client.Dispose();
+                server.Dispose();
+            }
+        }
+
+        [Fact]
         public void DisposingTheServerDropsEveryClient()
         {
             SecureServerSocket first = Connect(47313, out SecureServer server, out SecureClientSocket c1, out _);
