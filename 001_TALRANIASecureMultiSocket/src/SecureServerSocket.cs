@@ -15,6 +15,7 @@ namespace TALRANIA.SecureMultiSocket
     public class SecureServerSocket: IDisposable, IMultiSocket, ISocket, IS21Socket
     {
         private static int globalUdpPort = 10000;
+        private static readonly object errFileLock = new object(); // threads aborted together write the error file one at a time
 
         /// <summary>
         ///  Pooled worker threads; each one drives the processing of a single SecureServerSocket.
@@ -108,7 +109,7 @@ namespace TALRANIA.SecureMultiSocket
                     Console.ForegroundColor = ConsoleColor.Red;
                     Console.WriteLine("ERROR at SecureServerSocketThread execute_thread_secured : " + e.Message);
                     Console.ResetColor();
-                    File.AppendAllText("SecureMultiSocket.err", "ERROR at SecureServerSocketThread execute_thread_secured : " + e.Message + "\r\n");
+                    lock (errFileLock) File.AppendAllText("SecureMultiSocket.err", "ERROR at SecureServerSocketThread execute_thread_secured : " + e.Message + "\r\n");
                 }
             }
 
@@ -177,7 +178,7 @@ namespace TALRANIA.SecureMultiSocket
                     Console.ForegroundColor = ConsoleColor.Red;
                     Console.WriteLine("ERROR at SecureServerSocketThread Destroy : " + e.Message);
                     Console.ResetColor();
-                    File.AppendAllText("SecureMultiSocket.err", "ERROR at SecureServerSocketThread Destroy : " + e.Message + "\r\n");
+                    lock (errFileLock) File.AppendAllText("SecureMultiSocket.err", "ERROR at SecureServerSocketThread Destroy : " + e.Message + "\r\n");
                 }
             }
 
@@ -231,7 +232,7 @@ namespace TALRANIA.SecureMultiSocket
                     Console.ForegroundColor = ConsoleColor.Red;
                     Console.WriteLine("ERROR at SecureServerSocketThread Stop : " + e.Message);
                     Console.ResetColor();
-                    File.AppendAllText("SecureMultiSocket.err", "ERROR at SecureServerSocketThread Stop : " + e.Message + "\r\n");
+                    lock (errFileLock) File.AppendAllText("SecureMultiSocket.err", "ERROR at SecureServerSocketThread Stop : " + e.Message + "\r\n");
                 }
             }
 
@@ -430,7 +431,7 @@ namespace TALRANIA.SecureMultiSocket
                 Console.ForegroundColor = ConsoleColor.Red;
                 Console.WriteLine("ERROR at SecureServerSocket Dispose : " + e.Message);
                 Console.ResetColor();
-                File.AppendAllText("SecureMultiSocket.err", "ERROR at SecureServerSocket Dispose : " + e.Message + "\r\n");
+                lock (errFileLock) File.AppendAllText("SecureMultiSocket.err", "ERROR at SecureServerSocket Dispose : " + e.Message + "\r\n");
             }
         }
 
