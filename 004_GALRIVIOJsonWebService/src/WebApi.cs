@@ -34,10 +34,10 @@ namespace GALRIVIO.JsonWebService
         {
             WebRequest request = WebRequest.Create(ServerAddress + uri);
             request.Method = "GET";
-            WebResponse response = request.GetResponse();
-
-            StreamReader stream = new StreamReader(response.GetResponseStream());
-            return stream.ReadToEnd();
+            // closed once read: an open response keeps one of the two pooled connections per host, so the third call waited for ever
+            using (WebResponse response = request.GetResponse())
+            using (StreamReader stream = new StreamReader(response.GetResponseStream()))
+                return stream.ReadToEnd();
         }
 
         /// <summary>
@@ -57,6 +57,7 @@ namespace GALRIVIO.JsonWebService
             Stream oStreamOut = request.GetRequestStream();
             byte[] postArray = Encoding.UTF8.GetBytes(data);
             oStreamOut.Write(postArray, 0, postArray.Length);
+            oStreamOut.Close();
 
             try
             {

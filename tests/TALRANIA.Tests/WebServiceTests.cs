@@ -49,5 +49,27 @@ namespace TALRANIA.Tests
                 Assert.Equal("POST  lot=5", client.GetResponse("/echo"));
             }
         }
+
+        [Fact]
+        public void ThreeWebApiGetsInARowAllAnswer()
+        {
+            const int port = 18432;
+            using (new AdminServer(port, new Echo()))
+            {
+                var api = new Api { ServerAddress = "http://127.0.0.1:" + port + "/" };
+                var gets = System.Threading.Tasks.Task.Run(() =>
+                {
+                    string first = null;
+                    for (int i = 0; first == null; i++)
+                    {
+                        try { first = api.Get("echo?name=1"); }
+                        catch (System.Net.WebException) when (i < 50) { Thread.Sleep(100); }
+                    }
+                    return first + api.Get("echo?name=2") + api.Get("echo?name=3");
+                });
+                Assert.True(gets.Wait(TimeSpan.FromSeconds(10)), "a get did not answer");
+                Assert.Equal("GET 1 GET 2 GET 3 ", gets.Result);
+            }
+        }
     }
 }
