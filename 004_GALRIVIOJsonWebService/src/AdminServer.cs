@@ -103,6 +103,7 @@ namespace GALRIVIO.JsonWebService
                     {
                         TcpClient client = listen.AcceptTcpClient();
                         Thread Tprocess = new Thread(new ParameterizedThreadStart(Process));
+                        Tprocess.IsBackground = true; // a keep-alive connection nothing closes must not keep the process alive after Dispose
                         Tprocess.Start(new object[] { client, theProcessor, allPath });
                     }
                     Thread.Sleep(1);
@@ -233,8 +234,8 @@ namespace GALRIVIO.JsonWebService
 
                                     long count = 0;
                                     if (indexStart >= totalCount) indexStart = -1;
-                                    if ((indexEnd == -1) || (indexEnd > totalCount)) indexEnd = totalCount;
-                                    if (indexEnd != -1 && indexStart != -1 && indexEnd > indexStart) count = indexEnd - indexStart;
+                                    if ((indexEnd == -1) || (indexEnd >= totalCount)) indexEnd = totalCount - 1;
+                                    if (indexEnd != -1 && indexStart != -1 && indexEnd >= indexStart) count = indexEnd - indexStart + 1; // the end is inclusive
 
 
                                     byte[] Buffer = new byte[count + 0];
