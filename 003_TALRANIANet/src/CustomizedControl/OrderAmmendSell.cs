@@ -513,7 +513,8 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtPriceNewAS_Enter(object sender, EventArgs e)
         {
-            txtPriceNewAS.Select();
+            // Mono raises Enter again when a box selects itself before its focus has settled.
+            if (Type.GetType("Mono.Runtime") == null) txtPriceNewAS.Select();
             // The two flags are kept exclusive so KeyUp adjusts only the field last entered.
             _priceFocus = true;
             _lotFocus = false;
@@ -531,7 +532,7 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtLotNewAS_Enter(object sender, EventArgs e)
         {
-            txtLotNewAS.Select();
+            if (Type.GetType("Mono.Runtime") == null) txtLotNewAS.Select();
             _lotFocus = true;
             _priceFocus = false;
         }

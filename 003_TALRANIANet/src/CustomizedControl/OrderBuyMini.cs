@@ -701,7 +701,8 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtPriceS_Enter(object sender, EventArgs e)
         {
-            txtPrice.Select();
+            // Mono raises Enter again when a box selects itself before its focus has settled.
+            if (Type.GetType("Mono.Runtime") == null) txtPrice.Select();
             _priceFocus = true;
             _lotFocus = false;
         }
@@ -921,7 +922,7 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtLotS_Enter(object sender, EventArgs e)
         {
-            txtLot.Select();
+            if (Type.GetType("Mono.Runtime") == null) txtLot.Select();
             _lotFocus = true;
             _priceFocus = false;
         }

@@ -772,7 +772,8 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtPriceS_Enter(object sender, EventArgs e)
         {
-            txtPriceS.Select();
+            // Mono raises Enter again when a box selects itself before its focus has settled.
+            if (Type.GetType("Mono.Runtime") == null) txtPriceS.Select();
             _priceFocus = true;
             _lotFocus = false;
         }
@@ -992,7 +993,7 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtLotS_Enter(object sender, EventArgs e)
         {
-            txtLotS.Select();
+            if (Type.GetType("Mono.Runtime") == null) txtLotS.Select();
             _lotFocus = true;
             _priceFocus = false;
         }
