@@ -751,6 +751,8 @@ namespace TALRANIA.Net.FormChild
 			LayoutControl c = new LayoutControl((string)_RepManager.CheckoutLayout(_Name).Data, _Name);
 			c.RemoveData(sender.GetType().ToString());
 			mArrayForm.Remove(sender);
+			// Mono raises no Activated on the child that comes to the front when another closes.
+			if (Program.LastActiveForm == sender && _MDIParent.ActiveMdiChild != null) Program.LastActiveForm = _MDIParent.ActiveMdiChild;
 		}
 	}
 }
