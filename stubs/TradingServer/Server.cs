@@ -64,6 +64,7 @@ namespace TradingServer
         {
             foreach (Order order in changed.Concat(trades.SelectMany(t => new[] { t.Buy, t.Sell })).Distinct())
             {
+                Console.WriteLine("order {0} {1} {2} {3} {4} x {5}: {6}", order.Id, order.ClientId, order.BuySell, order.StockId, order.Price, order.Volume, order.Status);
                 Client client = Market.FindClient(order.ClientId);
                 foreach (Session session in Sessions(x => x.UserId != null && (client != null ? client.Users.Contains(x.UserId) : x.UserId == order.UserId)))
                     session.SendOrderChanged(order);
