@@ -221,6 +221,32 @@ namespace TALRANIA.Tests
         }
 
         [Fact]
+        public void PriceBoxOfTheSellTicketIsEnteredOnceWhenFocused()
+        {
+            using (var session = new Session())
+            using (var form = new Form())
+            {
+                var other = new TextBox { Dock = DockStyle.Top };
+                var host = new OrderSell { Dock = DockStyle.Fill };
+                var sell = host.Controls.OfType<OrderSellMini>().Single();
+                form.Controls.Add(host);
+                form.Controls.Add(other);
+                form.Show();
+                other.Focus();
+                Application.DoEvents();
+
+                // Focus leaves the text box for the ticket's price box. A box that raises Enter again
+                // inside its own Enter handler would overflow the stack: the tenth Enter ends it.
+                int entered = 0;
+                sell.Enter += (s, e) => { if (++entered == 10) throw new InvalidOperationException("Enter raised again"); };
+                sell.txtPriceS.Focus();
+                Application.DoEvents();
+                Assert.Equal(1, entered);
+                host.DestroyEvents();
+            }
+        }
+
+        [Fact]
         public void QuoteGridShowsTheQuotesOfTheListedCodes()
         {
             using (var session = new Session())
