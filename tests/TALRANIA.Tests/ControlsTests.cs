@@ -141,7 +141,7 @@ namespace TALRANIA.Tests
         [Fact]
         public void PriceBoxOfTheSellTicketIsEnteredOnceWhenFocused()
         {
-            using (var session = new Session())
+            using (new Desk(Port))
             using (var form = new Form())
             {
                 var other = new TextBox { Dock = DockStyle.Top };
