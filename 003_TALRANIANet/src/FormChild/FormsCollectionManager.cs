@@ -351,7 +351,7 @@ namespace TALRANIA.Net.FormChild
 	            S21FormCategories.Singleton),
             new StFormList(802, typeof(TALRANIA.Net.FormChild.Form802).ToString(), EnumS21FormType.Form802ForexIndex, 
 	            S21FormCategories.Singleton),
-            new StFormList(803, "TALRANIA.Net.FormChild.Form803", EnumS21FormType.Form803Setting, 
+            new StFormList(803, typeof(TALRANIA.Net.FormChild.Form803).ToString(), EnumS21FormType.Form803Setting, 
 	            S21FormCategories.Singleton),
             new StFormList(804, "TALRANIA.Net.FormChild.Form804", EnumS21FormType.Form804RegionalIndex, 
 	            S21FormCategories.Singleton),
@@ -751,6 +751,8 @@ namespace TALRANIA.Net.FormChild
 			LayoutControl c = new LayoutControl((string)_RepManager.CheckoutLayout(_Name).Data, _Name);
 			c.RemoveData(sender.GetType().ToString());
 			mArrayForm.Remove(sender);
+			// Mono raises no Activated on the child that comes to the front when another closes.
+			if (Program.LastActiveForm == sender && _MDIParent.ActiveMdiChild != null) Program.LastActiveForm = _MDIParent.ActiveMdiChild;
 		}
 	}
 }
