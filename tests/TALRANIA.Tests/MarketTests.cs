@@ -57,6 +57,31 @@ namespace TALRANIA.Tests
         }
 
         [Fact]
+        public void RunningOrderRowsPaintTheirText()
+        {
+            using (var desk = new Desk(Port + 8))
+            {
+                var form = Assert.IsType<Form700>(desk.Forms.DisplayForm(700));
+                var wait = Stopwatch.StartNew();
+                desk.Pump(() => wait.ElapsedMilliseconds > 1000); // its interest reaches the server
+                desk.Enter("B", "TLKM", 3600, 5);
+                var grid = Grid(form, "grdxLiveOrder").GridEXObject;
+                Assert.True(desk.Pump(() => grid.RowCount > 0 && grid.GetRow(0).Cells["Code"].Text == "TLKM"), "order not in the list");
+                // The Code cell of the first row, as the window paints it: its text gives more than its background and border colours.
+                var cell = grid.GetCellDisplayRectangle(1, 0, false);
+                using (var image = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(image, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+                    var colours = new System.Collections.Generic.HashSet<System.Drawing.Color>();
+                    for (int x = cell.Left + 1; x < cell.Right - 1; x++)
+                        for (int y = cell.Top + 1; y < cell.Bottom - 1; y++)
+                            colours.Add(image.GetPixel(x, y));
+                    Assert.True(colours.Count > 2, "the cell shows no text: " + colours.Count + " colours in " + cell);
+                }
+            }
+        }
+
+        [Fact]
         public void OrderDetailBuyListsTheBidQueueFromTheWebEndpoint()
         {
             using (var desk = new Desk(Port + 4))

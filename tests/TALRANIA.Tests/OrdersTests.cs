@@ -71,7 +71,7 @@ namespace TALRANIA.Tests
         }
 
         [Fact]
-        public void ATradeWithRinaShowsInTheOrderListThePortfolioAndThePrintedLists()
+        public void ATradeWithRinaShowsInTheOrderListThePortfolioAndThePrintedOrderList()
         {
             using (var desk = PinDesk())
             {
@@ -89,13 +89,42 @@ namespace TALRANIA.Tests
                 Assert.True(desk.Pump(() => Enumerable.Range(0, stocks.RowCount).Any(i => Equals(stocks.GetRow(i).Cells["StockID"].Value, "BBCA") && Convert.ToDouble(stocks.GetRow(i).Cells["NetBalance"].Value) == 51000)), "portfolio without the bought shares: " + string.Join(",", Enumerable.Range(0, stocks.RowCount).Select(i => stocks.GetRow(i).Cells["StockID"].Value + "=" + stocks.GetRow(i).Cells["NetBalance"].Value + "/" + stocks.GetRow(i).Cells["ClientID"].Value)));
 
                 File.Delete(Desk.Dir + "allorder.html");
-                File.Delete(Desk.Dir + "rttrade.html");
-                Type print = typeof(FormMain).Assembly.GetType("TALRANIA.Net.Print");
-                print.GetMethod("printAllOrder").Invoke(null, null);
-                print.GetMethod("printRTTrade").Invoke(null, null);
+                typeof(FormMain).Assembly.GetType("TALRANIA.Net.Print").GetMethod("printAllOrder").Invoke(null, null);
                 Assert.Contains("BBCA", File.ReadAllText(Desk.Dir + "allorder.html"));
-                // Nothing in the program fills RT_Trade, so the trade list is written without rows.
-                Assert.Contains("RT Trade Listing", File.ReadAllText(Desk.Dir + "rttrade.html"));
+            }
+        }
+
+        [Fact]
+        public void PrintedTradeListListsTheTradeWithItsPriceLotAndCounterpartBroker()
+        {
+            using (var desk = PinDesk())
+            {
+                desk.Main.sendOrderData("C001", "RG", "B", "BBCA", "9200", "10");
+                S21DSet.OrderRow order = Open(desk, "BBCA", "B", 9200);
+                desk.Enter("S", "BBCA", 9200, 10);
+                Assert.True(desk.Pump(() => order.OrderStatus == "M" && desk.DSet.RT_Trade.Count == 1), "no trade: " + order.OrderStatus);
+
+                File.Delete(Desk.Dir + "rttrade.html");
+                typeof(FormMain).Assembly.GetType("TALRANIA.Net.Print").GetMethod("printRTTrade").Invoke(null, null);
+                string html = File.ReadAllText(Desk.Dir + "rttrade.html");
+                Assert.Contains("<td style='font-size: 12px;'>" + order.MarketOrderID + "</td>", html);
+                Assert.Contains("<td style='font-size: 12px;'>9200</td><td style='font-size: 12px;'>10</td>", html.Replace("\r", "").Replace("\n", ""));
+                Assert.Contains("<td style='font-size: 12px;'>ST</td>", html);
+                Assert.Contains("Total Buy Amount: " + 9200000.ToString("#,##0"), html);
+            }
+        }
+
+        [Fact]
+        public void PortfolioShowsStockAndMarketValueAndUnrealizedOfTheHoldings()
+        {
+            using (var desk = PinDesk())
+            {
+                // C001 holds 50,000 BBCA at 8,900 (last 9,200) and 100,000 TLKM at 3,500 (last 3,620).
+                var portfolio = Assert.IsType<Form101>(desk.Forms.DisplayForm(101));
+                Func<string, string> box = name => Desk.Find<Control>(portfolio, name).Text;
+                Assert.True(desk.Pump(() => box("txtStockVal") == 795000000.0.ToString("N0")), "stock value: " + box("txtStockVal"));
+                Assert.Equal(822000000.0.ToString("N0"), box("txtMarketVal"));
+                Assert.Equal(27000000.0.ToString("N0"), box("txtUnrealized"));
             }
         }
     }
