@@ -161,6 +161,8 @@ namespace TALRANIA.Net.CustomizedControl.StockChartX
             // nothing is padded.
             tick = (maxValue - minValue) / 10;
             StockChartX1.SetYScale(tp, (maxValue + tick), (minValue - tick));
+            // Repaints with the scale and colours set after the Update above.
+            StockChartX1.Update();
         }
 
         void appendDataOHLC(SCXDrawOHLC ohlc, BarData bar)
