@@ -6,9 +6,10 @@ using TALRANIA.LayoutTools;
 namespace TALRANIA.Net.FormChild
 {
     /// <summary>
-    /// Base of the child windows. It puts a 20 px header strip at the top (the children place
-    /// their content below it) holding the link chooser, gives the window a tab in the main
-    /// window's tab bar while it is open, and closes like a plain Form.
+    /// Base of the child windows. It puts a 20 px header strip at the top (its padding docks the
+    /// children's content below it, at 3,23 as their designers place it) holding the link
+    /// chooser, gives the window a tab in the main window's tab bar while it is open, and closes
+    /// like a plain Form.
     /// </summary>
     public class FormChild : Form
     {
@@ -40,6 +41,7 @@ namespace TALRANIA.Net.FormChild
             panelHeader.Size = new System.Drawing.Size(294, 20);
             panelHeader.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             panelHeader.Name = "panelHeader";
+            Padding = new System.Windows.Forms.Padding(3, 23, 3, 3);
             panelHeader.Controls.Add(cboLink);
 
             Controls.Add(panelHeader);
