@@ -1062,7 +1062,6 @@ namespace TALRANIA.Net.FormChild
             this.tabOrder.Controls.Add(this.tabWithdraw);
             this.tabOrder.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabOrder.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.tabOrder.ItemSize = new System.Drawing.Size(54, 0);
             this.tabOrder.Location = new System.Drawing.Point(0, 0);
             this.tabOrder.Margin = new System.Windows.Forms.Padding(0);
             this.tabOrder.Name = "tabOrder";
