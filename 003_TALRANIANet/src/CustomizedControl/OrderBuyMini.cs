@@ -701,7 +701,6 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtPriceS_Enter(object sender, EventArgs e)
         {
-            txtPrice.Select();
             _priceFocus = true;
             _lotFocus = false;
         }
@@ -921,7 +920,6 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtLotS_Enter(object sender, EventArgs e)
         {
-            txtLot.Select();
             _lotFocus = true;
             _priceFocus = false;
         }

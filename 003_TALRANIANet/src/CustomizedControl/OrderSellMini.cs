@@ -772,7 +772,6 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtPriceS_Enter(object sender, EventArgs e)
         {
-            txtPriceS.Select();
             _priceFocus = true;
             _lotFocus = false;
         }
@@ -992,7 +991,6 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtLotS_Enter(object sender, EventArgs e)
         {
-            txtLotS.Select();
             _lotFocus = true;
             _priceFocus = false;
         }
