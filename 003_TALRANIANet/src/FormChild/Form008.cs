@@ -357,9 +357,6 @@ namespace TALRANIA.Net.FormChild
             tradeTime1.StockCode = lastStockId;
             orderBook1.StockCode = lastStockId;
             //chart
-            // Cleared first so that the two dates request nothing for the old stock: only the
-            // code's own request follows, and the chart draws the stock the window shows.
-            candleChart1.StockCode = "";
             candleChart1.dtpStart = Program.ServerDateTime.AddMonths(-1);
             candleChart1.dtpEnd = Program.ServerDateTime;
             candleChart1.StockCode = lastStockId;

@@ -201,13 +201,14 @@ namespace TALRANIA.Net.CustomizedControl.StockChartX
             if (string.IsNullOrEmpty(_stockcode))
             { return; }
             // Dates are sent as yyyy-MM-dd, so any time of day in the range is ignored. The reply
-            // arrives through ResultChart.
+            // arrives through ResultChart, unless the chart has moved to another code meanwhile.
             string request = "{\"stockId\": \"" + _stockcode + "\"," +
                              "\"from\": \"" + _dtpStart.ToString("yyyy-MM-dd") + "" + "\"," +
                              "\"to\": \"" + _dtpdtpEnd.ToString("yyyy-MM-dd") + "" + "\"}"; // yyyy-MM-dd
 
             HttpWebRequestState<Ohlc[]> req = new HttpWebRequestState<Ohlc[]>();
-            req.StartRequestJson(Program.ServerIntraday + "GetOHLCDaily", ResultChart, "POST", request);
+            string code = _stockcode;
+            req.StartRequestJson(Program.ServerIntraday + "GetOHLCDaily", d => { if (code == _stockcode) ResultChart(d); }, "POST", request);
         }
 
         void ResultChart(Ohlc[] dt)
