@@ -1,7 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using AxSTOCKCHARTXLib;
 using TALRANIA.LayoutTools;
+using TALRANIA.Net.CustomizedControl;
+using TALRANIA.Net.CustomizedControl.StockChartX;
 using TALRANIA.Net.FormChild;
 using Xunit;
 
@@ -153,6 +156,36 @@ namespace TALRANIA.Tests
                 Assert.True(again.Visible);
                 // Forms that only the table names open nothing.
                 Assert.Null(desk.Forms.DisplayForm(2));
+            }
+        }
+
+        [Fact]
+        public void QuickOrderFollowsACodeTypedInItsOwnBoxesDownToTheCandleChart()
+        {
+            using (var desk = new Desk(Port + 2))   // a web port of its own: the window's requests may outlive its server
+            try
+            {
+                Desk.Set("ServerDateTime", new DateTime(2026, 12, 11));   // the last day of data/daily.csv
+                Desk.Set("PINState", Enum.Parse(Desk.Get("PINState").GetType(), "eStLogin"));   // else its PIN window closes it
+                var form = Assert.IsType<Form008>(desk.Forms.DisplayForm(8));
+                Func<object, string, object> field = (o, name) => o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+                var candle = (CandleChart)field(form, "candleChart1");
+                var chart = candle.Controls.OfType<AxStockChartX>().Single();
+                // ResultChart passes no stock id: the series are named ".high" and so on.
+                ((TextBoxStock)field(field(form, "orderBuyMini1"), "txtStockID")).Value = "BBCA";
+                Assert.True(desk.Pump(() => chart.RecordCount > 0 && chart.GetMaxValue(".high") == 9250), "no BBCA candles");
+
+                ((TextBoxStock)field(field(form, "orderSellMini1"), "txtStockIDS")).Value = "TLKM";
+                Assert.True(desk.Pump(() => chart.GetMaxValue(".high") == 3660), "no TLKM candles");
+                var settle = System.Diagnostics.Stopwatch.StartNew();
+                desk.Pump(() => settle.Elapsed.TotalSeconds > 2);   // a late reply for BBCA would land here
+                Assert.Equal("TLKM", ((OrderBook)field(form, "orderBook1")).StockCode);
+                Assert.Equal("TLKM", candle.StockCode);
+                Assert.Equal(3660, chart.GetMaxValue(".high"));
+            }
+            finally
+            {
+                Desk.Set("ServerDateTime", DateTime.Now);
             }
         }
     }
