@@ -1248,6 +1248,25 @@ namespace TALRANIA.Net
 
             return res;
         }
+
+        // The program pumps its windows with Application.DoEvents (see Main). Mono's DoEvents, unlike
+        // Windows', hands key messages to the focused control without pre-processing them (ProcessCmdKey,
+        // ProcessDialogKey: Tab, AcceptButton, shortcuts did nothing); it does call the message filters.
+        static Program()
+        {
+            if (Type.GetType("Mono.Runtime") != null) Application.AddMessageFilter(new MonoKeyFilter());
+        }
+
+        class MonoKeyFilter : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                // WM_KEYDOWN to WM_SYSCHAR, the messages Mono's Application.Run pre-processes.
+                Control c = m.Msg >= 0x100 && m.Msg <= 0x106 ? Control.FromHandle(m.HWnd) : null;
+                return c != null && c.PreProcessControlMessage(ref m) == PreProcessControlState.MessageProcessed;
+            }
+        }
+
         [STAThread]
         static void Main(String[] args)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TALRANIA.Net.CustomizedControl;
 using TALRANIA.Net.Data;
@@ -160,6 +161,31 @@ namespace TALRANIA.Tests
                 sell.txtPriceS.Focus();
                 Application.DoEvents();
                 Assert.Equal(1, entered);
+                host.DestroyEvents();
+            }
+        }
+
+        [Fact]
+        public void TabMovesFromThePriceBoxOfTheSellTicketToItsLotBox()
+        {
+            using (new Desk(Port))
+            using (var form = new Form())
+            {
+                var host = new OrderSell { Dock = DockStyle.Fill };
+                var sell = host.Controls.OfType<OrderSellMini>().Single();
+                form.Controls.Add(host);
+                form.Show();
+                sell.txtPriceS.Focus();
+                Application.DoEvents();
+
+                // Tab pressed in the price box reaches it as X delivers a key (SendKeys needs the
+                // active window of a window manager), and Application.DoEvents, the program's message
+                // loop, hands it on.
+                Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+                typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                    .Invoke(null, new object[] { sell.txtPriceS.Handle, Enum.Parse(msg, "WM_KEYDOWN"), (IntPtr)Keys.Tab, IntPtr.Zero });
+                Application.DoEvents();
+                Assert.True(sell.txtLotS.Focused, "Tab did not move to the lot box");
                 host.DestroyEvents();
             }
         }
