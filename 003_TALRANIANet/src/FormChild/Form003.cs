@@ -42,7 +42,6 @@ namespace TALRANIA.Net.FormChild
             txtPin.Size = new System.Drawing.Size(190, 20);
             txtPin.UseSystemPasswordChar = true;
             txtPin.Name = "txtPin";
-            txtPin.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) btnOK.PerformClick(); };
 
             lblStatus.Location = new System.Drawing.Point(6, 54);
             lblStatus.Size = new System.Drawing.Size(234, 18);
