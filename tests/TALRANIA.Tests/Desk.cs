@@ -66,6 +66,7 @@ namespace TALRANIA.Tests
             Set("ServerIntraday", "http://127.0.0.1:" + (port + 1) + "/Intraday/");
             Set("IsConfimOrder", false);
             Set("PINState", Enum.Parse(Prog.GetNestedType("ePINState"), "eStLogoff"));
+            Set("ClientIDSelectedIndex", 0);   // the first client, as at the start
             if (user == null)
                 return;
 

@@ -1,7 +1,9 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using AxSTOCKCHARTXLib;
+using Janus.Windows.GridEX;
 using TALRANIA.LayoutTools;
 using TALRANIA.Net.CustomizedControl;
 using TALRANIA.Net.CustomizedControl.StockChartX;
@@ -186,6 +188,33 @@ namespace TALRANIA.Tests
             finally
             {
                 Desk.Set("ServerDateTime", DateTime.Now);
+            }
+        }
+
+        [Fact]
+        public void QuickOrderLoadsTheOrderPressedInItsListIntoTheAmendAndWithdrawPanels()
+        {
+            using (var desk = new Desk(Port + 4))
+            {
+                Desk.Set("PINState", Enum.Parse(Desk.Get("PINState").GetType(), "eStLogin"));
+                var form = Assert.IsType<Form008>(desk.Forms.DisplayForm(8));
+                desk.Enter("B", "BBCA", 9150, 1);   // C001's order, in BUDI's list too
+                var grid = Desk.Find<OrderListAll>(form, "orderListAll1").Controls.OfType<GridEXAdv>().Single().GridEXObject;
+                Assert.True(desk.Pump(() => grid.RowCount > 0), "no order listed");
+
+                // A press on the A or W cell of the order's row, as the list takes a mouse press.
+                Action<string> press = caption =>
+                {
+                    int column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridEXColumn)c.Tag).Caption == caption).Index;
+                    Rectangle cell = grid.GetCellDisplayRectangle(column, 0, false);
+                    typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+                    desk.Pump(() => true);
+                };
+                press("A");
+                Assert.Equal(9150, Convert.ToDouble(Desk.Find<OrderAmmendBuyMini>(form, "orderAmmendBuyMini1").txtPriceNewAB.Value));
+                press("W");
+                Assert.Equal("1", Desk.Find<OrderWithdrawMini>(form, "orderWithdrawMini1").Controls.OfType<TextBox>().First().Text);
             }
         }
     }

@@ -136,7 +136,8 @@ namespace TALRANIA.Net.CustomizedControl
       // Focus moves to the price box only for buy orders.
       if (orderRow.BuySell != "B") return;
 
-      txtPriceAB.Select();
+      // Mono raises the panel's Enter again inside a Select of its box, before its focus has settled.
+      if (Type.GetType("Mono.Runtime") == null) txtPriceAB.Select();
     }
     
     public void BtnAmmendBClick(object sender, EventArgs e)

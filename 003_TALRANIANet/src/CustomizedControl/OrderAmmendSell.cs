@@ -32,7 +32,8 @@ namespace TALRANIA.Net.CustomizedControl
             if (row == null) return;
             // Only sell orders put the cursor in the new price box when the control is entered.
             if (row.BuySell != "S") return;
-            txtPriceNewAS.Select();
+            // Mono raises the panel's Enter again inside a Select of its box, before its focus has settled.
+            if (Type.GetType("Mono.Runtime") == null) txtPriceNewAS.Select();
         }
         public void BtnAmmendSClick(object sender, EventArgs e)
         {

@@ -87,7 +87,8 @@ namespace TALRANIA.Net.CustomizedControl
             TALRANIA.Net.Data.S21DSet.OrderRow o = S21DSet.Helper.Order.GetSingleByOrderID(currentOrderID);
             if (o == null) return;
             if (o.BuySell != "S") return;
-            txtPriceAS.Select();            
+            // Mono raises the panel's Enter again inside a Select of its box, before its focus has settled.
+            if (Type.GetType("Mono.Runtime") == null) txtPriceAS.Select();            
         }
 
         public void BtnAmmendSClick(object sender, EventArgs e)

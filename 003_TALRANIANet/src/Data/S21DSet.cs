@@ -341,14 +341,13 @@ namespace TALRANIA.Net.Data
     }
 
     /// <summary>
-    /// Names of the values kept in S21DSet.CommonClipBoard. StockID and StockId are the same
-    /// entry under the two spellings the windows use.
+    /// Names of the values kept in S21DSet.CommonClipBoard. A name set by one window and read
+    /// under another by the next (StockID/StockId/S01StockID, OrderId, Status, BuySell) is the same entry.
     /// </summary>
     public enum EnumClipboardName
     {
         ActiveStock,
         BuyPrice,
-        BuySell,
         ColumnIndex,
         DateTimeLastUpdate,
         O02BJPrice1,
@@ -356,21 +355,22 @@ namespace TALRANIA.Net.Data
         O06RefOrderID,
         O11OrderStatus,
         O16BuySell,
+        BuySell = O16BuySell,
         Order,
-        OrderId,
+        OrderId = O06RefOrderID,
         OrderPrice,
         Price,
         RowIndex,
-        S01StockID,
         S10BoardID,
         SalesName,
         SellPrice,
         SignalReg,
         SignalStock,
-        Status,
+        Status = O11OrderStatus,
         StockCodeFrom,
         StockID,
         StockId = StockID,
+        S01StockID = StockID,
         LAST_STOCKID = StockID,
         StockSummary,
         Symbol,
