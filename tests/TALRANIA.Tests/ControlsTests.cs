@@ -140,7 +140,7 @@ namespace TALRANIA.Tests
         }
 
         [Fact]
-        public void PriceBoxOfTheSellTicketIsEnteredOnceWhenFocused()
+        public void PriceBoxOfTheSellTicketIsEnteredOnceAndTabMovesToItsLotBox()
         {
             using (new Desk(Port))
             using (var form = new Form())
@@ -161,22 +161,6 @@ namespace TALRANIA.Tests
                 sell.txtPriceS.Focus();
                 Application.DoEvents();
                 Assert.Equal(1, entered);
-                host.DestroyEvents();
-            }
-        }
-
-        [Fact]
-        public void TabMovesFromThePriceBoxOfTheSellTicketToItsLotBox()
-        {
-            using (new Desk(Port))
-            using (var form = new Form())
-            {
-                var host = new OrderSell { Dock = DockStyle.Fill };
-                var sell = host.Controls.OfType<OrderSellMini>().Single();
-                form.Controls.Add(host);
-                form.Show();
-                sell.txtPriceS.Focus();
-                Application.DoEvents();
 
                 // Tab pressed in the price box reaches it as X delivers a key (SendKeys needs the
                 // active window of a window manager), and Application.DoEvents, the program's message
