@@ -487,10 +487,12 @@ namespace TradingServer
 
         private void ClientCash()
         {
+            // Deposit is the day's opening cash and AC nothing due from settlement, so the program's
+            // Net Cash (Deposit + AC - Buy + Sell) is the client's cash now.
             foreach (Client c in _market.ClientsOf(UserId))
                 SendRT(new RTClientCashData
                 {
-                    ClientId = c.Id, CurrencyId = "IDR", CurencyRate = "1", Deposit = Num(c.Cash + c.Bought - c.Sold), AC = Num(c.Cash), Buy = Num(c.Bought), Sell = Num(c.Sold),
+                    ClientId = c.Id, CurrencyId = "IDR", CurencyRate = "1", Deposit = Num(c.Cash + c.Bought - c.Sold), AC = "0", Buy = Num(c.Bought), Sell = Num(c.Sold),
                     Bid = Num(OpenValue(c, "B")), Offer = Num(OpenValue(c, "S")), TradeLimit = Num(_market.TradeLimit(c)), Interest = "0",
                 });
         }
@@ -566,7 +568,7 @@ namespace TradingServer
             SendRT(new RTClientPositionPortfolioData
             {
                 Date = DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), ClientId = c.Id, ClientName = c.Name, CurrencyId = "IDR", CreditLimit = Num(c.CreditLimit),
-                AC = Num(c.Cash), Buy = Num(c.Bought), Sell = Num(c.Sold), Bid = Num(OpenValue(c, "B")), Offer = Num(OpenValue(c, "S")), MarketValue = Num(market), LQValue = Num(market),
+                AC = "0", Buy = Num(c.Bought), Sell = Num(c.Sold), Bid = Num(OpenValue(c, "B")), Offer = Num(OpenValue(c, "S")), MarketValue = Num(market), LQValue = Num(market),
                 Deposit = Num(c.Cash + c.Bought - c.Sold), TradeLimit = Num(_market.TradeLimit(c)), OfficeId = c.OfficeId, SalesId = c.SalesId, Interset = "0",
                 BuyRT = Num(c.Bought), SellRT = Num(c.Sold), BalanceT0 = Num(c.Cash),
             });
