@@ -1249,12 +1249,15 @@ namespace TALRANIA.Net
             return res;
         }
 
+        // Set when running on Mono, whose Windows Forms differs in the places that read it.
+        internal static readonly bool OnMono = Type.GetType("Mono.Runtime") != null;
+
         // The program pumps its windows with Application.DoEvents (see Main). Mono's DoEvents, unlike
         // Windows', hands key messages to the focused control without pre-processing them (ProcessCmdKey,
         // ProcessDialogKey: Tab, AcceptButton, shortcuts did nothing); it does call the message filters.
         static Program()
         {
-            if (Type.GetType("Mono.Runtime") != null) Application.AddMessageFilter(new MonoKeyFilter());
+            if (OnMono) Application.AddMessageFilter(new MonoKeyFilter());
         }
 
         class MonoKeyFilter : IMessageFilter

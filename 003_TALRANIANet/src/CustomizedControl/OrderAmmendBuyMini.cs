@@ -137,7 +137,7 @@ namespace TALRANIA.Net.CustomizedControl
       if (orderRow.BuySell != "B") return;
 
       // Mono raises the panel's Enter again inside a Select of its box, before its focus has settled.
-      if (Type.GetType("Mono.Runtime") == null) txtPriceAB.Select();
+      if (!Program.OnMono) txtPriceAB.Select();
     }
     
     public void BtnAmmendBClick(object sender, EventArgs e)

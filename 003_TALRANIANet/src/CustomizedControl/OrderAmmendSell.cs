@@ -33,7 +33,7 @@ namespace TALRANIA.Net.CustomizedControl
             // Only sell orders put the cursor in the new price box when the control is entered.
             if (row.BuySell != "S") return;
             // Mono raises the panel's Enter again inside a Select of its box, before its focus has settled.
-            if (Type.GetType("Mono.Runtime") == null) txtPriceNewAS.Select();
+            if (!Program.OnMono) txtPriceNewAS.Select();
         }
         public void BtnAmmendSClick(object sender, EventArgs e)
         {
@@ -515,7 +515,7 @@ namespace TALRANIA.Net.CustomizedControl
         private void txtPriceNewAS_Enter(object sender, EventArgs e)
         {
             // Mono raises Enter again when a box selects itself before its focus has settled.
-            if (Type.GetType("Mono.Runtime") == null) txtPriceNewAS.Select();
+            if (!Program.OnMono) txtPriceNewAS.Select();
             // The two flags are kept exclusive so KeyUp adjusts only the field last entered.
             _priceFocus = true;
             _lotFocus = false;
@@ -533,7 +533,7 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtLotNewAS_Enter(object sender, EventArgs e)
         {
-            if (Type.GetType("Mono.Runtime") == null) txtLotNewAS.Select();
+            if (!Program.OnMono) txtLotNewAS.Select();
             _lotFocus = true;
             _priceFocus = false;
         }

@@ -88,7 +88,7 @@ namespace TALRANIA.Net.CustomizedControl
             if (o == null) return;
             if (o.BuySell != "S") return;
             // Mono raises the panel's Enter again inside a Select of its box, before its focus has settled.
-            if (Type.GetType("Mono.Runtime") == null) txtPriceAS.Select();            
+            if (!Program.OnMono) txtPriceAS.Select();            
         }
 
         public void BtnAmmendSClick(object sender, EventArgs e)

@@ -702,7 +702,7 @@ namespace TALRANIA.Net.CustomizedControl
         private void txtPriceS_Enter(object sender, EventArgs e)
         {
             // Mono raises Enter again when a box selects itself before its focus has settled.
-            if (Type.GetType("Mono.Runtime") == null) txtPrice.Select();
+            if (!Program.OnMono) txtPrice.Select();
             _priceFocus = true;
             _lotFocus = false;
         }
@@ -922,7 +922,7 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtLotS_Enter(object sender, EventArgs e)
         {
-            if (Type.GetType("Mono.Runtime") == null) txtLot.Select();
+            if (!Program.OnMono) txtLot.Select();
             _lotFocus = true;
             _priceFocus = false;
         }

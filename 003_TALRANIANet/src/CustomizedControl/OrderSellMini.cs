@@ -773,7 +773,7 @@ namespace TALRANIA.Net.CustomizedControl
         private void txtPriceS_Enter(object sender, EventArgs e)
         {
             // Mono raises Enter again when a box selects itself before its focus has settled.
-            if (Type.GetType("Mono.Runtime") == null) txtPriceS.Select();
+            if (!Program.OnMono) txtPriceS.Select();
             _priceFocus = true;
             _lotFocus = false;
         }
@@ -993,7 +993,7 @@ namespace TALRANIA.Net.CustomizedControl
 
         private void txtLotS_Enter(object sender, EventArgs e)
         {
-            if (Type.GetType("Mono.Runtime") == null) txtLotS.Select();
+            if (!Program.OnMono) txtLotS.Select();
             _lotFocus = true;
             _priceFocus = false;
         }

@@ -335,7 +335,7 @@ namespace TALRANIA.Net.CustomizedControl
         private void txtPriceS_Enter(object sender, EventArgs e)
         {
             // Mono raises Enter again when a box selects itself before its focus has settled.
-            if (Type.GetType("Mono.Runtime") == null) txtPriceS.Select();
+            if (!Program.OnMono) txtPriceS.Select();
         }
 
         private void txtPriceS_TextChanged(object sender, EventArgs e)
