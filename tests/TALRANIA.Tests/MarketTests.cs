@@ -91,9 +91,8 @@ namespace TALRANIA.Tests
                 desk.Enter("B", "BBCA", 9150, 3);
                 // The answer comes back through a BackgroundWorker, on the window thread as in the program.
                 System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                Desk.Set("AllLastStockID", "BBCA");   // a new window opens on the last code used: one request, for BBCA on RG
                 var detail = Assert.IsType<Form835>(desk.Forms.DisplayForm(835));
-                Desk.Find<ComboBox>(detail, "cboBoardID").Text = "RG";
-                Desk.Find<ComboBox>(detail, "cboStockID").Text = "BBCA";
                 var grid = Grid(detail, "grdxMarketOrder").GridEXObject;
                 Assert.True(desk.Pump(() => grid.RowCount == 2), "no bid queue: " + grid.RowCount);
             }
