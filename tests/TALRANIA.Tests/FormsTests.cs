@@ -197,8 +197,8 @@ namespace TALRANIA.Tests
             using (var desk = new Desk(Port + 4))
             {
                 Desk.Set("PINState", Enum.Parse(Desk.Get("PINState").GetType(), "eStLogin"));
+                desk.Enter("B", "BBCA", 9150, 1);   // C001's order, in the book before the window asks for BUDI's orders
                 var form = Assert.IsType<Form008>(desk.Forms.DisplayForm(8));
-                desk.Enter("B", "BBCA", 9150, 1);   // C001's order, in BUDI's list too
                 var grid = Desk.Find<OrderListAll>(form, "orderListAll1").Controls.OfType<GridEXAdv>().Single().GridEXObject;
                 Assert.True(desk.Pump(() => grid.RowCount > 0), "no order listed");
 
