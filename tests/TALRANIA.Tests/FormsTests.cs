@@ -217,5 +217,24 @@ namespace TALRANIA.Tests
                 Assert.Equal("1", Desk.Find<OrderWithdrawMini>(form, "orderWithdrawMini1").Controls.OfType<TextBox>().First().Text);
             }
         }
+
+        [Fact]
+        public void OrderMatrixOpensOnTheStockSmartSellTookNotOnTheBoardItLeavesBehind()
+        {
+            using (var desk = new Desk(Port + 6))
+            {
+                Desk.Set("PINState", Enum.Parse(Desk.Get("PINState").GetType(), "eStLogin"));
+                var book = Assert.IsType<Form600>(desk.Forms.DisplayForm(600));
+                book.StockId = "BBCA";
+                Desk.Set("LastActiveForm", book);
+                // Smart Sell takes the order book's stock, and leaves the board "RG" under Order as it closes.
+                var smart = desk.Forms.DisplayForm(24);
+                Assert.True(desk.Pump(() => desk.DSet.CommonClipBoard.Get(TALRANIA.Net.Data.EnumClipboardName.LAST_STOCKID) == "BBCA"), "stock not taken");
+                smart.Close();
+
+                var matrix = Assert.IsType<Form027>(desk.Forms.DisplayForm(27));
+                Assert.Equal("BBCA", Desk.Find<OrderMatrix>(matrix, "orderMatrixBuy").StockId);
+            }
+        }
     }
 }
