@@ -236,5 +236,22 @@ namespace TALRANIA.Tests
                 Assert.Equal("BBCA", Desk.Find<OrderMatrix>(matrix, "orderMatrixBuy").StockId);
             }
         }
+
+        [Fact]
+        public void HistoricalChartsBuyButtonOpensTheTicketOnTheChartsStock()
+        {
+            using (var desk = new Desk(Port + 8))
+            {
+                Desk.Set("PINState", Enum.Parse(Desk.Get("PINState").GetType(), "eStLogin"));
+                desk.DSet.CommonClipBoard.Set(TALRANIA.Net.Data.EnumClipboardName.LAST_STOCKID, "BBRI");   // left by an earlier ticket
+                var chart = Assert.IsType<Form354>(desk.Forms.DisplayForm(354));
+                // The chart opens on the first stock, AALI; its Buy button opens the buy ticket.
+                var s21 = Desk.Find<S21Chart>(chart, "s21Chart1");
+                s21.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single(b => b.Text == "Buy").PerformClick();
+
+                var ticket = Assert.Single(desk.Main.MdiChildren.OfType<Form009>());
+                Assert.Equal("AALI", ticket.Controls.OfType<OrderBuy>().Single().Controls.OfType<OrderBuyMini>().Single().StockId);
+            }
+        }
     }
 }

@@ -342,11 +342,11 @@ namespace TALRANIA.Net.Data
 
     /// <summary>
     /// Names of the values kept in S21DSet.CommonClipBoard. A name set by one window and read
-    /// under another by the next (StockID/StockId/S01StockID, OrderId, Status, BuySell) is the same entry.
+    /// under another by the next (StockID/StockId/S01StockID/StockCodeFrom/ActiveStock, OrderId, Status,
+    /// BuySell) is the same entry.
     /// </summary>
     public enum EnumClipboardName
     {
-        ActiveStock,
         BuyPrice,
         ColumnIndex,
         DateTimeLastUpdate,
@@ -364,7 +364,6 @@ namespace TALRANIA.Net.Data
         SellPrice,
         SignalReg,
         SignalStock,
-        StockCodeFrom,
         StockID,
         StockSummary,
         Symbol,
@@ -376,5 +375,7 @@ namespace TALRANIA.Net.Data
         StockId = StockID,
         S01StockID = StockID,
         LAST_STOCKID = StockID,
+        StockCodeFrom = StockID,
+        ActiveStock = StockID,
     }
 }
