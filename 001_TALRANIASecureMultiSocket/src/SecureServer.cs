@@ -222,7 +222,7 @@ namespace TALRANIA.SecureMultiSocket
                 //the new socket, when logging in, has already got the 
                 //newSock.RemoteIdn assigned
 
-                ServerSockets.Add(theParent); //add to ownedServerSockets
+                AddServerSocket(theParent); //add to ownedServerSockets
                 // OnNewClient fires once per client, only for the socket that created it, after it
                 // is already in the list.
                 InvokeOnNewClient(this, new NewClientEventArgs(theParent));
@@ -254,7 +254,7 @@ namespace TALRANIA.SecureMultiSocket
             // Fire OnDisconnected event to notify SecureServer users.
             InvokeOnDisconnected(this, new DisconnectedEventArgs(theSock));
             // Remove SocketWrapper object from internal list.
-            ServerSockets.Remove(theSock);
+            RemoveServerSocket(theSock);
             // Clean up.
             theSock.Dispose();
         }
