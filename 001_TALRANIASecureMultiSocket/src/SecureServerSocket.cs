@@ -92,6 +92,7 @@ namespace TALRANIA.SecureMultiSocket
                                 {
                                     if (ChannelHandled != null)
                                     {
+                                        ChannelHandled.ProcessSecured();
                                         ChannelHandled.ProcessRtMi();
                                     }
                                 }
@@ -295,6 +296,10 @@ namespace TALRANIA.SecureMultiSocket
                             if (PasiveThreadList.Count < 50)
                             {
                                 PasiveThreadList.Add(threadHandled);
+                            }
+                            else
+                            {
+                                threadHandled.Stop();
                             }
                         }
                         Console.WriteLine("U Active/Pasive " + ActiveThreadList.Count + "/" + PasiveThreadList.Count);
@@ -1049,8 +1054,13 @@ namespace TALRANIA.SecureMultiSocket
                     ass.Process();
                     if (ass.ConnectionState == EnumSocketState.StateDisconnected) //drop
                     {
-                        _allconnection.Remove(ass);
-                        if (_allconnection.Count == 0)
+                        bool noneLeft;
+                        lock (_allconnection)
+                        {
+                            _allconnection.Remove(ass);
+                            noneLeft = _allconnection.Count == 0;
+                        }
+                        if (noneLeft)
                             if (OnDisconnected != null) OnDisconnected(this, new DisconnectedEventArgs(ass));
                     }
                 }
