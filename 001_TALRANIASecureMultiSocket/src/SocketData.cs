@@ -302,6 +302,7 @@ namespace TALRANIA.SecureMultiSocket {
 				for (int x = 0; x < _list.Count; x++) {
 					STSocketData theData = _list[x];
 					theData.Age++;
+					_list[x] = theData;
 					if (theData.Age >= 10) {
 						// The event is raised inside the list lock, so a handler that waits on
 						// another thread using this list will deadlock.
