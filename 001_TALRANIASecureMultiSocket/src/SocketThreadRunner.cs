@@ -137,8 +137,8 @@ namespace TALRANIA.SecureMultiSocket {
 			if (list.Length == 0)
 				return;
 
-			for (int x = 0; x < list.Length - 1; x++)
-				list[x + 1] = list[x];
+			for (int x = list.Length - 1; x > 0; x--)
+				list[x] = list[x - 1];
 
 			list[0] = newMember;
 		}
@@ -197,7 +197,6 @@ namespace TALRANIA.SecureMultiSocket {
 					}
 					int rn = 0;
 					rn = receivingData(ns);
-					totalBytesReceived += rn;
 
 					// The per-slot byte counter restarts every 10 ms.
 					TimeSpan ts = DateTime.Now - lastSent;
@@ -206,9 +205,11 @@ namespace TALRANIA.SecureMultiSocket {
 						bytesSent = 0;
 					}
 
-					// At most 500 batches per pass, stopping early once the queue is empty or a
-					// write fails.
+					// At most 500 batches per pass, stopping early once the queue is empty, a write
+					// fails or this 10 ms slot has sent MAXSENT bytes.
 					for (int x = 0; x < 500; x++) {
+						if (bytesSent >= MAXSENT)
+							break;
 						int sn = sendingData(ns);
 						if (sn == 0)
 							break;
@@ -222,6 +223,8 @@ namespace TALRANIA.SecureMultiSocket {
 				// below from dividing by zero.
 				if (ts2.Seconds > 0 && ts2 >= tsSecond) {
 					string xyz = DateTime.Now.ToString("HH:mm:ss") + " Transmitted " + ((totalBytesSent / ts2.Seconds).ToString()).PadLeft(5) + " Bps   Received    " + ((totalBytesReceived / ts2.Seconds).ToString()).PadLeft(5) + " Bps";
+					pushAverage(_BandwithSent, totalBytesSent / ts2.Seconds);
+					pushAverage(_BandwidthReceived, totalBytesReceived / ts2.Seconds);
 					totalBytesSent = 0;
 					totalBytesReceived = 0;
 					lastMeasured = DateTime.Now;
