@@ -55,6 +55,11 @@ namespace TALRANIA.SecureMultiSocket
 			catch (SocketException)
 			{
 				// An error occurred when attempting to access the socket.
+				if (_UdpSocket != null)
+				{
+					_UdpSocket.Close();
+					_UdpSocket = null;
+				}
 				return false;
 			}
 			catch (ObjectDisposedException)
@@ -91,7 +96,7 @@ namespace TALRANIA.SecureMultiSocket
 				}
 				catch (ObjectDisposedException)
 				{
-					continue;
+					return false;
 				}
 				catch
 				{
