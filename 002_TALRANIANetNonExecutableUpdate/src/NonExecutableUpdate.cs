@@ -431,9 +431,10 @@ namespace TALRANIA.Net.NonExecutableUpdate
 						{
 							FileName = "regsvr32.exe",
 							Arguments = s,
-							UseShellExecute = false,
+							UseShellExecute = true,
 							CreateNoWindow = true,
-							RedirectStandardOutput = true,
+							WindowStyle = ProcessWindowStyle.Hidden,
+							RedirectStandardOutput = false,
 							Verb = "runas"
 						}
 					};
