@@ -96,6 +96,7 @@ namespace TALRANIA.Net
                     (_CurrentStockLoad.Index == _RemoteTradingComm.LastReceivedData.RTBase.Index))
                 {
 
+                    _DSetTALRANIA.OnStockBoardData -= new StockBoardDataHandler(_DSetTALRANIA_OnStockBoardData);
                     _DSetTALRANIA.OnStockBoardData += new StockBoardDataHandler(_DSetTALRANIA_OnStockBoardData);
                     foreach (StockData r in _DSetTALRANIA.Stock)
                         _RemoteTradingComm.RequestStockBoard(r.Code);
