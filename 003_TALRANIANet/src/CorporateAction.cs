@@ -172,9 +172,8 @@ namespace TALRANIA.Net
                         double.TryParse(Shares, out result);
                         return result;
                     }
-                    // Assigning calls the setter again, which never ends; only the getter is
-                    // usable.
-                    set { SharesDouble = value; }
+                    // Assigning has no effect; the value always comes from Shares.
+                    set { }
                 }
 
                 public double PriceDouble
@@ -188,7 +187,7 @@ namespace TALRANIA.Net
                             return result;
                         return 0;
                     }
-                    set { PriceDouble = value; }
+                    set { }
                 }
 
             }
@@ -233,7 +232,7 @@ namespace TALRANIA.Net
                 /// <summary>
                 /// Total is parsed with the current culture; text that does not parse gives 0.
                 /// </summary>
-                public double TotalDbl { get { double ret = 0; Double.TryParse(Total, out ret); return ret; } set { this.TotalDbl = value; } }
+                public double TotalDbl { get { double ret = 0; Double.TryParse(Total, out ret); return ret; } set { } }
 
             }
 
@@ -336,12 +335,12 @@ namespace TALRANIA.Net
                 /// A row with Text is a heading, and the heading text is shown as the code; data
                 /// rows show Label.
                 /// </summary>
-                public string Code { get { return String.IsNullOrEmpty(Text) ? Label : Text; } set { Code = value; } }
+                public string Code { get { return String.IsNullOrEmpty(Text) ? Label : Text; } set { } }
                 /// <summary>
                 /// Ownership is a fraction, for example 0.255 is shown as "25.50%" using the N2
                 /// format. Heading rows show no percent.
                 /// </summary>
-                public string Percent { get { return String.IsNullOrEmpty(Text) ? (Ownership * 100).ToString("N2") + "%" : ""; } set { Percent = value; } }
+                public string Percent { get { return String.IsNullOrEmpty(Text) ? (Ownership * 100).ToString("N2") + "%" : ""; } set { } }
             }
             public class CP_Data
             {
@@ -366,12 +365,12 @@ namespace TALRANIA.Net
                 /// <summary>
                 /// Rows with Text act as headings; otherwise the shareholder name is shown.
                 /// </summary>
-                public string Code { get { return String.IsNullOrEmpty(Text) ? Shareholder : Text; } set { Code = value; } }
+                public string Code { get { return String.IsNullOrEmpty(Text) ? Shareholder : Text; } set { } }
                 /// <summary>
                 /// SharesPrct is a fraction, for example 0.1 is shown as "10.00%". A row with no
                 /// shareholder shows an empty percent.
                 /// </summary>
-                public string Percent { get { return String.IsNullOrEmpty(Shareholder) ? "" : (SharesPrct * 100).ToString("N2") + "%"; } set { Percent = value; } }
+                public string Percent { get { return String.IsNullOrEmpty(Shareholder) ? "" : (SharesPrct * 100).ToString("N2") + "%"; } set { } }
             }
 
             public class CP_HistoryStocks
