@@ -50,7 +50,8 @@ namespace TALRANIA.Net.CustomizedControl
                     if (nBar.jDate > 0)
                         nBars.Add(nBar);
                     nBar = new BarData();
-                    prevCompressDate = prevCompressDate.AddDays(7);
+                    while (FromJulianDate(b.jDate) >= prevCompressDate)
+                        prevCompressDate = prevCompressDate.AddDays(7);
                 }
                 // A zero low counts as unset and is replaced by the next bar's low. Open is the
                 // first non-zero open, High and Low skip zero prices, Close is the last bar's
@@ -94,7 +95,8 @@ namespace TALRANIA.Net.CustomizedControl
                 {
                     if (nBar.jDate > 0) nBars.Add(nBar);
                     nBar = new BarData();
-                    prevCompressDate = prevCompressDate.AddMonths(1);
+                    while (FromJulianDate(b.jDate) >= prevCompressDate)
+                        prevCompressDate = prevCompressDate.AddMonths(1);
                 }
                 if (nBar.LowPrice == 0) nBar.LowPrice = b.LowPrice;
                 if (nBar.jDate == 0) nBar.jDate = b.jDate;
@@ -134,7 +136,8 @@ namespace TALRANIA.Net.CustomizedControl
                 {
                     if (nBar.jDate > 0) nBars.Add(nBar);
                     nBar = new BarData();
-                    prevCompressDate = prevCompressDate.AddMonths(3);
+                    while (FromJulianDate(b.jDate) >= prevCompressDate)
+                        prevCompressDate = prevCompressDate.AddMonths(3);
                 }
                 if (nBar.LowPrice == 0) nBar.LowPrice = b.LowPrice;
                 if (nBar.jDate == 0) nBar.jDate = b.jDate;
@@ -174,7 +177,8 @@ namespace TALRANIA.Net.CustomizedControl
                 {
                     if (nBar.jDate > 0) nBars.Add(nBar);
                     nBar = new BarData();
-                    prevCompressDate = prevCompressDate.AddYears(1);
+                    while (FromJulianDate(b.jDate) >= prevCompressDate)
+                        prevCompressDate = prevCompressDate.AddYears(1);
                 }
                 if (nBar.LowPrice == 0) nBar.LowPrice = b.LowPrice;
                 if (nBar.jDate == 0) nBar.jDate = b.jDate;
