@@ -14,7 +14,7 @@ namespace TALRANIA.Net.CustomizedControl {
         public int Length;
         public int Remains {
             get {
-                return Length - Head;
+                return Length;
             }
         }
         public void ResetHead() {
@@ -44,7 +44,7 @@ namespace TALRANIA.Net.CustomizedControl {
             int read = Head;
             for (; read < Head + Length && read < Buffer.Length && Buffer[read] != '\r'; read++) ;
             string line = Encoding.UTF8.GetString(Buffer, head, read - head);
-            read++;
+            if (read < Head + Length) read++;
             if (read < Head + Length && read < Buffer.Length && Buffer[read] == '\n') read++;
             Head = read;
             Length -= read - head;
@@ -57,6 +57,7 @@ namespace TALRANIA.Net.CustomizedControl {
             if (Length <= 0) return null;
             string ret = Encoding.UTF8.GetString(Buffer, Head, Length);
             Head += Length;
+            Length = 0;
             return ret;
         }
     }
