@@ -41,7 +41,7 @@ namespace TALRANIA.Net.CustomizedControl
                 IsToolTip = value;
 
                 ToolTip1.ShowAlways = IsToolTip;
-                ToolTip1.SetToolTip(this, setToolTip);
+                ToolTip1.SetToolTip(this, IsToolTip ? setToolTip : null);
 
                 this.Invalidate();
             }
@@ -331,7 +331,7 @@ namespace TALRANIA.Net.CustomizedControl
             this.FlatAppearance.BorderSize = 0;
             this.Size = new Size(150, 40);
             this.BackColor = Color.FromArgb(42, 50, 61);
-            this.ForeColor = Color.WhiteSmoke;
+            base.ForeColor = Color.WhiteSmoke;
         }
         /// <summary>
         /// Builds a closed outline of rect; a radius of 0 or less gives a plain rectangle. The
@@ -558,6 +558,7 @@ namespace TALRANIA.Net.CustomizedControl
         /// </summary>
         protected override void OnResize(EventArgs e)
         {
+            base.OnResize(e);
             if (borderRadius > this.Height)
                 borderRadius = this.Height;
         }
