@@ -255,7 +255,7 @@ namespace TALRANIA.Net.CustomizedControl
                     num5 = Math.Round(stockChart1.GetValue(text, e.record), 2);
                     if (num5 != -987654321.0)
                     {
-                        chartRealValue = getChartRealValue(text, e.record - 1);
+                        chartRealValue = getChartRealValue(text, e.record - 5);
                         tTip.TextList.Add(string.Concat(text, " : ",
                             chartRealValue.ToString("N0"), " (", 
                             num5.ToString(), " %)"));
@@ -319,6 +319,8 @@ namespace TALRANIA.Net.CustomizedControl
             if (index >= 0)
             {
                 dataList.RemoveAt(index);
+                maxValue = 0.0;
+                minValue = 0.0;
                 stockChart1.RemoveSeries(name);
                 stockChart1.RemoveSeries(name + ".Vol");
                 stockChart1.RemoveObject(STOCKCHARTXLib.ObjectType.otStaticTextObject, name + ".Text");
@@ -349,6 +351,8 @@ namespace TALRANIA.Net.CustomizedControl
 			stockChart1.Update();
 			dataList.Clear();
 			dataRealList.Clear();
+			maxValue = 0.0;
+			minValue = 0.0;
 		}
 
 		public int GetChartSeriesCount()
