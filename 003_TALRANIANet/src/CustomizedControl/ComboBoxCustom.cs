@@ -115,7 +115,7 @@ namespace TALRANIA.Net.CustomizedControl
                 {
                     // highlight selected item
                     bgBrush = new SolidBrush(_itemsSelected);
-                    fnBrush = new SolidBrush(SystemColors.Highlight);
+                    fnBrush = new SolidBrush(_itemsForeColorSelect);
                 }
                 else
                 {
@@ -160,6 +160,7 @@ namespace TALRANIA.Net.CustomizedControl
                 gp.AddLine(p2, p3);
 
                 g.FillPath(new SolidBrush(Color.Gray), gp);
+                g.Dispose();
             }
         }
     }
