@@ -524,11 +524,11 @@ namespace TALRANIA.Net.CustomizedControl
                 Brush fnBrush;
                 if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                 {
-                    if (notasi.Length > 0)
+                    if (!string.IsNullOrEmpty(notasi))
                         ToolTip1.Show(notasi, this, p);
                     // highlight selected item
                     bgBrush = new SolidBrush(_itemsSelected);
-                    fnBrush = new SolidBrush(SystemColors.Highlight);
+                    fnBrush = new SolidBrush(_itemsForeColorSelect);
                 }
                 else
                 {
@@ -580,11 +580,12 @@ namespace TALRANIA.Net.CustomizedControl
             {
                 Graphics g = CreateGraphics();
                 Pen p = new Pen(this.BackColor, 2);
-                g.FillRectangle(new SolidBrush(this.BackColor), ClientRectangle);
+                SolidBrush backBrush = new SolidBrush(this.BackColor);
+                g.FillRectangle(backBrush, ClientRectangle);
 
                 Rectangle rect = new Rectangle(this.Width - buttonWidth, 0, buttonWidth, this.Height);
 
-                g.FillRectangle(new SolidBrush(this.BackColor), rect);
+                g.FillRectangle(backBrush, rect);
                 g.SmoothingMode = SmoothingMode.HighQuality;
 
                 Point p1 = new Point(rect.Left + rect.Width / 2, rect.Height / 2 + 2);
@@ -594,7 +595,12 @@ namespace TALRANIA.Net.CustomizedControl
                 gp.AddLine(p1, p2);
                 gp.AddLine(p2, p3);
 
-                g.FillPath(new SolidBrush(Color.Gray), gp);
+                using (SolidBrush grayBrush = new SolidBrush(Color.Gray))
+                    g.FillPath(grayBrush, gp);
+                gp.Dispose();
+                backBrush.Dispose();
+                p.Dispose();
+                g.Dispose();
             }
         }
     }
