@@ -79,11 +79,11 @@ namespace TALRANIA.Net.CustomizedControl {
             }
             try {
                 // Expects statements like document.getElementById("vol").innerHTML="<b>1</b>"; and
-                // takes the first one, up to the next occurrence or the end.
+                // takes each one in turn, up to the next occurrence or the end.
                 int stx = -1, pos = 0;
                 stx = res.IndexOf("document.getElementById", pos);
                 pos = res.IndexOf("document.getElementById", stx + 1);
-                if (stx > -1) {
+                while (stx > -1) {
                     var script = "";
                     if (pos > 0) {
                         script = res.Substring(stx, pos - stx);
@@ -102,7 +102,7 @@ namespace TALRANIA.Net.CustomizedControl {
                     var sHtml = script.Substring(1, script.Length - 2);
                     sHtml = sHtml.Replace("\"", "");
                     // An id missing from the page yields null and throws. The catch below swallows
-                    // it and that update is lost.
+                    // it, and that update and the ones after it are lost.
                     doc.GetElementbyId(id).InnerHtml = sHtml;
 
                     using (var ms = new MemoryStream()) {
