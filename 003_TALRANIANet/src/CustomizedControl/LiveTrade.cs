@@ -121,10 +121,11 @@ namespace TALRANIA.Net.CustomizedControl
         //============================================================================
         private void processLiveTradeData()
         {
+            int incomingListCount = 0;
             try
             {
                 // The count is taken once, and exactly these entries are removed at the end.
-                int incomingListCount = liveDataList.Count;
+                incomingListCount = liveDataList.Count;
                 if (incomingListCount <= 0) return;
                 TALRANIA.Net.Data.S21DSet.LiveTradeEventArgs e;
                 for (int i = 0; i < incomingListCount; i++)
@@ -180,11 +181,15 @@ namespace TALRANIA.Net.CustomizedControl
                         }
                     }
                 }
-                // Reached only when the whole batch was written. An exception above is swallowed
-                // and leaves every entry queued for the next tick.
+                // Reached only when the whole batch was written. An exception above is written to
+                // the debug output and the counted entries are dropped so they are not retried.
                 liveDataList.RemoveRange(0, incomingListCount);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex);
+                liveDataList.RemoveRange(0, incomingListCount);
+            }
         }
 
         //============================================================================
