@@ -108,9 +108,9 @@ namespace TALRANIA.Net.CustomizedControl
         double.TryParse(txtAmountAB.Text, out old_lot);
 
         // The reported limit is raised by the current order's amount, fee included, less price ×
-        // done volume. Both lines apply that difference, so it is added twice.
-        new_order = new_order + (old_lot - old_price);
-        new_order = new_order + (old_lot - old_price);
+        // done volume. That difference is applied once.
+        double correction = old_lot - old_price;
+        new_order = new_order + correction;
 
         txtTradingLimitNewAB.Text = new_order.ToString("N0");
       }
@@ -229,7 +229,7 @@ namespace TALRANIA.Net.CustomizedControl
         orderToSendDR.CurrentRatio = lblCurrentRatio.Text;
         orderToSendDR.Counter = "0";
         orderToSendDR.TotalCounterSplit = "1";
-        orderToSendDR.OldLot = txtLotNewAB.Value.ToString();
+        orderToSendDR.OldLot = txtLotAB.Value.ToString();
         orderToSendDR.PrevOrderId = oldOrder.OrderID;
         orderToSendDR.ComplianceID = complianceID;
         orderToSendDR.HandleInst = "2";
