@@ -20,7 +20,7 @@ namespace TALRANIA.Net.CustomizedControl {
         
         /// <summary>
         /// Pooled holder for one order-book level, with fields kept as the strings read from the
-        /// table. Never more than 50 instances exist, and they are reused on every DisplayData
+        /// table. Up to 50 instances are pooled, and they are reused on every DisplayData
         /// pass, so a reference held from an earlier pass will show later values.
         /// </summary>
         private class _dataorder {
@@ -44,9 +44,9 @@ namespace TALRANIA.Net.CustomizedControl {
                         reps[i] = new _dataorder();
                     }
                 }
-                // Past 50 requests the cursor stays on the last slot instead of allocating more.
+                // Past 50 requests a fresh instance is returned instead of reusing a slot.
                 if (current >= 50)
-                    current = 49;
+                    return new _dataorder();
                 return reps[current++];
             }
         }
