@@ -48,7 +48,7 @@ namespace TALRANIA.Net.CustomizedControl {
 		}
 
 		private void OnLoadLayout(object sender, EventArgs e) {
-			GridEXAdv grid=(GridEXAdv)this.Component;
+			GridEXAdv grid=GrdOrderBook;
 			OpenFileDialog ofl=new OpenFileDialog();
 			// Only .gxl layout files are offered. The chosen file is streamed straight into the
 			// grid.
@@ -63,7 +63,7 @@ namespace TALRANIA.Net.CustomizedControl {
 
 		private void OnCheckInLayout(object sender, EventArgs e) {
 			PropertyDescriptor p;
-			GridEXAdv grid=(GridEXAdv)this.Component;
+			GridEXAdv grid=GrdOrderBook;
 			OpenFileDialog ofl=new OpenFileDialog();
 			ofl.Filter="Xml File (*.xml)|*.xml";
 			if(ofl.ShowDialog()==DialogResult.OK) {				
@@ -81,7 +81,7 @@ namespace TALRANIA.Net.CustomizedControl {
 
 		private void OnCheckOutLayout(object sender, EventArgs e) {
 			PropertyDescriptor p;
-			GridEXAdv grid = (GridEXAdv)this.Component;
+			GridEXAdv grid = GrdOrderBook;
 			OpenFileDialog ofl = new OpenFileDialog();
 			ofl.Filter = "Xml File (*.xml)|*.xml";
 			if (ofl.ShowDialog() == DialogResult.OK) {
