@@ -170,6 +170,7 @@ namespace TALRANIA.Net.CustomizedControl
             this.grdxOrderList.RepositoryManager = (IRepositoryManager)null;
             this.grdxOrderList.Size = new Size(942, 311);
             this.grdxOrderList.TabIndex = 5;
+            this.grdxOrderList.Click += new EventHandler(this.grdxOrderList_Click);
             this.grdxOrderList.MouseDown += new MouseEventHandler(this.grdxOrderList_MouseDown);
             this.grdxOrderList.Resize += new EventHandler(this.grdxOrderList_Resize);
             this.AutoScaleDimensions = new SizeF(96f, 96f);
