@@ -322,7 +322,7 @@ namespace TALRANIA.Net.CustomizedControl
                         iname = StockChartX1.get_SeriesName(o);
                         if (newInd.ID == StockChartX1.GetIndicatorType(iname))
                         {
-                            if (iname == tname) i++;
+                            if (iname == tname) { i++; o = -1; }
                         }
                     }
                     if (i > 0) indName = indName + " " + i.ToString();
@@ -346,7 +346,7 @@ namespace TALRANIA.Net.CustomizedControl
                         iname = StockChartX1.get_SeriesName(o);
                         if (newInd.ID == StockChartX1.GetIndicatorType(iname))
                         {
-                            if (iname == tname) i++;
+                            if (iname == tname) { i++; o = -1; }
                         }
                     }
                     if (i > 0) indName = indName + " " + i.ToString();
@@ -489,7 +489,7 @@ namespace TALRANIA.Net.CustomizedControl
                     drawStatus = AppendIndicator(panel, new SCXDrawPriceROC(iname, ohlc.Name), true);
                     break;
                 case STOCKCHARTXLib.Indicator.indPriceVolumeTrend:
-                    drawStatus = AppendIndicator(panel, new SCXDrawPerformanceIndex(iname, ohlc.Name), true);
+                    drawStatus = AppendIndicator(panel, new SCXDrawIndicator(iname, ohlc.Name, STOCKCHARTXLib.Indicator.indPriceVolumeTrend), true);
                     break;
                 case STOCKCHARTXLib.Indicator.indPrimeNumberBands:
                     drawStatus = AppendIndicator(panel, new SCXDrawPrimeNumberBands(iname, ohlc.Name), true);
@@ -593,11 +593,11 @@ namespace TALRANIA.Net.CustomizedControl
                 iname = "";
             else
             {
-                // The indicator path that draws through the default branch below never enters
-                // Draws. For that path this lookup finds nothing, so it relies on the cases above
-                // having registered the draw.
+                // The default branch and the custom indicator cases above never enter Draws. For
+                // them this lookup finds nothing, and no panel is recorded.
                 SCXDrawIndicator draw = (SCXDrawIndicator)GetDrawByName(iname);
-                draw.Panel = panel;
+                if (draw != null)
+                    draw.Panel = panel;
             }
 
             return iname;
@@ -1022,14 +1022,14 @@ namespace TALRANIA.Net.CustomizedControl
             // is "RSI 2".
             for (int o = 0; o < StockChartX1.SeriesCount; o++)
             {
-                // The candidate name is recomputed for every series, but the count only advances
-                // on an exact match. Because of this, matches that appear out of series order can
-                // stop the chain early.
+                // The candidate name is recomputed for every series, and the count only advances
+                // on an exact match. After each match the scan restarts from the first series, so
+                // matches in any series order are found.
                 iname = i == 0 ? indName : indName + " " + i.ToString();
                 tname = StockChartX1.get_SeriesName(o);
                 if (oldInd.ID == StockChartX1.GetIndicatorType(tname))
                 {
-                    if (tname == iname) i++;
+                    if (tname == iname) { i++; o = -1; }
                 }
             }
 
