@@ -156,7 +156,7 @@ namespace TALRANIA.Net.CustomizedControl
                 LastStockID = this._stockcode;
                 ClosePrice = Program.DSetTALRANIA.GetClosePrice(this._stockcode);
                 Lotsize = Program.DSetTALRANIA.GetLotSize(this._stockcode);
-                if (Program.ServerDateTime.ToString("yyyy-MM-dd") != _dtpDate.ToString("yyyy-MM-dd"))
+                if (Program.ServerDateTime.ToString("yyyy-MM-dd") == _dtpDate.ToString("yyyy-MM-dd"))
                 {
                     timer.Start();
                 }
