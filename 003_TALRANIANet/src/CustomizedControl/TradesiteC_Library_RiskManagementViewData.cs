@@ -420,27 +420,28 @@ namespace TALRANIA.Net.CustomizedControl
 				// against the liquidity value; either way the result is written back to the
 				// repository.
 				LiquidityValue = ((!(ClientCategory == "NETTING")) ? LiquidityValue : HaircutValue);
+				double num20 = LiquidityValue;
 				if (StockMargin != 0.0)
 				{
-					LiquidityValue *= StockMargin;
+					num20 *= StockMargin;
 				}
 				double num16 = 0.0;
 				double num17 = 0.0;
 				// With zero collateral, the ratio is 1 when the debt is zero or more and 0
 				// otherwise, which avoids dividing by zero.
-				num16 = ((LiquidityValue == 0.0) ? ((!(num5 >= 0.0)) ? 0.0 : 1.0) : (num5 / LiquidityValue));
+				num16 = ((num20 == 0.0) ? ((!(num5 >= 0.0)) ? 0.0 : 1.0) : (num5 / num20));
 				if (num5 > CreditLimit)
 				{
 					num = 0.0 - num5 - BidValue;
 				}
 				else if (num16 > MarginRatio)
 				{
-					num17 = ((!(1.0 - MarginRatio == 0.0)) ? ((LiquidityValue * MarginRatio - num5) / (1.0 - MarginRatio)) : (LiquidityValue * MarginRatio - num5));
+					num17 = ((!(1.0 - MarginRatio == 0.0)) ? ((num20 * MarginRatio - num5) / (1.0 - MarginRatio)) : (num20 * MarginRatio - num5));
 					num = 0.0 - BidValue;
 				}
 				else
 				{
-					num17 = ((!(1.0 - MarginRatio == 0.0)) ? ((LiquidityValue * MarginRatio - num5) / (1.0 - MarginRatio)) : (LiquidityValue * MarginRatio - num5));
+					num17 = ((!(1.0 - MarginRatio == 0.0)) ? ((num20 * MarginRatio - num5) / (1.0 - MarginRatio)) : (num20 * MarginRatio - num5));
 				}
 				// The limit is the smaller of the margin headroom and the credit room left, less
 				// the pending bid.
@@ -459,25 +460,26 @@ namespace TALRANIA.Net.CustomizedControl
 				{
 					num5 *= CashMargin;
 				}
+				double num21 = LiquidityValue;
 				if (StockMargin != 0.0)
 				{
-					LiquidityValue *= StockMargin;
+					num21 *= StockMargin;
 				}
 				double num18 = 0.0;
 				double num19 = 0.0;
-				num18 = ((LiquidityValue == 0.0) ? ((!(num5 >= 0.0)) ? 0.0 : 1.0) : (num5 / LiquidityValue));
+				num18 = ((num21 == 0.0) ? ((!(num5 >= 0.0)) ? 0.0 : 1.0) : (num5 / num21));
 				if (num5 > MaximumCreditLimit)
 				{
 					num = 0.0 - num5 - BidValue;
 				}
 				else if (num18 > MarginRatio)
 				{
-					num19 = ((!(1.0 - MarginRatio == 0.0)) ? ((LiquidityValue * MarginRatio - num5) / (1.0 - MarginRatio)) : (LiquidityValue * MarginRatio - num5));
+					num19 = ((!(1.0 - MarginRatio == 0.0)) ? ((num21 * MarginRatio - num5) / (1.0 - MarginRatio)) : (num21 * MarginRatio - num5));
 					num = 0.0 - BidValue;
 				}
 				else
 				{
-					num19 = ((!(1.0 - MarginRatio == 0.0)) ? ((LiquidityValue * MarginRatio - num5) / (1.0 - MarginRatio)) : (LiquidityValue * MarginRatio - num5));
+					num19 = ((!(1.0 - MarginRatio == 0.0)) ? ((num21 * MarginRatio - num5) / (1.0 - MarginRatio)) : (num21 * MarginRatio - num5));
 				}
 				num = ((!(MaximumCreditLimit - num5 < num19)) ? (num19 - BidValue) : (MaximumCreditLimit - num5 - BidValue));
 			}
