@@ -676,7 +676,7 @@ namespace TALRANIA.Net.FormChild
                 // The grid is unbound and its columns made unbound so cells can be set directly;
                 // the row data no longer comes from the binding source.
                 grdxTop20.GridEXObject.DataSource = null;
-                grdxTop20.GridEXObject.BoundMode = Janus.Windows.GridEX.BoundMode.Bound;
+                grdxTop20.GridEXObject.BoundMode = Janus.Windows.GridEX.BoundMode.Unbound;
                 for (int i = 0; i < grdxTop20.GridEXObject.RootTable.Columns.Count; i++)
                 {
                     grdxTop20.GridEXObject.RootTable.Columns[i].BoundMode = Janus.Windows.GridEX.ColumnBoundMode.Unbound;
@@ -689,7 +689,7 @@ namespace TALRANIA.Net.FormChild
                 // At most 20 rows are written. If the grid holds more rows than there is data,
                 // this stops the loop before _datas is indexed past its end, and the sort below is
                 // then skipped.
-                if (i == 20) { return; }
+                if (i == 20 || i >= _datas.Count) { return; }
                 Janus.Windows.GridEX.GridEXRow row;
 
                 // A new row is added while the grid has no row i, otherwise row i is reused.
