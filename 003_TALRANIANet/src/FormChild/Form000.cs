@@ -254,13 +254,13 @@ namespace TALRANIA.Net.FormChild
         {
             int ctr = 1;
             string DefWLName = "Watchlist " + (WatchlistData.Count + 1);
-            // Picks the first "Watchlist N" missing from the sequence of items, e.g. items
-            // "Watchlist 1", "Watchlist 3" give "Watchlist 2"; if every item matches in order, the
+            // Picks the lowest "Watchlist N" not among the items, e.g. items
+            // "Watchlist 1", "Watchlist 3" give "Watchlist 2"; if 1 to Count are all taken, the
             // default Count + 1 is used.
             foreach (string item in cboWatchlist.Items)
             {
                 string name = "Watchlist " + ctr;
-                if (name != item)
+                if (!cboWatchlist.Items.Contains(name))
                 {
                     DefWLName = name;
                     break;
