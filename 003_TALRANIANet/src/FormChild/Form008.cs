@@ -22,9 +22,10 @@ namespace TALRANIA.Net.FormChild
         {
             InitializeComponent();
 
-            // FileMode.Open throws if the layout file is missing. The other layout files in Load
-            // are checked with File.Exists first.
-            using (FileStream fs = new FileStream(Program.LayoutsPath + "ClientStock.gxl", FileMode.Open))
+            // The layout file is loaded only when it exists, as with the other layout files in
+            // Load.
+            if (File.Exists(Program.LayoutsPath + "ClientStock.gxl"))
+                using (FileStream fs = new FileStream(Program.LayoutsPath + "ClientStock.gxl", FileMode.Open))
                     grdxClientStock.GridEXObject.LoadLayoutFile(fs);
 
             ColoringGridEx.Form101SetColor(grdxClientStock);
