@@ -70,7 +70,9 @@ namespace TALRANIA.Net.FormChild
             double nOldPrice = 0, nNewPrice = 0;
             foreach (S21DSet.OrderRow row in Program.DSetTALRANIA.Order)
             {
-                if (row.Selected == true && row.OrderPrice == Program.dragPrice)
+                if (row.Selected == true && row.OrderPrice == Program.dragPrice
+                    && row.StockID == Program.dragStockID
+                    && row.BuySell == (Program.ColPos == "Bid" ? "B" : "S"))
                 {
                     ListAmend.Add(row.OrderID);
                     // nOldPrice sums the value at the drop price and nNewPrice sums it at the drag
