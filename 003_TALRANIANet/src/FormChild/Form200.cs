@@ -180,12 +180,12 @@ namespace TALRANIA.Net.FormChild
         }
 
         /// <summary>
-        /// The full-list event recalculates totals but leaves the grid filter as it was.
+        /// The full-list event applies the grid filter and recalculates totals.
         /// </summary>
         private void DSetTALRANIA_OnAllOrderLastData(object sender, EventArgs e)
         {
             isOrderReceived = true;
-            Calculate();
+            doFilter();
         }
 
         private void chkAll_CheckedChanged(object sender, EventArgs e)
@@ -462,13 +462,18 @@ namespace TALRANIA.Net.FormChild
                 gFilterConditionGroup.AddCondition(gFilterCondition);
             }
 
-            // "Open" maps to several codes, and Contains is used so that a row matches if its
-            // status is any one of them.
+            // "Open" maps to several codes, and the codes are joined with Or so that a row matches
+            // if its status is any one of them.
             string OrderStatus = GetOrderStatus(cboCustom.Text);
             if (OrderStatus != "") 
             {
-                gFilterCondition = new GridEXFilterCondition(grdxOrder.GridEXObject.RootTable.Columns["OrderStatus"], ConditionOperator.Contains, OrderStatus);
-                gFilterConditionGroup.AddCondition(gFilterCondition);
+                GridEXFilterCondition gStatusGroup = new GridEXFilterCondition();
+                foreach (char statusCode in OrderStatus)
+                {
+                    gFilterCondition = new GridEXFilterCondition(grdxOrder.GridEXObject.RootTable.Columns["OrderStatus"], ConditionOperator.Equal, statusCode.ToString());
+                    gStatusGroup.AddCondition(LogicalOperator.Or, gFilterCondition);
+                }
+                gFilterConditionGroup.AddCondition(gStatusGroup);
             }
 
             if (ClientID != "") 
