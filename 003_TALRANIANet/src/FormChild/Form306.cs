@@ -129,8 +129,11 @@ namespace TALRANIA.Net.FormChild
             if (this.gridxValuation.GridEXObject.HitTest(e.X, e.Y) == Janus.Windows.GridEX.GridArea.Data)
             {
                 // The caption is read before any check on the record count. ColumnFromPoint can
-                // return null inside the data area, and the Caption call would then throw.
-                string myCaption = this.gridxValuation.GridEXObject.ColumnFromPoint(e.X, e.Y).Caption.ToLower();
+                // return null inside the data area, so the column is checked before its Caption is read.
+                Janus.Windows.GridEX.GridEXColumn myColumn = this.gridxValuation.GridEXObject.ColumnFromPoint(e.X, e.Y);
+                if (myColumn == null)
+                    return;
+                string myCaption = myColumn.Caption.ToLower();
                 if (this.gridxValuation.GridEXObject.RecordCount == 0)
                     return;
 
