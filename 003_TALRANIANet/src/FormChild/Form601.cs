@@ -91,8 +91,6 @@ namespace TALRANIA.Net.FormChild
 
             string OrderBookNewLayouts = Program.LayoutsPath + "OrderBookNew.gxl";
 
-            if (!File.Exists(OrderBookNewLayouts)) File.Copy(Program.LayoutsPath + "OrderBookNew.gxl", OrderBookNewLayouts);
-
             if (File.Exists(OrderBookNewLayouts)) cOrderBook.OrderBookLayout = OrderBookNewLayouts;
 
             Program.DSetTALRANIA.OnQuoteDataChanged += new System.EventHandler<QuoteDataEventArgs>(DSetTALRANIA_OnQuoteDataChanged);
