@@ -242,13 +242,13 @@ namespace TALRANIA.Net.FormChild
             int oh = this.Height / gridSz * gridSz;
             int ow = this.Width / gridSz * gridSz;
 
-            // The size is clamped before the position, so the Left and Top checks below use the
-            // final Width and Height.
-            if (this.Width > maxx) this.Width = maxx;
-            if (this.Height > maxy) this.Height = maxy;
-
             this.Height = this.Height > oh + gridSz2 ? oh + gridSz : oh;
             this.Width = this.Width > ow + gridSz2 ? ow + gridSz : ow;
+
+            // The size is clamped after it snaps and before the position, so the Left and Top
+            // checks below use the final Width and Height.
+            if (this.Width > maxx) this.Width = maxx;
+            if (this.Height > maxy) this.Height = maxy;
 
             if (this.Left < 0) this.Left = 0;
             else if (this.Left + this.Width > maxx) this.Left = maxx - this.Width;
