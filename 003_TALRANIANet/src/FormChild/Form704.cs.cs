@@ -338,6 +338,8 @@ namespace TALRANIA.Net.FormChild
 
             double lot = 1;
             TALRANIA.Net.Data.S21DSet.LiveTradeEventArgs latestDataLiveTrade;
+            try
+            {
             for (int i = 0; i < dataLivecnt; i++)
             {
                 // Re-syncs the row count before each queued event so a resize since the last tick
@@ -392,8 +394,12 @@ namespace TALRANIA.Net.FormChild
                     }
                 }
             }
-            // Removing only the processed count keeps events queued while this tick ran.
-            dataLiveList.RemoveRange(0, dataLivecnt);
+            }
+            finally
+            {
+                // Removing only the processed count keeps events queued while this tick ran.
+                dataLiveList.RemoveRange(0, dataLivecnt);
+            }
         }
 
         private int liveTradeCursor = 0;
