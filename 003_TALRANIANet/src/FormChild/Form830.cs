@@ -23,7 +23,7 @@ namespace TALRANIA.Net.FormChild
 
             // The grid layout file must exist at startup; FileMode.Open throws if it is missing,
             // so the form cannot be created.
-            using (FileStream stream = new FileStream(Program.LayoutsPath + @"Fundamental.gxl", FileMode.Open))
+            using (FileStream stream = new FileStream(Program.LayoutsPath + @"Fundamental.gxl", FileMode.Open, FileAccess.Read))
             {
                 this.grdxFundamental.GridEXObject.LoadLayoutFile(stream);
             }
