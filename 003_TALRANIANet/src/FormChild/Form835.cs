@@ -177,6 +177,7 @@ namespace TALRANIA.Net.FormChild
             //------------------------
             if (dt == null)
             {
+                isRequest = true;
                 return;
             }
             foreach (Intraday.MarketOrder item in dt)
