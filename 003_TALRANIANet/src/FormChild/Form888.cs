@@ -145,8 +145,11 @@ namespace TALRANIA.Net.FormChild
             }
 
             ThemesColourProperty newItem = new ThemesColourProperty();
-            // The code is numbered from the list size: with 4 themes the new one gets "Theme5".
-            newItem.Code = "Theme" + (Program.ThemesList.Count + 1).ToString() ;
+            // The code is numbered from the list size: with 4 themes the new one gets "Theme5",
+            // moving up past any number already in use.
+            int codeNo = Program.ThemesList.Count + 1;
+            while (Program.ThemesList.Exists(x => x.Code == "Theme" + codeNo.ToString())) codeNo++;
+            newItem.Code = "Theme" + codeNo.ToString() ;
             newItem.Name = txtThemeName.Text.Trim();
             newItem.BackColor = lblBackColor.BackColor;
             newItem.ForeColor = lblForeColor.BackColor;
