@@ -1039,7 +1039,7 @@ namespace TALRANIA.Net
     private void mnuitemAmmendB_Click(object sender, EventArgs e)
     {
       // Unless form 200 is active, the all-orders form opens in place of the amend form.
-      if (Program.LastActiveForm.Name != "Form200")
+      if (Program.LastActiveForm == null || Program.LastActiveForm.Name != "Form200")
       {
         MenuItemClick(mnuitemAllorder, new System.EventArgs());
         return;
