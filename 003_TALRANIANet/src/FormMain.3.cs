@@ -65,7 +65,7 @@ namespace TALRANIA.Net
 
             // Withdraw acts only when Form200 is active. Otherwise the all-orders window opens
             // first.
-            if (Program.LastActiveForm.Name != "Form200")
+            if (Program.LastActiveForm == null || Program.LastActiveForm.Name != "Form200")
             {
                 MenuItemClick(mnuitemAllorder, new EventArgs());
             }
@@ -98,7 +98,7 @@ namespace TALRANIA.Net
 
         private void mnuResend_Click(object sender, EventArgs e)
         {
-            if (Program.LastActiveForm.Name != "Form200")
+            if (Program.LastActiveForm == null || Program.LastActiveForm.Name != "Form200")
             {
                 MenuItemClick(mnuitemAllorder, new EventArgs());
             }
@@ -607,6 +607,8 @@ namespace TALRANIA.Net
             for (int n = 0; n < MdiChildren.Length; n++)
             {
                 frmName = MdiChildren[n].Name;
+                stockCode = "";
+                tempLink = "";
 
                 // Forms listed in isCloseForm are never written to a workspace.
                 if (!isCloseForm(frmName))
@@ -629,8 +631,8 @@ namespace TALRANIA.Net
                         {
                             tempLink = temp.Link.ToString();
                             // For order books the stock comes from the window itself. For other
-                            // forms it comes from the link list. If no list entry matches, the
-                            // stockCode and tempLink from the previous form carry over.
+                            // forms it comes from the link list. If no list entry matches, no
+                            // link is saved and other forms get an empty stock code.
                             if (MdiChildren[n].Name != "Form600")
                             {
                                 stockCode = temp.Code;
@@ -922,8 +924,7 @@ namespace TALRANIA.Net
             }
 
             // The checks run in order and later ones win. GTC overrides day or session, and the TN
-            // board or a stock code ending in "-R" always forces session "S". A stock code shorter
-            // than 2 characters after Trim throws here.
+            // board or a stock code ending in "-R" always forces session "S".
             if (optGTC.Checked | chkGTC == true)
             {
                 strDateExp = "6";
@@ -934,7 +935,7 @@ namespace TALRANIA.Net
                 strDateExp = "S";
             }
 
-            if (cboStockID.Trim().Substring(cboStockID.Trim().Length - 2, 2) == "-R")
+            if (cboStockID.Trim().EndsWith("-R", StringComparison.Ordinal))
             {
                 strDateExp = "S";
             }
@@ -976,7 +977,7 @@ namespace TALRANIA.Net
                 strDateExp = "S";
             }
 
-            if (cboStockID.Trim().Substring(cboStockID.Trim().Length - 2, 2) == "-R")
+            if (cboStockID.Trim().EndsWith("-R", StringComparison.Ordinal))
             {
                 strDateExp = "S";
             }
