@@ -492,11 +492,9 @@ namespace TALRANIA.Net
                     order.BuySell = BuySell;
                     order.SendTime = theTime;
                     order.Send = false;
-                    // The step size is taken at priceFrom for every price in the loop. A range
-                    // that crosses a step boundary therefore gets different prices here than in
-                    // the draw loop below, which uses the step at each price. A step of 0 would
-                    // never end the loop.
-                    fraksi = fraksi + (int)PriceFraksi.GetPriceFraksi(priceFrom);
+                    // The step size is taken at each price, as in the draw loop below. A step of 0
+                    // would never end the loop.
+                    fraksi = fraksi + (int)PriceFraksi.GetPriceFraksi(priceFrom + fraksi);
                     TempQueue.Add(order);
                 }
             }
@@ -598,7 +596,7 @@ namespace TALRANIA.Net
                     {
                         RemainingBalance = RemainingBalance - qty;
                     }
-                    fraksi = fraksi + (int)PriceFraksi.GetPriceFraksi(priceFrom);
+                    fraksi = fraksi + (int)PriceFraksi.GetPriceFraksi(priceFrom + fraksi);
                     MatrixQueue.Add(order);
                 }
             }
@@ -621,12 +619,18 @@ namespace TALRANIA.Net
                         {
                             idx++;
                             S21DSet.ClientRow client = Program.DSetTALRANIA.Client.FindByClientID(item.ClientID);
-                            // This compliance id is used only when the client is missing, but the
-                            // initializer below reads client fields and would throw in that case.
+                            // This compliance id would be used only when the client is missing, but
+                            // such an order is dropped before the initializer below reads client fields.
                             string CompID = "123456789054321";
                             if (client != null)
                             {
                                 CompID = client.ComplianceID;
+                            }
+                            else
+                            {
+                                ShowValidasiMessage("Client not Valid!!!");
+                                item.Send = true;
+                                continue;
                             }
                             RTOrderSaveDataRequest DataSave = new RTOrderSaveDataRequest()
                             {
