@@ -36,9 +36,9 @@ namespace TALRANIA.Net
             // The counter moves on even if the send below fails.
             orderRequest.ClientOrderId = (Program.DSetTALRANIA.ClientOrderId++).ToString(CultureInfo.InvariantCulture);
             orderRequest.MarketOrderId = "0";
-            // Without a culture argument, '/' in the format is replaced by the current culture's
-            // date separator. SendAmendOrder pins InvariantCulture for the same field.
-            orderRequest.OrderDate = DateTime.Now.Date.ToString("MM/dd/yy");
+            // InvariantCulture keeps '/' as the date separator, as SendAmendOrder does for the
+            // same field.
+            orderRequest.OrderDate = DateTime.Now.Date.ToString("MM/dd/yy", CultureInfo.InvariantCulture);
             orderRequest.MarketId = "BEJ";
             orderRequest.BoardId = "RG";
             orderRequest.BrokerId = "";
@@ -152,10 +152,10 @@ namespace TALRANIA.Net
             orderRequest.StockBalance = orderData.BuySell == "S" ? Balance : "0";
             orderRequest.OverLimit = "0";
             orderRequest.Short = "0";
-            orderRequest.ClientOfficeId = clientData.OfficeID;
-            orderRequest.SalesId = clientData.SalesPersonID;
-            orderRequest.DealerId = clientData.DealerID;
-            orderRequest.ControllerId = clientData.ControllerID;
+            orderRequest.ClientOfficeId = clientData != null ? clientData.OfficeID : "";
+            orderRequest.SalesId = clientData != null ? clientData.SalesPersonID : "";
+            orderRequest.DealerId = clientData != null ? clientData.DealerID : "";
+            orderRequest.ControllerId = clientData != null ? clientData.ControllerID : "";
             orderRequest.DoneVolume = orderData.DoneVolume.ToString();
             orderRequest.EntryTime = DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
             orderRequest.EntryBy = Program.DSetTALRANIA.LoginData.UserId;
@@ -165,7 +165,7 @@ namespace TALRANIA.Net
             orderRequest.SaveStatus = orderData.OrderStatus == "B" ? "a" : "A";
             orderRequest.UserId = Program.DSetTALRANIA.LoginData.UserId;
             orderRequest.NewClientId = orderData.ClientID;
-            orderRequest.NewInvestorType = clientData.Nationality;
+            orderRequest.NewInvestorType = clientData != null ? clientData.Nationality : orderData.Nationality;
             orderRequest.NewTradeLimit = TradeLimit;
             orderRequest.NewOverLimit = "0";
             orderRequest.Liquidity = GetLiquidity(orderData.StockID);
@@ -404,7 +404,7 @@ namespace TALRANIA.Net
                 if (row == null)
                     return;
 
-                Program.RTradeComm.RequestClientPositionPortfolio(DateTime.Now.ToString("MM/dd/yy"), Program.DSetTALRANIA.LoginData.UserId, row.AsSales, row.AsDealer, row.AsController, "0", "0", drow.ClientID, drow.OfficeID);
+                Program.RTradeComm.RequestClientPositionPortfolio(DateTime.Now.ToString("MM/dd/yy", CultureInfo.InvariantCulture), Program.DSetTALRANIA.LoginData.UserId, row.AsSales, row.AsDealer, row.AsController, "0", "0", drow.ClientID, drow.OfficeID);
             }
         }
 
