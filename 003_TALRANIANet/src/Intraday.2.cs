@@ -163,10 +163,10 @@ namespace TALRANIA.Net
         {
             public string BoardCode { get; set; }
             /// <summary>
-            /// The name is derived from BoardCode each time it is read. Assigning to it calls the
-            /// setter again, which never ends.
+            /// The name is derived from BoardCode each time it is read. Assigning to it has no
+            /// effect.
             /// </summary>
-            public string BoardName { get { return GetBoradName(BoardCode); } set { this.BoardName = value; } }
+            public string BoardName { get { return GetBoradName(BoardCode); } set { } }
             public double Frequency { get; set; }
             public double Volume { get; set; }
             public double Value { get; set; }
@@ -242,11 +242,11 @@ namespace TALRANIA.Net
             public long SellerOrderNumber { get; set; }
             public double version { get; set; }
             /// <summary>
-            /// Colours are looked up from the broker table on every read. The setter assigns to
-            /// itself, so any assignment never ends.
+            /// Colours are looked up from the broker table on every read. The setter ignores
+            /// any assignment.
             /// </summary>
-            public string BuyerColor { get { return GetBrokerColor(Buyer); } set { this.BuyerColor = value; } }
-            public string SellerColor { get { return GetBrokerColor(Seller); } set { this.SellerColor = value; } }
+            public string BuyerColor { get { return GetBrokerColor(Buyer); } set { } }
+            public string SellerColor { get { return GetBrokerColor(Seller); } set { } }
             public double Lot { get; set; }
             public double ClosePrice { get; set; }
 
@@ -270,8 +270,8 @@ namespace TALRANIA.Net
             public double Change { get; set; }
             public double Average { get; set; }
             public int version { get; set; }
-            public string BuyerColor { get { return GetBrokerColor(Buyer); } set { this.BuyerColor = value; } }
-            public string SellerColor { get { return GetBrokerColor(Seller); } set { this.SellerColor = value; } }
+            public string BuyerColor { get { return GetBrokerColor(Buyer); } set { } }
+            public string SellerColor { get { return GetBrokerColor(Seller); } set { } }
             public double Lot { get; set; }
             public double ClosePrice { get; set; }
         }
@@ -288,12 +288,12 @@ namespace TALRANIA.Net
             public double SellValue { get; set; }
 
             /// <summary>
-            /// The totals are buy plus sell. Assigning to Volume or Frequency writes Value, and
-            /// assigning Value calls itself.
+            /// The totals are buy plus sell. Assigning to Volume, Value or Frequency has no
+            /// effect.
             /// </summary>
-            public double Volume { get { return BuyVolume + SellVolume; } set { this.Value = value; } }
-            public double Value { get { return BuyValue + SellValue; } set { this.Value = value; } }
-            public double Frequency { get { return BuyFrequency + SellFrequency; } set { this.Value = value; } }
+            public double Volume { get { return BuyVolume + SellVolume; } set { } }
+            public double Value { get { return BuyValue + SellValue; } set { } }
+            public double Frequency { get { return BuyFrequency + SellFrequency; } set { } }
             public double BuyLot { get; set; }
             public double SellLot { get; set; }
             public double Lot { get; set; }
@@ -314,7 +314,7 @@ namespace TALRANIA.Net
             /// Parses OrderTime on every read and expects exactly six digits, for example "093015"
             /// gives 09:30:15. Any other text throws.
             /// </summary>
-            public DateTime OrderTimeView { get { return DateTime.ParseExact(OrderTime, "HHmmss", System.Globalization.CultureInfo.InvariantCulture); } set { this.OrderTimeView = value; } }
+            public DateTime OrderTimeView { get { return DateTime.ParseExact(OrderTime, "HHmmss", System.Globalization.CultureInfo.InvariantCulture); } set { } }
             public string Status { get; set; }
             public string StockCode { get; set; }
             public string Boardcode { get; set; }
@@ -343,11 +343,11 @@ namespace TALRANIA.Net
             public double NetAverage { get; set; }
             /// <summary>
             /// Totals are buy plus sell, for example 3 buys and 2 sells give 5. Assigning to these
-            /// properties calls the setter again, which never ends.
+            /// properties has no effect.
             /// </summary>
-            public double Frequency { get { return BuyFrequency + SellFrequency; } set { this.Frequency = value; } }
-            public double Volume { get { return BuyVolume + SellVolume; } set { this.Volume = value; } }
-            public double Value { get { return BuyValue + SellValue; } set { this.Value = value; } }
+            public double Frequency { get { return BuyFrequency + SellFrequency; } set { } }
+            public double Volume { get { return BuyVolume + SellVolume; } set { } }
+            public double Value { get { return BuyValue + SellValue; } set { } }
             public string Type { get; set; }
             public string BuyBoard { get; set; }
             public string SellBoard { get; set; }
@@ -359,7 +359,7 @@ namespace TALRANIA.Net
             /// A stock-level row is identified by SecurityCode; when that is empty the row is a
             /// broker-level row keyed by BrokerCode.
             /// </summary>
-            public string Code { get { return (String.IsNullOrEmpty(this.SecurityCode) ? this.BrokerCode : this.SecurityCode); } set { this.Code = value; } }
+            public string Code { get { return (String.IsNullOrEmpty(this.SecurityCode) ? this.BrokerCode : this.SecurityCode); } set { } }
             public string Name
             {
                 get
@@ -446,7 +446,7 @@ namespace TALRANIA.Net
             public string Code { get; set; }
             public string Name { get; set; }
             public string Remarks2 { get; set; }
-            public string Note { get { return Program.GetRemarkNotasiKhusus(this.Remarks2); } set { this.Note = value; } }
+            public string Note { get { return Program.GetRemarkNotasiKhusus(this.Remarks2); } set { } }
         }
         public class ListAllBroker
         {
@@ -471,7 +471,7 @@ namespace TALRANIA.Net
                     }
                     return ret;
                 }
-                set { this.BrokerType = value; }
+                set { }
             }
         }
 
