@@ -19,10 +19,9 @@ namespace TALRANIA.Net
                     // band below. With no band below it, the price comes back unchanged.
                     if (Price > v_Rows[i].PriceFrom)
                     {
-                        // Convert.ToInt32 rounds to the nearest whole tick, with halves going to
-                        // even. For a band from 200 with tick 2, 205 becomes 204 and 207 becomes
-                        // 208.
-                        int v_Tick = Convert.ToInt32((Price - v_Rows[i].PriceFrom) / (double)v_Rows[i].Fraksi);
+                        // Math.Floor drops to the whole tick at or below the price. For a band
+                        // from 200 with tick 2, 205 becomes 204 and 207 becomes 206.
+                        int v_Tick = (int)Math.Floor((Price - v_Rows[i].PriceFrom) / (double)v_Rows[i].Fraksi);
                         return v_Rows[i].PriceFrom + (v_Tick * v_Rows[i].Fraksi);
                     }
                 }
