@@ -71,7 +71,7 @@ namespace TALRANIA.Net
                     }
                 }
                
-                ProcessStartInfo psi = new ProcessStartInfo(browser, url);
+                ProcessStartInfo psi = new ProcessStartInfo(browser, "\"" + url + "\"");
                 // Any failure to find the key or start the process is swallowed. Printing simply
                 // shows nothing in that case.
                 Process.Start(psi);
@@ -97,7 +97,7 @@ namespace TALRANIA.Net
 		private static bool GenerateAllOrdertoHTML() 
 		{
 			string path;
-			FileStream eStream;
+			FileStream eStream = null;
 			double totalOutstanding = 0;
 			double TotalDone = 0;
 
@@ -226,6 +226,7 @@ namespace TALRANIA.Net
 			catch(Exception e)
 			{
 				Console.WriteLine("Exception GenerateCode = " + e);
+				if (eStream != null) eStream.Close();
 				// Returning false stops the caller from opening the browser on a missing or
 				// partial file. The exception is only written to the console.
 				return false;
@@ -236,7 +237,7 @@ namespace TALRANIA.Net
 		private static bool GenerateRTTradetoHTML() 
 		{
 			string path;
-			FileStream eStream;
+			FileStream eStream = null;
 			double totalBuy = 0;
 			double totalSell = 0;
 			double totalTrade = 0;
@@ -414,6 +415,7 @@ namespace TALRANIA.Net
 			catch(Exception e)
 			{
 				Console.WriteLine("Exception GenerateCode = " + e);
+				if (eStream != null) eStream.Close();
 				return false;
 			}
 			return true;
