@@ -194,7 +194,11 @@ namespace TALRANIA.Net
         }
         public static void SetChangeFont(Font fontType)
         {
-            if (OnFontChanged != null || OnBaseThemeColorChanged != null)
+            if (OnFontChanged != null)
+            {
+                OnFontChanged(new object(), new FontChangedEventArgs(fontType));
+            }
+            if (OnBaseThemeColorChanged != null)
             {
                 OnBaseThemeColorChanged(new object(), new EventArgs());
             }
@@ -441,7 +445,7 @@ namespace TALRANIA.Net
                         s.SuspendBuy = (val.Value.suspendBuy ? "1" : "0");
                         s.SuspendSell = (val.Value.suspendSell ? "1" : "0");
                         s.Margin = (val.Value.isMarginBack ? "1" : "0");
-                        s.IsSyariah = (val.Value.isMarginBack ? "1" : "0");
+                        s.IsSyariah = (val.Value.syariahUntil > 0 ? "1" : "0");
 
                         try
                         {
@@ -1469,6 +1473,7 @@ namespace TALRANIA.Net
                                     }
                                 }
 
+                                Stop();
                                 AppFrmMain.Dispose();
                                 break;
 
@@ -1504,7 +1509,9 @@ namespace TALRANIA.Net
                 return;
 
             run = false;
-            Thread.Join();
+            // The trade thread can be waiting on the UI thread (Invoke), so messages are pumped
+            // while it ends.
+            while (!Thread.Join(10)) Application.DoEvents();
         }
 
         static Thread Thread = null;
@@ -1700,7 +1707,7 @@ namespace TALRANIA.Net
                 }
                 else
                 {
-                    retval[i] = Math.Round((double)(Qty / MaxSplit), 0);
+                    retval[i] = Math.Floor((double)(Qty / MaxSplit));
                 }
                 temp -= retval[i];
             }
@@ -1715,6 +1722,7 @@ namespace TALRANIA.Net
             List<double> lots = new List<double>(Enumerable.Repeat(MinRange, MaxSplit));
             double totalOriginalLots = lots.Sum();
             double remaining = Qty - totalOriginalLots;
+            double sisa = remaining;
             for (int i = 0; i < MaxSplit; i++)
             {
                 double proporsi = lots[i] / totalOriginalLots;
@@ -1722,8 +1730,16 @@ namespace TALRANIA.Net
 
                 double faktor = random.NextDouble() * 0.1 + 0.95; //dari 95% - 105%
                 distribusi *= faktor;
+                distribusi = Math.Min(Math.Floor(distribusi), Math.Min(MaxRange - lots[i], sisa));
 
                 lots[i] += distribusi;
+                sisa -= distribusi;
+            }
+            for (int i = 0; sisa > 0 && i < MaxSplit; i++)
+            {
+                double tambah = Math.Min(sisa, MaxRange - lots[i]);
+                lots[i] += tambah;
+                sisa -= tambah;
             }
             return lots.ToArray();
         }
@@ -1747,6 +1763,7 @@ namespace TALRANIA.Net
 
             for (int i = 0; i < (int)Math.Floor(Qty - (MinRange * MaxSplit)); i++)
             {
+                if (lots.All(l => l >= MaxRange)) break;
                 int index = GetWeightedRandomIndex(lots, random);
                 while (lots[index] >= MaxRange)
                 {
