@@ -174,7 +174,7 @@ namespace TALRANIA.Net
         }
 
         /// <summary>
-        /// Position 4 is the pre-opening slot. Any value other than the character '0', including
+        /// Position 4 is the pre-opening slot. Any value other than the letter 'O', including
         /// blank, reads as "Non Pre Opening".
         /// </summary>
         public static String GetPreOp(String data)
@@ -183,14 +183,14 @@ namespace TALRANIA.Net
 
             String res = "Non Pre Opening";
 
-            if (data == "0")
+            if (data == "O")
                 res = "Pre Opening";
 
             return res;
         }
 
         /// <summary>
-        /// Reads position 4 like GetPreOp, but here the match is against the letter 'O'. The flag
+        /// Reads position 4 like GetPreOp, and likewise matches against the letter 'O'. The flag
         /// is "1" only for that character and "0" otherwise.
         /// </summary>
         public static String GetPreOpFlag(String data)
