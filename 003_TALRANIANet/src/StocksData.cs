@@ -7,10 +7,9 @@ namespace TALRANIA.Net
     {
         public StocksData(int _id, string _stockId, string _stockName, string _notasi, string _notasiDetail, string _remarks2, string _sectorID, string _corporateAction)
         {
-            // ID follows AllStockList's current size: it is 0 while the list is empty and
-            // otherwise Count + 1, so 3 entries give 4. The constructor does not add itself to any
+            // ID is the id passed in by the caller. The constructor does not add itself to any
             // list.
-            this.ID = StocksData.AllStockList.Count == 0 ? 0 : StocksData.AllStockList.Count + 1;
+            this.ID = _id;
             this.StockID = _stockId;
             // A dot and the notation are appended only when a notation is given. "ABCD" with "X"
             // gives "ABCD.X".
