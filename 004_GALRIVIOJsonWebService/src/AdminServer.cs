@@ -207,7 +207,7 @@ namespace GALRIVIO.JsonWebService
 
                                 if (!string.IsNullOrEmpty(byteRange))
                                 {
-                                    if (byteRange.Substring(0, 6).ToUpper() == "BYTES=")
+                                    if (byteRange.StartsWith("BYTES=", StringComparison.OrdinalIgnoreCase))
                                     {
                                         byteRange = byteRange.Substring(6);
                                     }
