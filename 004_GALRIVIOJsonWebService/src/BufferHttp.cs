@@ -52,13 +52,13 @@ namespace GALRIVIO.JsonWebService
         {
             if (Head == Length) return null;
             int snlength = Head;
-            while (Buffer[Head] != 13 && Head < Length)
+            while (Head < Length && Buffer[Head] != 13)
             {
                 Head++;
             }
             string result = ASCIIEncoding.UTF8.GetString(Buffer, snlength, Head - snlength);
-            Head++;
-            if (Buffer[Head] == 10) Head++;
+            if (Head < Length) Head++;
+            if (Head < Length && Buffer[Head] == 10) Head++;
             return result;
         }
         /// <summary>
