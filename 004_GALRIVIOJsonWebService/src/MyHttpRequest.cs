@@ -167,16 +167,17 @@ namespace GALRIVIO.JsonWebService
                     {
                         try
                         {
-                            if (stream.DataAvailable)
-                            {
-                                nread = stream.Read(request.Buffer, request.Length, BufferHttp.BufferSize - request.Length);
-                                request.Length += nread;
-                            }
+                            if (BufferHttp.BufferSize - request.Length <= 0) break;
+                            // Blocks up to ReadTimeout when no data is pending
+                            nread = stream.Read(request.Buffer, request.Length, BufferHttp.BufferSize - request.Length);
+                            if (nread <= 0) break;
+                            request.Length += nread;
                         }
                         catch (Exception ex)
                         {
                             Console.WriteLine("MyHttpRequest: EXCEPTION WHEN LOADING CONTENT");
                             Console.WriteLine(ex.Message);
+                            break;
                         }
                     }
                     if (request.Remains > 0)
