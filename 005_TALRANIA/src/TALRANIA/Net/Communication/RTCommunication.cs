@@ -169,10 +169,9 @@ namespace TALRANIA.Net.Communication
         public void RequestClientPortfolioDetail(DateTime date, string clientId)
         {
             RTClientPortfolioDetailDataRequest RTData = new RTClientPortfolioDetailDataRequest();
-            // The date is formatted with the current culture, so the "/" separator is replaced by
-            // the culture's date separator. For 5 March 2024 this gives "03/05/24" when the
-            // separator is "/".
-            RTData.Date = date.ToString("MM/dd/yy");
+            // The date is formatted with the invariant culture, so the "/" separator is kept
+            // whatever the local date separator is. For 5 March 2024 this gives "03/05/24".
+            RTData.Date = date.ToString("MM/dd/yy", CultureInfo.InvariantCulture);
             RTData.ClientId = clientId;
             _socket.SendDataRT(this._rt_framing.CreateFrame(RTData, 0));
         }
