@@ -14,8 +14,12 @@ namespace TALRANIA.ProtocolFraming
 
         public static Int16 IterateRange(Int16 lastCrc, byte[] newData)
         {
-            // Only the first element is used, and an empty array throws.
-            return (short)(lastCrc ^ newData[0]);
+            // Each element is folded in turn.
+            foreach (byte b in newData)
+            {
+                lastCrc = Iterate(lastCrc, b);
+            }
+            return lastCrc;
         }
     }
 }
