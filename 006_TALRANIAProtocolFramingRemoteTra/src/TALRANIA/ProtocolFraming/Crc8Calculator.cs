@@ -14,8 +14,13 @@ namespace TALRANIA.ProtocolFraming
 
         public static byte IterateRange(byte lastCrc, byte[] newData)
         {
-            // Only the first element of the array is folded in, and an empty array throws.
-            return (byte)(lastCrc ^ newData[0]);
+            // Every element of the array is folded in, in turn.
+            byte crc = lastCrc;
+            foreach (byte b in newData)
+            {
+                crc = Iterate(crc, b);
+            }
+            return crc;
         }
     }
 }
