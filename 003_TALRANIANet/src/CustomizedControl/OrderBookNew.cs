@@ -14,7 +14,7 @@ namespace TALRANIA.Net.CustomizedControl {
     /// </summary>
     public class OrderBookNew : System.Windows.Forms.UserControl {
         /// <summary>
-        /// Holds one order book row as raw strings, taken from a pool of 50 reusable instances. The
+        /// Holds one order book row as raw strings, the first 50 taken from a pool of reusable instances. The
         /// pool and cursor are static, so every OrderBookNew instance shares them.
         /// </summary>
         private class _dataorder {
@@ -35,10 +35,9 @@ namespace TALRANIA.Net.CustomizedControl {
                         reps[i] = new _dataorder();
                     }
                 }
-                // After 50 rows the cursor stays on slot 49. Every later row overwrites that same
-                // instance.
+                // After 50 rows a fresh instance is returned instead of reusing a slot.
                 if (current >= 50) {
-                    current = 49;
+                    return new _dataorder();
                 }
                 return reps[current++];
             }
