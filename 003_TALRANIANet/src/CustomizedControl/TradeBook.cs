@@ -161,9 +161,8 @@ namespace TALRANIA.Net.CustomizedControl
         void Result(Intraday.TotalTradeAtPrice[] dt)
         {
 
-            // A null reply leaves isRequest false, so ticks stop re-requesting until something
-            // calls Request directly.
-            if (dt == null) return;
+            // A null reply ends the request as well, so ticks go on re-requesting.
+            if (dt == null) { isRequest = true; return; }
             foreach(var d in dt)
             {
                 d.ClosePrice = ClosePrice;

@@ -186,8 +186,8 @@ namespace TALRANIA.Net.CustomizedControl
 
         void Result(Intraday.TradeData[] data)
         {
-            // A null reply leaves isRequest false, so ticks stop re-requesting.
-            if (data == null) return;
+            // A null reply ends the request as well, so ticks go on re-requesting.
+            if (data == null) { isRequest = true; return; }
             foreach (var d in data)
             {
                 d.ClosePrice = ClosePrice;

@@ -143,11 +143,14 @@ namespace TALRANIA.Net.FormChild
 
 		private void Result(Intraday.MarketOrder[] dt)
 		{
-			// Refresh is enabled again on every callback. A null result leaves the grid and
-			// isRequest as they were.
+			// Refresh is enabled again on every callback. A null result leaves the grid as it
+			// was and ends the request, so ticks go on re-requesting.
 			this.btnRefresh.Enabled = true;
 			if (dt == null)
+			{
+				this.isRequest = true;
 				return;
+			}
 			// Each row gets the close price so the grid can compare prices against it.
 			foreach (var item in dt)
 				item.ClosePrice = ClosePrice;
