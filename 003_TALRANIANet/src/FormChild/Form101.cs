@@ -30,10 +30,10 @@ namespace TALRANIA.Net.FormChild
 
             clientCashBindingSource.DataSource = Program.DSetTALRANIA.Client_Cash;
 
-            // FileMode.Open throws if ClientStock.gxl is missing, so the form cannot be built
-            // without the saved layout.
-            using (System.IO.FileStream file = new System.IO.FileStream(Program.LayoutsPath + "ClientStock.gxl", System.IO.FileMode.Open))
-                grdxClientStock.GridEXObject.LoadLayoutFile(file);
+            // The saved layout is loaded only when ClientStock.gxl exists.
+            if (System.IO.File.Exists(Program.LayoutsPath + "ClientStock.gxl"))
+                using (System.IO.FileStream file = new System.IO.FileStream(Program.LayoutsPath + "ClientStock.gxl", System.IO.FileMode.Open))
+                    grdxClientStock.GridEXObject.LoadLayoutFile(file);
 
             ColoringGridEx.Form101SetColor(grdxClientStock);
             RemoveGridMenu(grdxClientStock);

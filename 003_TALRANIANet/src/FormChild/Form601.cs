@@ -77,10 +77,11 @@ namespace TALRANIA.Net.FormChild
             Program.AppFrmMain.GetStockLink(this, cboStockID);
             cOrderBook.OrderBookDataSource = bsOrderBook;
 
-            using (FileStream dt = new FileStream(Program.LayoutsPath + "ClientStock.gxl", FileMode.Open))
-            {
-                grdxClientStock.GridEX1.LoadLayoutFile(dt);
-            }
+            if (File.Exists(Program.LayoutsPath + "ClientStock.gxl"))
+                using (FileStream dt = new FileStream(Program.LayoutsPath + "ClientStock.gxl", FileMode.Open))
+                {
+                    grdxClientStock.GridEX1.LoadLayoutFile(dt);
+                }
 
             ClientStockBS.DataSource = Program.DSetTALRANIA.Client_Stock;
             grdxClientStock.GridEX1.GroupByBoxVisible = false;
