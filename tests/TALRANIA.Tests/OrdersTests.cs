@@ -67,6 +67,39 @@ namespace TALRANIA.Tests
                 MethodInfo tick = typeof(FormMain).GetMethod("tmrTick_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
                 Assert.True(desk.Pump(() => { tick.Invoke(desk.Main, new object[] { null, EventArgs.Empty }); return desk.DSet.Order.Count(o => o.OrderStatus == "O" && o.OrderID != "0") == 2; }), "matrix orders not sent");
                 Assert.All(desk.DSet.Order, o => Assert.Equal(9100.0, o.OrderPrice));
+
+                // A range across the 5,000 price step (tick 10 below it, 25 from it) steps by the tick at each price.
+                Assert.True(desk.Pump(() => desk.DSet.PriceFraksi.Count > 0), "no price steps");
+                desk.Main.SendMatrix("C001", "TLKM", 4990, 5050, 1, 1, DateTime.Now.AddHours(1), 0, "B", 100000000, 0);
+                var queue = (System.Collections.Generic.List<FormMain.OrderMatrix>)typeof(FormMain).GetField("MatrixQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(desk.Main);
+                Assert.Equal(new[] { 4990.0, 5000, 5025, 5050 }, queue.Where(o => o.StockID == "TLKM").Select(o => o.Price));
+                // A price between two steps drops to the step below it.
+                Assert.Equal(5025, PriceFraksi.FloorPriceFraksi(5040));
+            }
+        }
+
+        [Fact]
+        public void AmendByDragInTheOrderBookMovesOnlyTheSelectedOrdersOfTheDraggedStockAndSide()
+        {
+            using (var desk = PinDesk())
+            {
+                // TLKM's order comes first, so its amend, if one were sent, would come back before BBCA's.
+                desk.Main.sendOrderData("C001", "RG", "B", "TLKM", "9150", "1");
+                S21DSet.OrderRow tlkm = Open(desk, "TLKM", "B", 9150);
+                desk.Main.sendOrderData("C001", "RG", "B", "BBCA", "9150", "1");
+                S21DSet.OrderRow bbca = Open(desk, "BBCA", "B", 9150);
+                tlkm.Selected = bbca.Selected = true;
+
+                Desk.Set("dragStockID", "BBCA");
+                Desk.Set("ColPos", "Bid");
+                Desk.Set("dragPrice", 9150.0);
+                Desk.Set("dropPrice", 9175.0);
+                Desk.Set("Limit", "100000000");
+                var amend = Assert.IsType<Form028>(desk.Forms.DisplayForm(28));
+                Desk.Find<Button>(amend, "btn_Select").PerformClick();
+                Open(desk, "BBCA", "B", 9175);
+                Assert.Equal("O", tlkm.OrderStatus);
+                Assert.DoesNotContain(desk.DSet.Order, o => o.StockID == "TLKM" && o.OrderPrice == 9175);
             }
         }
 
@@ -79,7 +112,10 @@ namespace TALRANIA.Tests
                 desk.Main.sendOrderData("C001", "RG", "B", "BBCA", "9200", "10");
                 S21DSet.OrderRow order = Open(desk, "BBCA", "B", 9200);
                 Janus.Windows.GridEX.GridEX grid = Desk.Find<GridEXAdv>(list, "grdxOrder").GridEXObject;
-                Assert.True(desk.Pump(() => Enumerable.Range(0, grid.RowCount).Any(i => Equals(grid.GetRow(i).Cells["OrderID"].Value, order.OrderID))), "order not listed");
+                Func<bool> listed = () => Enumerable.Range(0, grid.RowCount).Any(i => Equals(grid.GetRow(i).Cells["OrderID"].Value, order.OrderID));
+                Assert.True(desk.Pump(listed), "order not listed");
+                Desk.Find<ComboBox>(list, "cboCustom").SelectedItem = "Open";
+                Assert.True(desk.Pump(listed), "open order not listed under Open");
 
                 desk.Enter("S", "BBCA", 9200, 10);
                 Assert.True(desk.Pump(() => order.OrderStatus == "M"), "no match: " + order.OrderStatus);
