@@ -1264,7 +1264,7 @@ namespace TALRANIA.Net.Data
         }
 
         /// <summary>
-        /// Named by Intraday.cs and Intraday.2.cs (as the alias Unit) and used nowhere.
+        /// Named by Intraday.cs and Intraday.WebData.cs (as the alias Unit) and used nowhere.
         /// </summary>
         public partial class UnitRow : S21DataRow
         {
