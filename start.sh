@@ -9,14 +9,14 @@ set -e
 cd "$(dirname "$0")"
 ROOT=$(pwd -P)
 WEB_PORT=${WEB_PORT:-7789}
-BIN=$ROOT/003_TALRANIANet/bin/Debug/net48
+BIN=$ROOT/TALRANIA.Net/bin/Debug/net48
 EXE=$BIN/TALRANIA.Net.exe
 SERVER=$ROOT/stubs/TradingServer/bin/Debug/net48/TradingServer.exe
 export MONO_IOMAP=all
 
 # Build when an output is missing or a source is newer than it.
 if [ ! -f "$EXE" ] || [ ! -f "$SERVER" ] || \
-   [ -n "$(find 00[1-6]_* stubs \( -name bin -o -name obj \) -prune -o -newer "$EXE" \( -name '*.cs' -o -name '*.csproj' -o -name '*.resx' -o -name '*.csv' \) -print -quit)" ]; then
+   [ -n "$(find TALRANIA TALRANIA.* GALRIVIO.JsonWebService stubs \( -name bin -o -name obj \) -prune -o -newer "$EXE" \( -name '*.cs' -o -name '*.csproj' -o -name '*.resx' -o -name '*.csv' \) -print -quit)" ]; then
     dotnet build TALRANIA.sln
 fi
 

@@ -1,5 +1,5 @@
-// Stand-in for the broker's servers: the socket side. Each client connection (001 SecureServer)
-// gets a Session that reads its RT, MI and IQP frames (006 framing) and answers them from the
+// Stand-in for the broker's servers: the socket side. Each client connection (SecureMultiSocket's SecureServer)
+// gets a Session that reads its RT, MI and IQP frames (ProtocolFraming) and answers them from the
 // Market; the Server passes order changes, trades, quotes, books and top 20 lists on to the
 // sessions that asked for them.
 using System;

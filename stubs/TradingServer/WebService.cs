@@ -1,5 +1,5 @@
 // Stand-in for the broker's intraday web server: the JSON (and plain text) the program asks for
-// over HTTP, served through 004's AdminServer and derived from the Market's stocks, orders and
+// over HTTP, served through JsonWebService's AdminServer and derived from the Market's stocks, orders and
 // trades and the data folder.
 using System;
 using System.Collections.Generic;

@@ -42,7 +42,7 @@ namespace TALRANIA.Tests
         public Desk(int port, string user = "BUDI", string password = "budi123")
         {
             Directory.CreateDirectory(Dir);
-            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "002_TALRANIANetNonExecutableUpdate", "src", "Resources"), "*.gxl"))
+            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "TALRANIA.Net.NonExecutableUpdate", "src", "Resources"), "*.gxl"))
                 File.Copy(f, Dir + Path.GetFileName(f), true);
             Server = new TradingServer.Server(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"), port, port + 1);
             DSet.InitHelper();

@@ -24,7 +24,7 @@ namespace TALRANIA.Tests
                 File.WriteAllText(Path.Combine(dir, "Newtonsoft.Json.dll"), "old");
                 NonExecutableUpdate.Execute(dir);
 
-                // A resource is the gzip of the file: JsonWebService.dll comes out as 004 built it.
+                // A resource is the gzip of the file: JsonWebService.dll comes out as JsonWebService built it.
                 Assert.Equal(File.ReadAllBytes(typeof(GALRIVIO.JsonWebService.AdminServer).Assembly.Location),
                     File.ReadAllBytes(Path.Combine(dir, "JsonWebService.dll")));
                 Assert.True(new FileInfo(Path.Combine(dir, "HtmlAgilityPack.dll")).Length > 0);
