@@ -108,8 +108,8 @@ namespace TALRANIA.Net.CustomizedControl
             }
             S21ChartData s21ChartData = new S21ChartData();
 			s21ChartData.StockId = data.StockId;
-			double num = 0.0;
-			double num2 = 0.0;
+			double firstClose = 0.0;
+			double firstVolume = 0.0;
             for (int i = 0; i < data.Bars.Count; i++)
             {
                 S21ChartData.Bar item = new S21ChartData.Bar
@@ -120,8 +120,8 @@ namespace TALRANIA.Net.CustomizedControl
                 };
                 if (i == 0)
                 {
-                    num = data.Bars[i].Close;
-                    num2 = data.Bars[i].Volume;
+                    firstClose = data.Bars[i].Close;
+                    firstVolume = data.Bars[i].Volume;
                     item.Close = 0.0;
                     item.High = 0.0;
                     item.Low = 0.0;
@@ -131,11 +131,11 @@ namespace TALRANIA.Net.CustomizedControl
                 }
                 else
                 {
-                    item.Close = ((num == 0.0) ? 0.0 : ((data.Bars[i].Close - num) / num * 100.0));
-                    item.High = ((num == 0.0) ? 0.0 : ((data.Bars[i].High - num) / num * 100.0));
-                    item.Low = ((num == 0.0) ? 0.0 : ((data.Bars[i].Low - num) / num * 100.0));
-                    item.Open = ((num == 0.0) ? 0.0 : ((data.Bars[i].Open - num) / num * 100.0));
-                    item.Volume = ((num2 == 0.0) ? 0.0 : ((data.Bars[i].Volume - num2) / num2 * 100.0));
+                    item.Close = ((firstClose == 0.0) ? 0.0 : ((data.Bars[i].Close - firstClose) / firstClose * 100.0));
+                    item.High = ((firstClose == 0.0) ? 0.0 : ((data.Bars[i].High - firstClose) / firstClose * 100.0));
+                    item.Low = ((firstClose == 0.0) ? 0.0 : ((data.Bars[i].Low - firstClose) / firstClose * 100.0));
+                    item.Open = ((firstClose == 0.0) ? 0.0 : ((data.Bars[i].Open - firstClose) / firstClose * 100.0));
+                    item.Volume = ((firstVolume == 0.0) ? 0.0 : ((data.Bars[i].Volume - firstVolume) / firstVolume * 100.0));
                 }
                 s21ChartData.Bars.Add(item);
             }
@@ -204,10 +204,10 @@ namespace TALRANIA.Net.CustomizedControl
             stockChart1.SetYScale(panelIndex, maxValue, minValue);
             stockChart1.Update();
             int xPixel = stockChart1.GetXPixel(stockChart1.RecordCount - 1);
-            int num3 = stockChart1.GetYPixel(panelIndex, stockChart1
+            int labelY = stockChart1.GetYPixel(panelIndex, stockChart1
                 .GetValue(name, stockChart1.RecordCount - 1));
-            num3 = ((num3 >= 0) ? (num3 - 20) : (num3 + 20));
-            stockChart1.AddStaticText(panelIndex, name, name + ".Text", (uint)ColorTranslator.ToOle(color), false, xPixel - 5, num3);
+            labelY = ((labelY >= 0) ? (labelY - 20) : (labelY + 20));
+            stockChart1.AddStaticText(panelIndex, name, name + ".Text", (uint)ColorTranslator.ToOle(color), false, xPixel - 5, labelY);
         }
 
 		private void stockChart1_ItemDoubleClick(object sender, AxSTOCKCHARTXLib._DStockChartXEvents_ItemDoubleClickEvent e)
@@ -227,21 +227,16 @@ namespace TALRANIA.Net.CustomizedControl
             System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
             if (e.record <= stockChart1.RecordCount)
             {
-                int num = stockChart1.GetXPixel(e.record - stockChart1.FirstVisibleRecord + 1);
-                int num2 = 0;
-                int num3 = stockChart1.get_PanelY2(stockChart1.PanelCount - 1);
-                cHair.VerticalX = num;
-                cHair.VerticalY1 = num2;
-                cHair.VerticalY2 = num3;
-                int num4 = e.y;
-                double yValueByPixel = stockChart1.GetYValueByPixel(e.y);
+                cHair.VerticalX = stockChart1.GetXPixel(e.record - stockChart1.FirstVisibleRecord + 1);
+                cHair.VerticalY1 = 0;
+                cHair.VerticalY2 = stockChart1.get_PanelY2(stockChart1.PanelCount - 1);
                 cHair.HorizontalX1 = 0;
                 cHair.HorizontalX2 = stockChart1.Width;
-                cHair.HorizontalY = num4;
-                cHair.HorizontalValue = yValueByPixel;
+                cHair.HorizontalY = e.y;
+                cHair.HorizontalValue = stockChart1.GetYValueByPixel(e.y);
                 cHair.Show = true;
-                string text = "";
-                double num5 = 0.0;
+                string seriesName = "";
+                double percent = 0.0;
                 double chartRealValue = 0.0;
                 tTip.TextList.Clear();
                 tTip.TextColor.Clear();
@@ -251,17 +246,17 @@ namespace TALRANIA.Net.CustomizedControl
                 tTip.TextColor.Add(Color.Transparent);
                 for (int i = 0; i < stockChart1.SeriesCount; i++)
                 {
-                    text = stockChart1.get_SeriesName(i);
-                    num5 = Math.Round(stockChart1.GetValue(text, e.record), 2);
-                    if (num5 != -987654321.0)
+                    seriesName = stockChart1.get_SeriesName(i);
+                    percent = Math.Round(stockChart1.GetValue(seriesName, e.record), 2);
+                    if (percent != -987654321.0)
                     {
-                        chartRealValue = getChartRealValue(text, e.record - 5);
-                        tTip.TextList.Add(string.Concat(text, " : ",
+                        chartRealValue = getChartRealValue(seriesName, e.record - 5);
+                        tTip.TextList.Add(string.Concat(seriesName, " : ",
                             chartRealValue.ToString("N0"), " (", 
-                            num5.ToString(), " %)"));
+                            percent.ToString(), " %)"));
                         tTip.TextColor.Add(
                             ColorTranslator.FromOle(stockChart1
-                            .get_SeriesColor(text)));
+                            .get_SeriesColor(seriesName)));
                     }
                 }
                 tTip.Y = e.y + 10;
@@ -297,10 +292,10 @@ namespace TALRANIA.Net.CustomizedControl
             for (int i = 0; i < stockChart1.SeriesCount; i++)
             {
                 toolStripMenuItem = new ToolStripMenuItem();
-                string text = stockChart1.get_SeriesName(i);
-                toolStripMenuItem.Name = "ts" + text;
-                toolStripMenuItem.Text = "Delete " + text + " Series";
-                toolStripMenuItem.Tag = text;
+                string seriesName = stockChart1.get_SeriesName(i);
+                toolStripMenuItem.Name = "ts" + seriesName;
+                toolStripMenuItem.Text = "Delete " + seriesName + " Series";
+                toolStripMenuItem.Tag = seriesName;
                 toolStripMenuItem.Click += tsItem_Click;
                 ctmMenu.Items.Add(toolStripMenuItem);
             }
