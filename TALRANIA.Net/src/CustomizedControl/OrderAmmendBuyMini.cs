@@ -109,8 +109,7 @@ namespace TALRANIA.Net.CustomizedControl
 
         // The reported limit is raised by the current order's amount, fee included, less price ×
         // done volume. That difference is applied once.
-        double correction = old_lot - old_price;
-        new_order = new_order + correction;
+        new_order = new_order + (old_lot - old_price);
 
         txtTradingLimitNewAB.Text = new_order.ToString("N0");
       }
