@@ -195,8 +195,7 @@ namespace TALRANIA.SecureMultiSocket {
 					catch (Exception) {
 						continue;
 					}
-					int rn = 0;
-					rn = receivingData(ns);
+					receivingData(ns);
 
 					// The per-slot byte counter restarts every 10 ms.
 					TimeSpan ts = DateTime.Now - lastSent;
