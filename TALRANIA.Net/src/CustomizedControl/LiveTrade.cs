@@ -181,13 +181,15 @@ namespace TALRANIA.Net.CustomizedControl
                         }
                     }
                 }
-                // Reached only when the whole batch was written. An exception above is written to
-                // the debug output and the counted entries are dropped so they are not retried.
-                liveDataList.RemoveRange(0, incomingListCount);
             }
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex);
+            }
+            finally
+            {
+                // The counted entries are dropped whether or not the batch was written, so a
+                // failing entry is not retried; the exception goes to the debug output.
                 liveDataList.RemoveRange(0, incomingListCount);
             }
         }
