@@ -263,6 +263,7 @@ namespace TALRANIA.SecureMultiSocket
 		public SecureSocket(string remoteHost, int port, bool useSsl)
 		{
 			this._UseSsl = useSsl;
+			this.TheSocket = new TcpClient(AddressFamily.InterNetwork);
 			this._remote_host = IPAddress.Parse(remoteHost);
 			this._remote_port = port;
 			this.InitializeThis();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using TALRANIA.Net.Common;
@@ -171,6 +172,30 @@ namespace TALRANIA.Tests
             {
                 client.Dispose();
                 server.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ASocketMadeWithHostAndPortConnectsOnItsFirstProcess()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                var socket = (ISocket)Activator.CreateInstance(typeof(SecureServer).Assembly.GetType("TALRANIA.SecureMultiSocket.SecureSocket"), "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, false);
+                socket.Process();   // the connect the constructor queued
+                using (TcpClient accepted = listener.AcceptTcpClient())
+                {
+                    var preamble = new byte[4];
+                    Assert.Equal(4, accepted.GetStream().Read(preamble, 0, 4));
+                    Assert.Equal("NORM", Encoding.UTF8.GetString(preamble));
+                    Assert.True(socket.Connected);
+                    socket.Dispose();
+                }
+            }
+            finally
+            {
+                listener.Stop();
             }
         }
 
