@@ -754,9 +754,9 @@ namespace TALRANIA.SecureMultiSocket
 
 				this.AuthenticateSocket();
 
-				this.ExitState(EnumSocketState.StateConnected);
-
-				this.InvokeOnConnected();
+				// A failed SSL handshake has already disconnected the socket in AuthenticateSocket.
+				if (this._SocketState == EnumSocketState.StateConnected)
+					this.InvokeOnConnected();
 			}
 			catch (ArgumentNullException)
 			{
@@ -831,19 +831,19 @@ namespace TALRANIA.SecureMultiSocket
 			}
 			catch (SocketException)
 			{
-				this.ExitState(EnumSocketState.StateConnected);
+				this.ExitState(EnumSocketState.StateDisconnected);
 			}
 			catch (ObjectDisposedException)
 			{
-				this.ExitState(EnumSocketState.StateConnected);
+				this.ExitState(EnumSocketState.StateDisconnected);
 			}
 			catch (PlatformNotSupportedException)
 			{
-				this.ExitState(EnumSocketState.StateConnected);
+				this.ExitState(EnumSocketState.StateDisconnected);
 			}
 			catch
 			{
-				this.ExitState(EnumSocketState.StateConnected);
+				this.ExitState(EnumSocketState.StateDisconnected);
 			}
 
 			this.InvokeOnDisconnected();
