@@ -958,7 +958,7 @@ namespace TALRANIA.SecureMultiSocket
 		//
 		protected static bool ValidateServerCertificateCallback(object sender,X509Certificate certificate,X509Chain chain,SslPolicyErrors sslPolicyErrors)
 		{
-			return true;
+			return sslPolicyErrors == SslPolicyErrors.None;
 		}
 
 		private static X509Certificate Certificate = null;
@@ -998,7 +998,7 @@ namespace TALRANIA.SecureMultiSocket
 				Ssl = new SslStream(tcpClient.GetStream(), true);
 
 				// AuthenticateAsServer is blocking
-				Ssl.AuthenticateAsServer(Certificate, clientCertificateRequired: false, enabledSslProtocols: SslProtocols.Tls, checkCertificateRevocation: true);
+				Ssl.AuthenticateAsServer(Certificate, clientCertificateRequired: false, enabledSslProtocols: SslProtocols.Tls12, checkCertificateRevocation: true);
 
 				AllStream = Ssl;
 
