@@ -7,8 +7,8 @@ namespace TALRANIA.SecureMultiSocket
 {
     /// <summary>
     /// Finds a server with a two-round UDP exchange. In each round it sends a request and waits for
-    /// a reply that echoes the request's trial counter and total. One socket is created on first
-    /// use and reused across calls until Dispose closes it.
+    /// a reply that carries the request's service ID and echoes its trial counter and total. One
+    /// socket is created on first use and reused across calls until Dispose closes it.
     /// </summary>
     internal class UdpSearcher : System.IDisposable
     {
@@ -158,7 +158,13 @@ namespace TALRANIA.SecureMultiSocket
 
             DataReply myReply = new DataReply(ReplyBuffer);
 
-            // The reply must echo counter 1 of total 2; a mismatch ends the search with false.
+            // The reply must come from the same service and echo counter 1 of total 2; a mismatch
+            // ends the search with false.
+            if (myReply.serviceID != myRequest.serviceID)
+            {
+                return false;
+            }
+
             if (myReply.trialCounter != myRequest.trialCounter)
             {
                 return false;
@@ -278,6 +284,11 @@ namespace TALRANIA.SecureMultiSocket
             }
 
             myReply = new DataReply(ReplyBuffer);
+
+            if (myReply.serviceID != myRequest.serviceID)
+            {
+                return false;
+            }
 
             if (myReply.trialCounter != myRequest.trialCounter)
             {
