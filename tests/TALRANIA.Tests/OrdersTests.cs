@@ -50,8 +50,18 @@ namespace TALRANIA.Tests
                 Assert.True(desk.Pump(() => Desk.Find<Control>(control, "txtStockBalanceNewAS").Text != "0"), "no stock balance");
                 Desk.Find<Control>(control, "txtPriceNewAS").Text = "9350";
                 Assert.True(amend.MenuItemClick(new ToolStripMenuItem { Tag = "11" }, EventArgs.Empty));
-                Open(desk, "BBCA", "S", 9350);
+                S21DSet.OrderRow amended = Open(desk, "BBCA", "S", 9350);
                 Assert.Equal("A", order.OrderStatus);
+
+                // A client with no row in the local client table is amended all the same.
+                desk.DSet.Client.Rows.Remove(desk.DSet.Client.FindByClientID("C001"));
+                Desk.Set("OrderId", amended.OrderID);
+                amend = Assert.IsType<Form012>(desk.Forms.DisplayForm(12));
+                control = Desk.Find<TALRANIA.Net.CustomizedControl.OrderAmmendSell>(amend, "orderAmmendSell1");
+                Assert.True(desk.Pump(() => Desk.Find<Control>(control, "txtStockBalanceNewAS").Text != "0"), "no stock balance");
+                Desk.Find<Control>(control, "txtPriceNewAS").Text = "9300";
+                Assert.True(amend.MenuItemClick(new ToolStripMenuItem { Tag = "11" }, EventArgs.Empty));
+                Open(desk, "BBCA", "S", 9300);
             }
         }
 

@@ -152,10 +152,10 @@ namespace TALRANIA.Net.CustomizedControl
       InitSavingAB();
       if(_ammendB.IsSave)
       {
-        // currentOrderID must name an existing order, and the client must exist, or the field
-        // copies below throw.
+        // currentOrderID must name an existing order, or the field copies below throw. A client
+        // with no row in the local client table reads as an empty row.
         OrderRow oldOrder = S21DSet.Helper.Order.GetSingleByOrderID(currentOrderID);
-        ClientRow client = S21DSet.Helper.Client.GetByClientID(cboClientIDNewAB.Text);
+        ClientRow client = S21DSet.Helper.Client.GetByClientID(cboClientIDNewAB.Text) ?? Program.DSetTALRANIA.Client.NewClientRow();
         // Single quotes are doubled because DataTable.Select takes a filter expression with quoted
         // literals.
         ClientRow[] clients = (ClientRow[])Program.DSetTALRANIA.Client.Select("ClientID = '" + cboClientIDNewAB.Text.Replace("'", "''") + "'");

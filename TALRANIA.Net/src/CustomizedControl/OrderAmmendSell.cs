@@ -45,7 +45,8 @@ namespace TALRANIA.Net.CustomizedControl
             if (_ammendS.IsSave)
             {
                 RTOrderSaveDataRequest OrderAmmendSell;
-                ClientRow rClient = S21DSet.Helper.Client.GetByClientID(cboClientIDNewAS.Text);
+                // A client with no row in the local client table reads as an empty row.
+                ClientRow rClient = S21DSet.Helper.Client.GetByClientID(cboClientIDNewAS.Text) ?? Program.DSetTALRANIA.Client.NewClientRow();
                 ClientRow row = Program.DSetTALRANIA.Client.FindByClientID(cboClientIDNewAS.Text);
                 // Used when the client has no row in the local client table.
                 string clientCompliance = "123456789054321";

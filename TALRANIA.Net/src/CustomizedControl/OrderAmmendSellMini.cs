@@ -109,7 +109,7 @@ namespace TALRANIA.Net.CustomizedControl
                 S21DSet.ClientRow ClientInfo;
                 TALRANIA.Net.Data.S21DSet.OrderRow o = S21DSet.Helper.Order.GetSingleByOrderID(currentOrderID);
 
-                ClientInfo = S21DSet.Helper.Client.GetByClientID(cboClientIDNewAS.Text);
+                ClientInfo = S21DSet.Helper.Client.GetByClientID(cboClientIDNewAS.Text) ?? Program.DSetTALRANIA.Client.NewClientRow();
                 TALRANIA.Net.Data.S21DSet.ClientRow ClientInfox = Program.DSetTALRANIA.Client.FindByClientID(cboClientIDNewAS.Text);
                 // Used only when the client is not found in Program.DSetTALRANIA.
                 string ComplianceID = "123456789054321"; // default compliance id
