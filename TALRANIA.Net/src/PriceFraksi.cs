@@ -44,8 +44,8 @@ namespace TALRANIA.Net
                     }
                 }
             }
-            // When there are no rows, the price itself is returned in place of a tick.
-            return Price;
+            // When there are no rows yet, prices step by 1.
+            return 1;
         }
 
         public static string PriceDown(double thePrice)

@@ -85,6 +85,11 @@ namespace TALRANIA.Tests
                 Assert.Equal(new[] { 4990.0, 5000, 5025, 5050 }, queue.Where(o => o.StockID == "TLKM").Select(o => o.Price));
                 // A price between two steps drops to the step below it.
                 Assert.Equal(5025, PriceFraksi.FloorPriceFraksi(5040));
+
+                // Before the price steps have arrived, a price steps up by 1.
+                Desk.Set("DSetTALRANIA", new S21DSet());
+                Assert.Equal("5001", PriceFraksi.PriceUp(5000));
+                Desk.Set("DSetTALRANIA", desk.DSet);
             }
         }
 
