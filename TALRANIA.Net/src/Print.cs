@@ -154,10 +154,9 @@ namespace TALRANIA.Net
                             // shown when none match.
                             TALRANIA.Net.Data.S21DSet.RT_OrderRow[] rt_order = (TALRANIA.Net.Data.S21DSet.RT_OrderRow[])Program.DSetTALRANIA.RT_Order.Select("MarketOrderID = " + o[i].MarketOrderID);
 	
-							// totalOutstanding and TotalDone are declared once per call and never
-							// cleared between salespersons. Each footer therefore shows the
-							// running total up to that group. For example, 100 outstanding at
-							// 2,500 adds 250,000.
+							// totalOutstanding and TotalDone are cleared after each salesperson's
+							// footer, so each footer shows only that salesperson's amounts. For
+							// example, 100 outstanding at 2,500 adds 250,000.
 							totalOutstanding = totalOutstanding + o[i].OutstandingVolume * o[i].OrderPrice;
 							TotalDone = TotalDone + o[i].DoneVolume * o[i].OrderPrice;
 							n++;
@@ -191,6 +190,8 @@ namespace TALRANIA.Net
                         // 1234567.6 prints as 1,234,568.
                         DoWrite("<td width='50%'><b><font size='4'>&nbsp;Total Outstanding Amount: " + totalOutstanding.ToString("#,##0") + "</font></b></td>", 						xmlWriter);
                         DoWrite("<td width='50%'><b><font size='4'>&nbsp;Total Done Amount: " + TotalDone.ToString("#,##0") + "</font></b></td>", xmlWriter);
+                        totalOutstanding = 0;
+                        TotalDone = 0;
 
                         DoWrite("</td></tr>", xmlWriter);
                         DoWrite("</table>", xmlWriter);

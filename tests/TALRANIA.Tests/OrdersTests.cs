@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using TALRANIA.LayoutTools;
 using TALRANIA.Net;
@@ -139,9 +140,14 @@ namespace TALRANIA.Tests
                 Janus.Windows.GridEX.GridEX stocks = Desk.Find<GridEXAdv>(portfolio, "grdxClientStock").GridEXObject;
                 Assert.True(desk.Pump(() => Enumerable.Range(0, stocks.RowCount).Any(i => Equals(stocks.GetRow(i).Cells["StockID"].Value, "BBCA") && Convert.ToDouble(stocks.GetRow(i).Cells["NetBalance"].Value) == 51000)), "portfolio without the bought shares: " + string.Join(",", Enumerable.Range(0, stocks.RowCount).Select(i => stocks.GetRow(i).Cells["StockID"].Value + "=" + stocks.GetRow(i).Cells["NetBalance"].Value + "/" + stocks.GetRow(i).Cells["ClientID"].Value)));
 
+                // An open order of another salesperson: each footer sums its own salesperson's orders.
+                desk.Main.sendOrderData("C001", "RG", "B", "TLKM", "3500", "1");
+                Open(desk, "TLKM", "B", 3500).SalesPersonID = "S02";
                 File.Delete(Desk.Dir + "allorder.html");
                 typeof(FormMain).Assembly.GetType("TALRANIA.Net.Print").GetMethod("printAllOrder").Invoke(null, null);
-                Assert.Contains("BBCA", File.ReadAllText(Desk.Dir + "allorder.html"));
+                string html = File.ReadAllText(Desk.Dir + "allorder.html");
+                Assert.Contains("BBCA", html);
+                Assert.Single(Regex.Matches(html, "Total Done Amount: " + 9200000.ToString("#,##0")));
             }
         }
 
