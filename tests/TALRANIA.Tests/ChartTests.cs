@@ -33,6 +33,7 @@ namespace TALRANIA.Tests
             Assert.Equal("BBCA", chart.Symbol);
             Assert.Equal(4, chart.RecordCount);
             Assert.Equal(1020, chart.GetValue("BBCA.close", 3));
+            Assert.Equal(3, chart.GetValue("BBCA.volume", 3));   // in millions
             // The fillers are empty slots: the scale runs over the real highs and lows only.
             Assert.Equal(1030, chart.GetMaxValue("BBCA.high"));
             Assert.Equal(990, chart.GetMinValue("BBCA.low"));

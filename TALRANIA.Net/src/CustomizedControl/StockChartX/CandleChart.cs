@@ -108,6 +108,9 @@ namespace TALRANIA.Net.CustomizedControl.StockChartX
 
             StockChartX1.set_SeriesColor(ohlc.Close.Name, ColorTranslator.ToOle(Color.YellowGreen));
 
+            // Volume goes on a panel of its own under the candles.
+            StockChartX1.AddSeries(ohlc.Volume.Name, STOCKCHARTXLib.SeriesType.stVolumeChart, StockChartX1.AddChartPanel());
+
 
             BarData[] aamRawData;
 
@@ -201,14 +204,16 @@ namespace TALRANIA.Net.CustomizedControl.StockChartX
             if (string.IsNullOrEmpty(_stockcode))
             { return; }
             // Dates are sent as yyyy-MM-dd, so any time of day in the range is ignored. The reply
-            // arrives through ResultChart, unless the chart has moved to another code meanwhile.
+            // arrives through ResultChart, unless the chart has moved to another code or range
+            // meanwhile.
             string request = "{\"stockId\": \"" + _stockcode + "\"," +
                              "\"from\": \"" + _dtpStart.ToString("yyyy-MM-dd") + "" + "\"," +
                              "\"to\": \"" + _dtpdtpEnd.ToString("yyyy-MM-dd") + "" + "\"}"; // yyyy-MM-dd
 
             HttpWebRequestState<Ohlc[]> req = new HttpWebRequestState<Ohlc[]>();
             string code = _stockcode;
-            req.StartRequestJson(Program.ServerIntraday + "GetOHLCDaily", d => { if (code == _stockcode) ResultChart(d); }, "POST", request);
+            DateTime start = _dtpStart, end = _dtpdtpEnd;
+            req.StartRequestJson(Program.ServerIntraday + "GetOHLCDaily", d => { if (code == _stockcode && start == _dtpStart && end == _dtpdtpEnd) ResultChart(d); }, "POST", request);
         }
 
         void ResultChart(Ohlc[] dt)
