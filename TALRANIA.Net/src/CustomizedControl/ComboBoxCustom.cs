@@ -135,14 +135,14 @@ namespace TALRANIA.Net.CustomizedControl
 
         protected override void WndProc(ref Message m)
         {
-            // The base paint runs first; this then covers the whole client area with BackColor and
-            // draws the arrow on top.
+            // The base paint runs first; this then covers the border and the button strip with
+            // BackColor and draws the arrow on top.
             base.WndProc(ref m);
             if (m.Msg == WM_PAINT)
             {
                 Graphics g = CreateGraphics();
                 Pen p = new Pen(this.BackColor, 2);
-                g.FillRectangle(new SolidBrush(this.BackColor), ClientRectangle);
+                g.DrawRectangle(p, ClientRectangle);
 
                 Rectangle rect = new Rectangle(this.Width - buttonWidth, 0, buttonWidth, this.Height);
 
