@@ -58,8 +58,7 @@ namespace TALRANIA.Net
             }
         }
         /// <summary>
-        /// Column 1 is the price; this throws if a browser has not yet finished, because result is
-        /// still null.
+        /// Column 1 is the price; a browser that has not yet finished gives null, as in CompleteData.
         /// </summary>
         public static string[] Prices
         {
@@ -69,6 +68,7 @@ namespace TALRANIA.Net
 
                 for (int i = 0; i < WebCollection.Count; i++)
                 {
+                    if (WebCollection[i].result == null) continue;
                     string[] s = WebCollection[i].result.Split(delmt);
                     prices[i] = s[1];
                 }
@@ -76,7 +76,7 @@ namespace TALRANIA.Net
             }
         }
         /// <summary>
-        /// Column 4 is the change, by the field order requested in the URL.
+        /// Column 4 is the change, by the field order requested in the URL; null as in Prices.
         /// </summary>
         public static string[] Changes
         {
@@ -86,6 +86,7 @@ namespace TALRANIA.Net
 
                 for (int i = 0; i < WebCollection.Count; i++)
                 {
+                    if (WebCollection[i].result == null) continue;
                     string[] s = WebCollection[i].result.Split(delmt);
                     chg[i] = s[4];
                 }
