@@ -33,10 +33,10 @@ namespace TALRANIA.Tests
             Assert.Equal("BBCA", chart.Symbol);
             Assert.Equal(4, chart.RecordCount);
             Assert.Equal(1020, chart.GetValue("BBCA.close", 3));
-            Assert.Equal(3, chart.GetValue("BBCA.volume", 3));   // in millions
-            // The fillers are empty slots: the scale runs over the real highs and lows only.
+            // The fillers are empty slots: the scales run over the real highs, lows and volumes only.
             Assert.Equal(1030, chart.GetMaxValue("BBCA.high"));
             Assert.Equal(990, chart.GetMinValue("BBCA.low"));
+            Assert.Equal(2, chart.GetMinValue("BBCA.volume"));   // in millions
 
             candle.SetNewData(new S21ChartData { StockId = "BBCA" });
             Assert.Equal(0, chart.SeriesCount);

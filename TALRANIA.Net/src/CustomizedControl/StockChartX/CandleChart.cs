@@ -175,8 +175,8 @@ namespace TALRANIA.Net.CustomizedControl.StockChartX
             StockChartX1.AppendValue(ohlc.Low.Name, bar.jDate, bar.LowPrice);
             StockChartX1.AppendValue(ohlc.Close.Name, bar.jDate, bar.ClosePrice);
             // Volume is divided by volumeDivided and labelled with volumePrefix, so 2,500,000
-            // plots as 2.5 with the "M" postfix.
-            StockChartX1.AppendValue(ohlc.Volume.Name, bar.jDate, bar.Volume / volumeDivided);
+            // plots as 2.5 with the "M" postfix. A filler bar's volume stays the filler value.
+            StockChartX1.AppendValue(ohlc.Volume.Name, bar.jDate, bar.Volume == -0987654321 ? bar.Volume : bar.Volume / volumeDivided);
         }
 
         string _stockcode;
