@@ -250,8 +250,7 @@ namespace TALRANIA.Net.FormChild
         private void GetDataChart(string _Code, DateTime Start, DateTime End)
         {
             // The code is stored in the field because the asynchronous callback only gets the bars
-            // back. If a second request starts before the first reply, both replies are labelled
-            // with the later code.
+            // back. A reply is drawn only while its code is still the latest one asked for.
             Code = _Code;
             Intraday.HttpWebRequestState<Intraday.Ohlc[]> state = new Intraday.HttpWebRequestState<Intraday.Ohlc[]>();
 
@@ -260,7 +259,7 @@ namespace TALRANIA.Net.FormChild
             string postData = "{\"stockId\": \"" + _Code + "\"," + "\"from\": \"" + Start.ToString("yyyy-MM-dd") + "\"" + "," +
                 "\"to\": \"" + End.ToString("yyyy-MM-dd") + "\"" + "}";
 
-            state.StartRequestJson(Program.ServerIntraday + "GetOHLCDaily", ResultHistoricalChartIntraday, "POST", postData);
+            state.StartRequestJson(Program.ServerIntraday + "GetOHLCDaily", d => { if (_Code == Code) ResultHistoricalChartIntraday(d); }, "POST", postData);
         }
 
         void ResultHistoricalChartIntraday(Intraday.Ohlc[] mrk)
