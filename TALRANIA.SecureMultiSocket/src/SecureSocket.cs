@@ -247,7 +247,7 @@ namespace TALRANIA.SecureMultiSocket
 				{
 					return 0;
 				}
-				return (int)AllStream.Length;
+				return AllStream.CanSeek ? (int)AllStream.Length : TheSocket.Available;
 			}
 		}//RcvQueueCount
 

@@ -190,6 +190,8 @@ namespace TALRANIA.Tests
                     Assert.Equal(4, accepted.GetStream().Read(preamble, 0, 4));
                     Assert.Equal("NORM", Encoding.UTF8.GetString(preamble));
                     Assert.True(socket.Connected);
+                    accepted.GetStream().Write(new byte[3], 0, 3);   // not yet read: the receive queue holds it
+                    Assert.True(SpinWait.SpinUntil(() => socket.RcvQueueCount == 3, Wait));
                     socket.Dispose();
                 }
             }
