@@ -456,6 +456,12 @@ namespace TALRANIA.SecureMultiSocket
                     if (_allconnection[i].Connected)
                         return;
             }
+            lock (_allconnectionSecured)
+            {
+                for (int i = 0; i < _allconnectionSecured.Count; i++)
+                    if (_allconnectionSecured[i].Connected)
+                        return;
+            }
             if (OnDisconnected != null) OnDisconnected(this, e);
         }
 
@@ -812,6 +818,14 @@ namespace TALRANIA.SecureMultiSocket
                     for (int i = 0; i < _allconnection.Count; i++)
                     {
                         if (((AppSocket)_allconnection[i]).Connected)
+                            return true;
+                    }
+                }
+                lock (_allconnectionSecured)
+                {
+                    for (int i = 0; i < _allconnectionSecured.Count; i++)
+                    {
+                        if (((AppSocket)_allconnectionSecured[i]).Connected)
                             return true;
                     }
                 }
